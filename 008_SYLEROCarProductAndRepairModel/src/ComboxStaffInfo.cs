@@ -1,0 +1,34 @@
+using SYLERO.CarManager.Model;
+namespace SYLERO.CarProductAndRepair.Model
+{
+    /// <summary>
+    /// 特殊ComboxItem,用于主键显示指定也发呆你重写其中的ToStinrg
+    /// </summary>
+    /// <example>            
+    ///             
+    ///     ComboxStaffInfo ss = new ComboxStaffInfo();
+    ///     //国王的情况下问题不大，系统扩展默认的ComboxItem
+    ///     this.comboBox1.Items.Add(ss);                 
+    ///             
+    /// </example> 
+    public class ComboxStaffInfo
+    {
+        /// <summary>
+        /// 绑定的人员信息
+        /// </summary>
+        public StaffInfo StaffInfo { get; set; }
+
+
+
+        /// <summary>
+        /// 重写其中的ToStinrg
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            // This throws if StaffInfo has not been assigned, so it must be set before the item is
+            // shown in a combo box.
+            return StaffInfo.Name;
+        }
+    }
+}
