@@ -1,0 +1,92 @@
+// Stand-in for DevExpress.Utils (DevExpress WinForms is not served here): appearance settings are kept and
+// mostly ignored; Font, ForeColor and BackColor are applied where a control can show them.
+using System;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        private Font font;
+        public AppearanceObject()
+        {
+            Options = new AppearanceOptions();
+            TextOptions = new TextOptions();
+        }
+        public event EventHandler Changed;
+        public AppearanceOptions Options { get; private set; }
+        public TextOptions TextOptions { get; private set; }
+        public Font Font
+        {
+            get { return font ?? Control.DefaultFont; }
+            set { font = value; Options.UseFont = value != null; OnChanged(); }
+        }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public Image Image { get; set; }
+        public void Assign(AppearanceObject source)
+        {
+            font = source.font; ForeColor = source.ForeColor; BackColor = source.BackColor;
+            TextOptions.HAlignment = source.TextOptions.HAlignment;
+            OnChanged();
+        }
+        public void Reset()
+        {
+            font = null; ForeColor = Color.Empty; BackColor = Color.Empty;
+            OnChanged();
+        }
+        protected void OnChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+        }
+        private static class Control
+        {
+            public static readonly Font DefaultFont = System.Windows.Forms.Control.DefaultFont;
+        }
+    }
+
+    public class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; }
+        public string GetDisplayText(object value)
+        {
+            if (value == null) return string.Empty;
+            var formattable = value as IFormattable;
+            if (formattable != null && !string.IsNullOrEmpty(FormatString))
+                return formattable.ToString(FormatString, null);
+            return value.ToString();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for DevExpress.XtraEditors.Repository (DevExpress WinForms is not served here): the settings of
+// an editor, shared by a standalone editor (its Properties) and by grid columns (ColumnEdit).
+using System;
+using System.ComponentModel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        public RepositoryItem()
+        {
+            Appearance = new AppearanceObject();
+            AutoHeight = true;
+        }
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; }
+        public bool ReadOnly { get; set; }
+        public AppearanceObject Appearance { get; private set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
