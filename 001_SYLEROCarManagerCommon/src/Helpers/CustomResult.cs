@@ -1,0 +1,28 @@
+namespace SYLERO.CarManager.Common.Helpers
+{
+    /// <summary>
+    /// 服务返回结果
+    /// </summary>
+    public class CustomResult
+    {
+        /// <summary>
+        /// 结果代码（1成功）
+        /// </summary>
+        public int result { get; set; }
+
+        /// <summary>
+        /// 消息
+        /// </summary>
+        public string msg { get; set; }
+
+        /// <summary>
+        /// 数据
+        /// </summary>
+        public object data { get; set; }
+
+        /// <summary>
+        /// 总记录数
+        /// </summary>
+        public int total { get; set; }
+    }
+}
