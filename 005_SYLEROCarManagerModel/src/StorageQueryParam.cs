@@ -76,5 +76,25 @@ namespace SYLERO.CarManager.Model
         /// 订单日期
         /// </summary>
         OrderDate,
+        /// <summary>
+        /// 创建日期
+        /// </summary>
+        CreateDate = CreatDate,
+        /// <summary>
+        /// 当日创建
+        /// </summary>
+        Daily = CreatDate,
+        /// <summary>
+        /// 当日创建
+        /// </summary>
+        Day = CreatDate,
+        /// <summary>
+        /// 提交日期
+        /// </summary>
+        CommitDate = ApplicationDate,
+        /// <summary>
+        /// 出库日期
+        /// </summary>
+        OutStorage = InOrOutDate
     }
 }

@@ -68,7 +68,259 @@ namespace SYLERO.CarManager.Model.Enums
         /// <summary>
         /// 修改合同后的状态
         /// </summary>
-        ModifyConstract = 10
+        ModifyConstract = 10,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        All = None,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        全部 = None,
+        /// <summary>
+        /// 无
+        /// </summary>
+        Null = None,
+        /// <summary>
+        /// 默认
+        /// </summary>
+        Default = None,
+        /// <summary>
+        /// 新建
+        /// </summary>
+        New = Add,
+        /// <summary>
+        /// 创建
+        /// </summary>
+        Create = Add,
+        /// <summary>
+        /// 保存
+        /// </summary>
+        Save = Add,
+        /// <summary>
+        /// 未提交
+        /// </summary>
+        NotCommit = Add,
+        /// <summary>
+        /// 未生成
+        /// </summary>
+        NotCreate = Add,
+        /// <summary>
+        /// 暂存
+        /// </summary>
+        HalfSaved = Add,
+        /// <summary>
+        /// 撤回
+        /// </summary>
+        Evoke = Add,
+        /// <summary>
+        /// 发起
+        /// </summary>
+        发起 = Add,
+        /// <summary>
+        /// 新增
+        /// </summary>
+        新增 = Add,
+        /// <summary>
+        /// 新建入库单
+        /// </summary>
+        新建入库单 = Add,
+        /// <summary>
+        /// 待提交出库
+        /// </summary>
+        待提交出库 = Add,
+        /// <summary>
+        /// 检验待提交
+        /// </summary>
+        CheckTobeSubmitted = Add,
+        /// <summary>
+        /// 提交
+        /// </summary>
+        Commit = Submit,
+        /// <summary>
+        /// 已提交
+        /// </summary>
+        Commited = Submit,
+        /// <summary>
+        /// 已提交
+        /// </summary>
+        Submited = Submit,
+        /// <summary>
+        /// 提交
+        /// </summary>
+        提交 = Submit,
+        /// <summary>
+        /// 待审批
+        /// </summary>
+        Approve = Submit,
+        /// <summary>
+        /// 待审核
+        /// </summary>
+        Audit = Submit,
+        /// <summary>
+        /// 待检验
+        /// </summary>
+        Check = Submit,
+        /// <summary>
+        /// 已生成
+        /// </summary>
+        Generated = Submit,
+        /// <summary>
+        /// 申请入库
+        /// </summary>
+        ApplicatWarehouse = Submit,
+        /// <summary>
+        /// 待入库
+        /// </summary>
+        待入库 = Submit,
+        /// <summary>
+        /// 待质检
+        /// </summary>
+        待质检 = Submit,
+        /// <summary>
+        /// 待确定
+        /// </summary>
+        待确定 = Submit,
+        /// <summary>
+        /// 待审核出库
+        /// </summary>
+        待审核出库 = Submit,
+        /// <summary>
+        /// 待部门审核出库
+        /// </summary>
+        待部门审核出库 = Submit,
+        /// <summary>
+        /// 检验待审批
+        /// </summary>
+        CheckTobeApproval = Submit,
+        /// <summary>
+        /// 审核通过
+        /// </summary>
+        AuditPassed = Agree,
+        /// <summary>
+        /// 通过
+        /// </summary>
+        Pass = Agree,
+        /// <summary>
+        /// 已确认
+        /// </summary>
+        Confirmed = Agree,
+        /// <summary>
+        /// 已审批
+        /// </summary>
+        HaveApproved = Agree,
+        /// <summary>
+        /// 订单已审核
+        /// </summary>
+        OrderChecked = Agree,
+        /// <summary>
+        /// 已通过出库
+        /// </summary>
+        已通过出库 = Agree,
+        /// <summary>
+        /// 检验已通过
+        /// </summary>
+        CheckApprovaled = Agree,
+        /// <summary>
+        /// 已批准
+        /// </summary>
+        Approved = Sure,
+        /// <summary>
+        /// 检验已确认
+        /// </summary>
+        CheckSured = Sure,
+        /// <summary>
+        /// 检验已完成
+        /// </summary>
+        CheckCompleted = Complete,
+        /// <summary>
+        /// 生效
+        /// </summary>
+        生效 = Complete,
+        /// <summary>
+        /// 已入库
+        /// </summary>
+        已入库 = Complete,
+        /// <summary>
+        /// 已打回
+        /// </summary>
+        Rebacked = Rebacke,
+        /// <summary>
+        /// 已打回
+        /// </summary>
+        Rebeacked = Rebacke,
+        /// <summary>
+        /// 驳回
+        /// </summary>
+        Reject = Rebacke,
+        /// <summary>
+        /// 拒绝
+        /// </summary>
+        Refuse = Rebacke,
+        /// <summary>
+        /// 打回修改
+        /// </summary>
+        Modified = Rebacke,
+        /// <summary>
+        /// 不同意
+        /// </summary>
+        UnAgree = Rebacke,
+        /// <summary>
+        /// 未批准
+        /// </summary>
+        UnApproved = Rebacke,
+        /// <summary>
+        /// 打回
+        /// </summary>
+        打回 = Rebacke,
+        /// <summary>
+        /// 退回
+        /// </summary>
+        退回 = Rebacke,
+        /// <summary>
+        /// 已打回出库
+        /// </summary>
+        已打回出库 = Rebacke,
+        /// <summary>
+        /// 检验未通过
+        /// </summary>
+        CheckApprovalFailure = Rebacke,
+        /// <summary>
+        /// 待作废出库
+        /// </summary>
+        待作废出库 = ToBeTovoid,
+        /// <summary>
+        /// 申请销毁
+        /// </summary>
+        ApplyAppoTobeDestroy = ToBeTovoid,
+        /// <summary>
+        /// 拒绝销毁
+        /// </summary>
+        AppliApprovalFail = RefuseToVoid,
+        /// <summary>
+        /// 已删除
+        /// </summary>
+        Deleted = Tovoid,
+        /// <summary>
+        /// 已作废出库
+        /// </summary>
+        已作废出库 = Tovoid,
+        /// <summary>
+        /// 已销毁
+        /// </summary>
+        ApplyDestroyed = Tovoid,
+        /// <summary>
+        /// 已质检
+        /// </summary>
+        Checked = QualityTested,
+        /// <summary>
+        /// 质检通过
+        /// </summary>
+        Qualitycheck = QualityTested,
+        /// <summary>
+        /// 待调整
+        /// </summary>
+        待调整 = QualityTested
     }
 
     /// <summary>
@@ -91,7 +343,91 @@ namespace SYLERO.CarManager.Model.Enums
         /// <summary>
         /// 显示单据
         /// </summary>
-        Show
+        Show,
+        /// <summary>
+        /// 添加
+        /// </summary>
+        Add = AddNew,
+        /// <summary>
+        /// 添加
+        /// </summary>
+        ADD = AddNew,
+        /// <summary>
+        /// 添加
+        /// </summary>
+        add = AddNew,
+        /// <summary>
+        /// 新建
+        /// </summary>
+        New = AddNew,
+        /// <summary>
+        /// 添加按钮
+        /// </summary>
+        BtnAdd = AddNew,
+        /// <summary>
+        /// 添加功能
+        /// </summary>
+        AddFunction = AddNew,
+        /// <summary>
+        /// 添加信息
+        /// </summary>
+        AddInfo = AddNew,
+        /// <summary>
+        /// 增加
+        /// </summary>
+        增加 = AddNew,
+        /// <summary>
+        /// 添加用户
+        /// </summary>
+        添加用户 = AddNew,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        Edit = Modify,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        edit = Modify,
+        /// <summary>
+        /// 修改
+        /// </summary>
+        MODIFY = Modify,
+        /// <summary>
+        /// 修改功能
+        /// </summary>
+        UpdateFunction = Modify,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        编辑 = Modify,
+        /// <summary>
+        /// 审批
+        /// </summary>
+        Approve = Applay,
+        /// <summary>
+        /// 查看
+        /// </summary>
+        View = Show,
+        /// <summary>
+        /// 只读查看
+        /// </summary>
+        OnlyLook = Show,
+        /// <summary>
+        /// 详情按钮
+        /// </summary>
+        BtnDetail = Show,
+        /// <summary>
+        /// 详情
+        /// </summary>
+        Details = Show,
+        /// <summary>
+        /// 查看选择
+        /// </summary>
+        select = Show,
+        /// <summary>
+        /// 打回功能
+        /// </summary>
+        RebackFunction = 4
     }
 
     /// <summary>
@@ -183,6 +519,38 @@ namespace SYLERO.CarManager.Model.Enums
         /// 打回状态显示
         /// </summary>
         Reback,
+        /// <summary>
+        /// 新建
+        /// </summary>
+        New = Add,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        Edit = Modify,
+        /// <summary>
+        /// 显示
+        /// </summary>
+        Display = Dispaly,
+        /// <summary>
+        /// 查看
+        /// </summary>
+        View = Dispaly,
+        /// <summary>
+        /// 审核中
+        /// </summary>
+        Auditing = Approve,
+        /// <summary>
+        /// 审核
+        /// </summary>
+        Check = Approve,
+        /// <summary>
+        /// 审核
+        /// </summary>
+        check = Approve,
+        /// <summary>
+        /// 打回后重新填写
+        /// </summary>
+        RewriteNew = Reback
     }
 
     /// <summary>
@@ -194,7 +562,11 @@ namespace SYLERO.CarManager.Model.Enums
         /// The value 1 is the database Id of the related master table, as the enum summary states;
         /// changing it breaks the link to that table.
         /// </summary>
-        DeviceInfo=1
+        DeviceInfo=1,
+        /// <summary>
+        /// 器材信息
+        /// </summary>
+        CAR_DEVICEINFO = DeviceInfo
     }
 
     /// <summary>
@@ -221,7 +593,23 @@ namespace SYLERO.CarManager.Model.Enums
         /// <summary>
         /// 年
         /// </summary>
-        Year
+        Year,
+        /// <summary>
+        /// 天
+        /// </summary>
+        Daily = Day,
+        /// <summary>
+        /// 周
+        /// </summary>
+        Weekly = Week,
+        /// <summary>
+        /// 月
+        /// </summary>
+        Monthly = Month,
+        /// <summary>
+        /// 年
+        /// </summary>
+        Yearly = Year
     }
 
     /// <summary>
@@ -324,7 +712,23 @@ namespace SYLERO.CarManager.Model.Enums
         /// <summary>
         /// 拒绝作废
         /// </summary>
-        Rejust
+        Rejust,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        All = None,
+        /// <summary>
+        /// 通过
+        /// </summary>
+        通过 = Agreed,
+        /// <summary>
+        /// 已审核
+        /// </summary>
+        已审核 = Agreed,
+        /// <summary>
+        /// 拒绝
+        /// </summary>
+        拒绝 = Rejust
 
     }
 

@@ -21,5 +21,65 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         TovoidApplication = 9,
         ChangeContractNo = 10,
         Tovoid = 11,
+        /// <summary>
+        /// 新建
+        /// </summary>
+        New = Add,
+        /// <summary>
+        /// 草拟
+        /// </summary>
+        Hatchery = Add,
+        /// <summary>
+        /// 驳回
+        /// </summary>
+        Rejected = Reback,
+        /// <summary>
+        /// 出库中
+        /// </summary>
+        InvolveOutOfStock = Agreed,
+        /// <summary>
+        /// 发货中
+        /// </summary>
+        Delivering = OutStore,
+        /// <summary>
+        /// 已出库
+        /// </summary>
+        InStore = OutStore,
+        /// <summary>
+        /// 运输中
+        /// </summary>
+        Transporting = Delilvered,
+        /// <summary>
+        /// 已收货
+        /// </summary>
+        Receivinged = Checked,
+        /// <summary>
+        /// 结论中
+        /// </summary>
+        Concluding = Conclusioning,
+        /// <summary>
+        /// 申请结论
+        /// </summary>
+        RequestConclude = Conclusioning,
+        /// <summary>
+        /// 结算中
+        /// </summary>
+        Charging = Conclusioning,
+        /// <summary>
+        /// 已完成
+        /// </summary>
+        Finadministrator = Conclusioned,
+        /// <summary>
+        /// 已归档
+        /// </summary>
+        Archived = Conclusioned,
+        /// <summary>
+        /// 作废申请
+        /// </summary>
+        作废申请 = TovoidApplication,
+        /// <summary>
+        /// 已作废
+        /// </summary>
+        已作废 = Tovoid
     }
 }

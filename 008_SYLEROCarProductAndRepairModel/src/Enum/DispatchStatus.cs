@@ -13,5 +13,21 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         Dealed = 2,
         Delete = 3,
         None = -1,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        全部 = None,
+        /// <summary>
+        /// 已提交
+        /// </summary>
+        HaveSubmit = Manager,
+        /// <summary>
+        /// 维修中
+        /// </summary>
+        Repair = director,
+        /// <summary>
+        /// 已解决
+        /// </summary>
+        Solved = Dealed
     }
 }

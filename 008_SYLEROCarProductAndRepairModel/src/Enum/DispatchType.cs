@@ -13,5 +13,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         Install = 2,
         Maintenance = 3,
         Yearly = 4,
+        /// <summary>
+        /// 问题
+        /// </summary>
+        Problem = ProductionProblem
     }
 }

@@ -38,6 +38,18 @@ namespace SYLERO.CarRepair.Model.Eunm
         /// <summary>
         /// 参数
         /// </summary>
-        PlatParam
+        PlatParam,
+        /// <summary>
+        /// 系统设备
+        /// </summary>
+        系统设备 = PlatSystemDevice,
+        /// <summary>
+        /// 检测设备
+        /// </summary>
+        检测设备 = PlatDevice,
+        /// <summary>
+        /// 系统
+        /// </summary>
+        系统 = PlatSystem
     }
 }

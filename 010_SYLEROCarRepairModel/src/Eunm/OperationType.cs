@@ -9,6 +9,14 @@ namespace SYLERO.CarRepair.Model.Eunm
         Add=1,
         Replace,
         Update,
-        Delete
+        Delete,
+        /// <summary>
+        /// 新增
+        /// </summary>
+        新增 = Add,
+        /// <summary>
+        /// 替换
+        /// </summary>
+        替换 = Replace
     }
 }

@@ -31,6 +31,70 @@ namespace SYLERO.CarRepair.Model.Eunm
         /// <summary>
         /// 审批
         /// </summary>
-        APPROVAL
+        APPROVAL,
+        /// <summary>
+        /// 新增
+        /// </summary>
+        Add = ADDNEW,
+        /// <summary>
+        /// 新增
+        /// </summary>
+        added = ADDNEW,
+        /// <summary>
+        /// 新建
+        /// </summary>
+        New = ADDNEW,
+        /// <summary>
+        /// 追加新建
+        /// </summary>
+        NewPlus = ADDNEW,
+        /// <summary>
+        /// 新增
+        /// </summary>
+        新增 = ADDNEW,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        Edit = EDITE,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        edit = EDITE,
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        Edite = EDITE,
+        /// <summary>
+        /// 更新
+        /// </summary>
+        Update = EDITE,
+        /// <summary>
+        /// 修改
+        /// </summary>
+        修改 = EDITE,
+        /// <summary>
+        /// 查看
+        /// </summary>
+        View = DISPLAY,
+        /// <summary>
+        /// 查看
+        /// </summary>
+        查看 = DISPLAY,
+        /// <summary>
+        /// 部分查看
+        /// </summary>
+        ParticalView = DISPLAY,
+        /// <summary>
+        /// 只读查看
+        /// </summary>
+        ViewOnly = READONLY,
+        /// <summary>
+        /// 修改中
+        /// </summary>
+        Modify = 6,
+        /// <summary>
+        /// 处理问题
+        /// </summary>
+        SolvingViewOnly = 7
     }
 }

@@ -1,0 +1,17 @@
+namespace SYLERO.CarManager.Model
+{
+    /// <summary>
+    /// 入库单附件
+    /// </summary>
+    public class InStorageFileInfo
+    {
+        /// <summary>
+        /// 主键
+        /// </summary>
+        public int Id { get; set; }
+        /// <summary>
+        /// 入库单ID
+        /// </summary>
+        public int InStorageId { get; set; }
+    }
+}
