@@ -97,6 +97,11 @@ namespace SYLERO.CarManager.Model
         public int OutMaterialId { get; set; }
 
         /// <summary>
+        /// 还料数量
+        /// </summary>
+        public int ReturnNum { get; set; }
+
+        /// <summary>
         /// Location details for this item's stock-in; the name is used as it stands, so bindings
         /// must refer to it exactly.
         /// </summary>

@@ -18,6 +18,11 @@ namespace SYLERO.CarProductAndRepair.Model
         /// </summary>
         public StaffInfo StaffInfo { get; set; }
 
+        /// <summary>
+        /// 绑定的库位信息
+        /// </summary>
+        public PositionOfDeviceStoreInfo PostionInfo { get; set; }
+
 
 
         /// <summary>

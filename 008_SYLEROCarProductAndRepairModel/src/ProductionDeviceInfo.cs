@@ -144,5 +144,10 @@ namespace SYLERO.CarProductAndRepair.Model
 
         public int Extend { get; set; }
         public int isBoom { get; set; }
+
+        /// <summary>
+        /// 是否是采购件
+        /// </summary>
+        public bool IsPurchase { get; set; }
     }
 }

@@ -81,5 +81,10 @@ namespace SYLERO.CarRepair.Model
         /// 收件人
         /// </summary>
         public string Receiver { get; set; }
+
+        /// <summary>
+        /// 发货类型
+        /// </summary>
+        public int Type { get; set; }
     }
 }

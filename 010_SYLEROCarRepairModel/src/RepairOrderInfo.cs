@@ -193,6 +193,10 @@ namespace SYLERO.CarRepair.Model
 
         public DateTime SolutionDate { get; set; }
         public bool IsSeChecked { get; set; }
+        /// <summary>
+        /// 维修器材信息
+        /// </summary>
+        public SYLERO.CarManager.Model.DeviceInfo DeviceInfo { get; set; }
     }
     /// <summary>
     /// 报修单处理记录
