@@ -123,5 +123,10 @@ namespace SYLERO.CarManager.Model
         /// 扩展字段
         /// </summary>
         public string ExtendEx { get; set; }
+
+        /// <summary>
+        /// 登录令牌
+        /// </summary>
+        public string Token { get; set; }
     }
 }
