@@ -31,7 +31,22 @@ namespace SYLERO.CarManager.Common.Helpers
         /// <summary>
         /// 致命错误
         /// </summary>
-        Fatal = 5
+        Fatal = 5,
+
+        /// <summary>
+        /// 错误（同Error）
+        /// </summary>
+        ERROR = Error,
+
+        /// <summary>
+        /// 异常（同Error）
+        /// </summary>
+        Exception = Error,
+
+        /// <summary>
+        /// 严重错误（同Fatal）
+        /// </summary>
+        SERIOUS = Fatal
     }
 
     public static class TcpHeader

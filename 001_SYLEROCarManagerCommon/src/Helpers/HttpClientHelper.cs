@@ -1,5 +1,6 @@
 using System;
 using System.Net.Http;
+using SYLERO.CarManager.Common;
 using System.Text;
 using Newtonsoft.Json;
 

@@ -62,7 +62,7 @@ namespace SYLERO.CarProductAndRepair.BLL.LoginBlls
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("User/Login", queryRole);
                 if (results == null)
                     return -1;
-                if (results.result != (int) ResultCodes.Success)
+                if (results.result != CustomResultStatus.Success)
                 {
                       return -1;
                 }

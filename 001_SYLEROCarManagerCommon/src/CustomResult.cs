@@ -1,4 +1,4 @@
-namespace SYLERO.CarManager.Common.Helpers
+namespace SYLERO.CarManager.Common
 {
     /// <summary>
     /// 服务返回结果
@@ -24,5 +24,16 @@ namespace SYLERO.CarManager.Common.Helpers
         /// 总记录数
         /// </summary>
         public int total { get; set; }
+    }
+
+    /// <summary>
+    /// 服务返回结果代码
+    /// </summary>
+    public static class CustomResultStatus
+    {
+        /// <summary>
+        /// 成功
+        /// </summary>
+        public const int Success = 1;
     }
 }
