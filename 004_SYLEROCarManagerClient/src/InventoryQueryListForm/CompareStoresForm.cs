@@ -155,8 +155,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 // Excel is created late-bound from its CLSID, so no particular Office install is
                 // bound at compile time.
                 Microsoft.Office.Interop.Excel.Application excelapp =
-                    (Microsoft.Office.Interop.Excel.Application) Activator.CreateInstance(
-                        Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    new Microsoft.Office.Interop.Excel.Application();
                 if (excelapp == null)
                 {
                     XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

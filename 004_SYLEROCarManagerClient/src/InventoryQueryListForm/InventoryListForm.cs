@@ -238,7 +238,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 System.Reflection.Missing miss = System.Reflection.Missing.Value;
                 // Excel is created by CLSID through COM, so no compile-time reference to a
                 // particular Excel version is needed.
-                Microsoft.Office.Interop.Excel.Application excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
 
                 if (excel == null)
                 {
@@ -546,7 +546,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
             {
                 object missing = System.Reflection.Missing.Value;
 
-                Microsoft.Office.Interop.Excel.Application excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
 
                 if (excel == null)
                 {
@@ -569,7 +569,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
             catch
             {
                 object missing = System.Reflection.Missing.Value;
-                Microsoft.Office.Interop.Excel.Application excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
 
                 if (excel == null)
                 {

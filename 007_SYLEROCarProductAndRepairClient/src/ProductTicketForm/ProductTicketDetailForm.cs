@@ -204,7 +204,8 @@ namespace SYLERO.CarProductAndRepair.Client.ProductTicketForm
             // The temporary copy can only be deleted after Close, because Word keeps the file open
             // until then.
             System.IO.File.Delete(tempFile);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(WordApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(WordApp))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(WordApp);
 
         }
 

@@ -43,7 +43,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                object Missing = System.Reflection.Missing.Value;
                // The object is created from a fixed COM class id rather than by type, so it binds
                // to whatever Excel is registered on the machine.
-               var excelapp = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+               var excelapp = new Excel.Application();
                if (excelapp == null)
                {
                    XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel或不支持该Excel类型!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -64,7 +64,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                // hidden again afterwards. An exception here is not caught and propagates to the
                // caller's catch.
                object Missing = System.Reflection.Missing.Value;
-               var excelapp = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+               var excelapp = new Excel.Application();
                if (excelapp == null)
                {
                    XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel或不支持该Excel类型!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -38,7 +38,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             // Returns null when Excel cannot be created or any step throws.
             int colCount = 0;
             //创建Excel对象
-            Microsoft.Office.Interop.Excel.Application xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
             // The cast above throws rather than yielding null when the CLSID is not registered, so
             // this check only covers a null instance.
             if (xlApp == null)

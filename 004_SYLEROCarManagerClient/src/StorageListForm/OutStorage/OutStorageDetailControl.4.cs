@@ -27,7 +27,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
         {
             int Colnum = 0;
             // Excel is created through COM by its class id.
-            Microsoft.Office.Interop.Excel.Application myxls = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application myxls = new Microsoft.Office.Interop.Excel.Application();
             // When no instance is obtained, the user is warned and the method returns null.
             if (myxls == null) //无法创建Excel对象可能您的电脑没有安装Excel
             {

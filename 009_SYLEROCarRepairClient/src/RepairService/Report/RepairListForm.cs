@@ -30,6 +30,7 @@ using System.Linq;
 using System.Windows.Forms;
 namespace SYLERO.CarRepair.Client.RepairService.Report
 {
+    using Task = GanttChart.Task;
     /// <summary>
     /// 客户报修
     /// </summary>

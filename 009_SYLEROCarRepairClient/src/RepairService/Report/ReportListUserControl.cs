@@ -24,6 +24,7 @@ using SYLERO.CarRepair.BLL.Problem;
 
 namespace SYLERO.CarRepair.Client.RepairService.Report
 {
+    using Task = GanttChart.Task;
     public partial class ReportListUserControl : UserControl
     {
         private ConfigBLL configBll = new ConfigBLL();

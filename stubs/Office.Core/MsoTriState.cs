@@ -1,0 +1,10 @@
+// Stand-in for Microsoft.Office.Core (the shared Office type library): only the enum that the code calls.
+namespace Microsoft.Office.Core
+{
+    public enum MsoTriState
+    {
+        msoTrue = -1,
+        msoFalse = 0,
+        msoCTrue = 1
+    }
+}
