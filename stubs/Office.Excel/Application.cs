@@ -155,7 +155,7 @@ namespace Microsoft.Office.Interop.Excel
                     IRow newRow = dst.CreateRow(row.RowNum);
                     newRow.Height = row.Height;
                     foreach (ICell cell in row)
-                        Range.SetCell(newRow.CreateCell(cell.ColumnIndex), Range.CellValue(cell, false));
+                        Range.SetCell(newRow.CreateCell(cell.ColumnIndex), Range.CellValue(cell, true));
                 }
                 for (int m = 0; m < src.NumMergedRegions; m++)
                     dst.AddMergedRegion(src.GetMergedRegion(m));

@@ -1,6 +1,7 @@
 // Replacement for the called members of Spire.Xls (Workbook, ConverterSetting, FileFormat): the workbook is
 // read by NPOI and a PDF is written by PDFsharp, each sheet's cells drawn as a plain table.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
@@ -104,17 +105,37 @@ namespace Spire.Xls
                     if (text.Length == 0)
                         continue;
                     IFont font = cell.CellStyle.GetFont(_book);
-                    var format = cell.CellStyle.Alignment == HorizontalAlignment.Center ? XStringFormats.Center
-                        : cell.CellStyle.Alignment == HorizontalAlignment.Right ? XStringFormats.CenterRight : XStringFormats.CenterLeft;
                     gfx.Save();
                     gfx.IntersectClip(rect);
                     rect.Inflate(-2, 0);
-                    gfx.DrawString(text, new XFont(FontResolver.Family, font.FontHeightInPoints > 0 ? font.FontHeightInPoints : 11,
-                        font.IsBold ? XFontStyleEx.Bold : XFontStyleEx.Regular), XBrushes.Black, rect, format);
+                    DrawText(gfx, text, font.FontHeightInPoints > 0 ? font.FontHeightInPoints : 11, font.IsBold, rect, cell.CellStyle.Alignment);
                     gfx.Restore();
                 }
             }
             gfx.Dispose();
+        }
+
+        /// <summary>Draws the text on the middle line of the box; characters below U+2E80 in DejaVu Sans, the rest (Chinese) in Droid Sans Fallback, which has no Latin letters.</summary>
+        private static void DrawText(XGraphics gfx, string text, double size, bool bold, XRect box, HorizontalAlignment alignment)
+        {
+            var runs = new List<KeyValuePair<XFont, string>>();
+            double width = 0;
+            for (int i = 0, j; i < text.Length; i = j)
+            {
+                bool latin = text[i] < 0x2E80;
+                for (j = i; j < text.Length && text[j] < 0x2E80 == latin; j++)
+                {
+                }
+                var font = new XFont(latin ? FontResolver.Latin : FontResolver.Chinese, size, bold ? XFontStyleEx.Bold : XFontStyleEx.Regular);
+                runs.Add(new KeyValuePair<XFont, string>(font, text.Substring(i, j - i)));
+                width += gfx.MeasureString(text.Substring(i, j - i), font).Width;
+            }
+            double x = alignment == HorizontalAlignment.Center ? box.X + (box.Width - width) / 2 : alignment == HorizontalAlignment.Right ? box.Right - width : box.X;
+            foreach (var run in runs)
+            {
+                gfx.DrawString(run.Value, run.Key, XBrushes.Black, x, box.Y + box.Height / 2 + size * 0.35);
+                x += gfx.MeasureString(run.Value, run.Key).Width;
+            }
         }
 
         private static CellRangeAddress Merged(ISheet sheet, int row, int column)
@@ -138,20 +159,19 @@ namespace Spire.Xls
         }
     }
 
-    /// <summary>PDFsharp finds no font by itself on Linux: every face is Debian's Droid Sans Fallback, which holds Chinese.</summary>
+    /// <summary>PDFsharp finds no font by itself on Linux: Debian's DejaVu Sans for Latin text and Droid Sans Fallback for Chinese.</summary>
     internal class FontResolver : IFontResolver
     {
-        internal const string Family = "Droid Sans Fallback";
-        private const string FontFile = "/usr/share/fonts/truetype/droid/DroidSansFallbackFull.ttf";
+        internal const string Latin = "DejaVu Sans", Chinese = "Droid Sans Fallback";
 
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            return new FontResolverInfo(Family, isBold, isItalic);
+            return new FontResolverInfo(familyName == Latin ? Latin : Chinese, isBold, isItalic);
         }
 
         public byte[] GetFont(string faceName)
         {
-            return File.ReadAllBytes(FontFile);
+            return File.ReadAllBytes(faceName == Latin ? "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf" : "/usr/share/fonts/truetype/droid/DroidSansFallbackFull.ttf");
         }
     }
 }
