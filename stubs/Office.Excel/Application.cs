@@ -2,7 +2,6 @@
 // program, so here a workbook is an NPOI workbook kept in memory; Open reads a real .xls/.xlsx file and
 // SaveAs writes one. Visible, UserControl, Quit and Hwnd are kept and ignored.
 using System;
-using System.Collections;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -29,7 +28,6 @@ namespace Microsoft.Office.Interop.Excel
         public Range Columns { get { return ActiveSheet.Columns; } }
         public bool Visible { get; set; }
         public bool UserControl { get; set; }
-        public bool DisplayAlerts { get; set; }
 
         /// <summary>No window: 0.</summary>
         public int Hwnd { get { return 0; } }
@@ -39,17 +37,14 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Workbooks : IEnumerable
+    public class Workbooks
     {
         private readonly Application _app;
-        private readonly System.Collections.Generic.List<Workbook> _books = new System.Collections.Generic.List<Workbook>();
 
         internal Workbooks(Application app)
         {
             _app = app;
         }
-
-        public int Count { get { return _books.Count; } }
 
         /// <summary>A new workbook with one sheet (kept as .xls until saved otherwise).</summary>
         public Workbook Add(object Template = null)
@@ -65,7 +60,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             using (var stream = File.OpenRead(Filename))
             {
-                return Keep(new Workbook(WorkbookFactory.Create(stream)) { FullName = Filename });
+                return Keep(new Workbook(WorkbookFactory.Create(stream)));
             }
         }
 
@@ -78,19 +73,13 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Close()
         {
-            _books.Clear();
+            _app.ActiveWorkbook = null;
         }
 
         private Workbook Keep(Workbook book)
         {
-            _books.Add(book);
             _app.ActiveWorkbook = book;
             return book;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return _books.GetEnumerator();
         }
     }
 
@@ -103,11 +92,10 @@ namespace Microsoft.Office.Interop.Excel
             Book = book;
         }
 
-        public string FullName { get; internal set; }
         public bool Saved { get; set; }
         public Sheets Worksheets { get { return new Sheets(this); } }
         public Sheets Sheets { get { return Worksheets; } }
-        public Worksheet ActiveSheet { get { return new Worksheet(this, Book.GetSheetAt(Book.ActiveSheetIndex)); } }
+        internal Worksheet ActiveSheet { get { return new Worksheet(this, Book.GetSheetAt(Book.ActiveSheetIndex)); } }
 
         /// <summary>Writes the workbook: .xls for format 56 (xlExcel8) or an .xls name, else .xlsx; a name without extension gets one, as Excel does.</summary>
         public void SaveAs(object Filename, object FileFormat = null, object Password = null, object WriteResPassword = null,
@@ -125,12 +113,6 @@ namespace Microsoft.Office.Interop.Excel
             {
                 Book.Write(stream);
             }
-            FullName = path;
-        }
-
-        public void Save()
-        {
-            SaveAs(FullName);
         }
 
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
@@ -172,7 +154,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Sheets : IEnumerable
+    public class Sheets
     {
         private readonly _Workbook _book;
 
@@ -180,8 +162,6 @@ namespace Microsoft.Office.Interop.Excel
         {
             _book = book;
         }
-
-        public int Count { get { return _book.Book.NumberOfSheets; } }
 
         /// <summary>By 1-based position or by name.</summary>
         public Worksheet this[object Index]
@@ -191,12 +171,6 @@ namespace Microsoft.Office.Interop.Excel
                 ISheet sheet = Index is string ? _book.Book.GetSheet((string)Index) : _book.Book.GetSheetAt(Convert.ToInt32(Index) - 1);
                 return new Worksheet(_book, sheet);
             }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            for (int i = 1; i <= Count; i++)
-                yield return this[i];
         }
     }
 }

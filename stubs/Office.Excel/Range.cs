@@ -56,21 +56,11 @@ namespace Microsoft.Office.Interop.Excel
             return new Range(Sheet, row, column, row, column, 0);
         }
 
-        public int Row { get { return R1; } }
-        public int Column { get { return C1; } }
         public int Count { get { return _kind == 1 ? R2 - R1 + 1 : _kind == 2 ? C2 - C1 + 1 : (R2 - R1 + 1) * (C2 - C1 + 1); } }
         public Range Rows { get { return new Range(Sheet, R1, C1, R2, C2, 1); } }
         public Range Columns { get { return new Range(Sheet, R1, C1, R2, C2, 2); } }
-        public Range Cells { get { return new Range(Sheet, R1, C1, R2, C2, 0); } }
         public Range EntireColumn { get { return new Range(Sheet, 1, C1, Sheet.MaxRow, C2, 2); } }
         public Range EntireRow { get { return new Range(Sheet, R1, 1, R2, Sheet.MaxColumn, 1); } }
-
-        /// <summary>The first cell's value: number, text, true/false or null (a dated number as DateTime).</summary>
-        public object Value
-        {
-            get { return CellValue(FirstCell(false), true); }
-            set { Value2 = value; }
-        }
 
         /// <summary>The first cell's value (dates as numbers); setting it fills every cell of the range.</summary>
         public object Value2
@@ -205,7 +195,6 @@ namespace Microsoft.Office.Interop.Excel
         public object HorizontalAlignment { get; set; }
         public object VerticalAlignment { get; set; }
         public object WrapText { get; set; }
-        public object NumberFormat { get; set; }
         public Font Font { get; } = new Font();
         public Interior Interior { get; } = new Interior();
 

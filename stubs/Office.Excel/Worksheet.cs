@@ -24,14 +24,7 @@ namespace Microsoft.Office.Interop.Excel
         internal int MaxRow { get { return Sheet.Workbook.SpreadsheetVersion.MaxRows; } }
         internal int MaxColumn { get { return Sheet.Workbook.SpreadsheetVersion.MaxColumns; } }
 
-        public string Name
-        {
-            get { return Sheet.SheetName; }
-            set { Sheet.Workbook.SetSheetName(Sheet.Workbook.GetSheetIndex(Sheet), value); }
-        }
-
         public Range Cells { get { return new Range(this, 1, 1, MaxRow, MaxColumn, 0); } }
-        public Range Rows { get { return new Range(this, 1, 1, MaxRow, MaxColumn, 1); } }
         public Range Columns { get { return new Range(this, 1, 1, MaxRow, MaxColumn, 2); } }
 
         /// <summary>Indexed as Range["A1"], Range["A1:C3"] or Range[cell1, cell2].</summary>
@@ -74,11 +67,6 @@ namespace Microsoft.Office.Interop.Excel
             var first = new CellReference(parts[0]);
             var last = new CellReference(parts[parts.Length - 1]);
             return new Range(this, first.Row + 1, first.Col + 1, last.Row + 1, last.Col + 1, 0);
-        }
-
-        public void Activate()
-        {
-            Sheet.Workbook.SetActiveSheet(Sheet.Workbook.GetSheetIndex(Sheet));
         }
 
         /// <summary>Saves the whole workbook, as Excel does.</summary>

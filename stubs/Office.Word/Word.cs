@@ -67,8 +67,6 @@ namespace Microsoft.Office.Interop.Word
             _doc = doc;
         }
 
-        public int Count { get { return _doc.Tables.Count; } }
-
         /// <summary>1-based.</summary>
         public Table this[int Index] { get { return new Table(_doc.Tables[Index - 1]); } }
     }
@@ -102,8 +100,6 @@ namespace Microsoft.Office.Interop.Word
         {
             _table = table;
         }
-
-        public int Count { get { return _table.NumberOfRows; } }
 
         /// <summary>1-based.</summary>
         public Row this[int Index] { get { return new Row(_table.GetRow(Index - 1)); } }

@@ -98,14 +98,12 @@ namespace Spire.Pdf.Graphics
     {
         public PdfMargins(float leftRight, float topBottom)
         {
-            Left = Right = leftRight;
-            Top = Bottom = topBottom;
+            Left = leftRight;
+            Top = topBottom;
         }
 
         public float Left { get; set; }
         public float Top { get; set; }
-        public float Right { get; set; }
-        public float Bottom { get; set; }
     }
 
     public class PdfTemplate
