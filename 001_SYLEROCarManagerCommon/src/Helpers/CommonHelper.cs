@@ -50,7 +50,7 @@ namespace SYLERO.CarManager.Common.Helpers
         /// </summary>
         public string GetCurrentConfigDirectory()
         {
-            return Path.Combine(GetCurrentDirectory(), "Config") + Path.DirectorySeparatorChar;
+            return GetCurrentDirectory() + "Config\\";
         }
 
         /// <summary>

@@ -224,4 +224,47 @@ namespace SYLERO.CarManager.Common.Helpers
         /// </summary>
         public const string RepairPlatCarconfig = "FF2B";
     }
+
+    /// <summary>
+    /// 用户权限等级（借用查询）
+    /// </summary>
+    public enum EnumRight : int
+    {
+        /// <summary>
+        /// 厂长
+        /// </summary>
+        厂长 = 0,
+
+        /// <summary>
+        /// 车间领导
+        /// </summary>
+        车间领导 = 1,
+
+        /// <summary>
+        /// 保管员
+        /// </summary>
+        保管员 = 2
+    }
+
+    /// <summary>
+    /// 登录权限
+    /// </summary>
+    public enum LoginPowers : int
+    {
+        /// <summary>
+        /// 超级管理员
+        /// </summary>
+        SuperAdmin = 0
+    }
+
+    /// <summary>
+    /// 用户权限值
+    /// </summary>
+    public static class Permissions
+    {
+        /// <summary>
+        /// 库管
+        /// </summary>
+        public const int LibYard = 2;
+    }
 }
