@@ -1,0 +1,534 @@
+// Stand-in for the application server, which can't be had: its routes.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
+
+namespace AppServer
+{
+    /// <summary>
+    /// Answers "Controller/Action" by generic rules on the stored records, with a few computed routes.
+    /// </summary>
+    internal class Routes
+    {
+        private const StringComparison Ci = StringComparison.OrdinalIgnoreCase;
+
+        /// <summary>
+        /// Per controller, the collection of an action: the first "keyword:collection" whose keyword
+        /// the action contains, else the ":collection" default, else the controller's name.
+        /// Names starting with @ are computed from the stored records.
+        /// </summary>
+        private static readonly Dictionary<string, string> Colls = new Dictionary<string, string>
+        {
+            { "borrow", "instoragehistory:@inhistory outstoragehistory:@outhistory order:outstorage" },
+            { "certificateinfo", ":certificate" },
+            { "contract", "devchange:deliverdevchangecontract" },
+            { "deliver", "managerrepair:delivermanagerrepair manager:delivermanager tovoid:delivermanager changecontractno:delivermanager progressstatue:delivermanager files:deliverfile" },
+            { "device", "devicetype:devicetype" },
+            { "dispatch", "opinion:dispatchopinion" },
+            { "docment", "history:docmenthistory docmenttype:docmenttype" },
+            { "manufacture", "taskfiles:productiontaskimage memorandum:memorandum staffs:staff dispatch:dispatch problem:dispatch task:productiontask" },
+            { "plan", "history:planhistory" },
+            { "plantask", "taskfiles:plantaskfile equipment:repairequipment staffs:staff" },
+            { "platformcarconfig", "history:platformcarconfighistory" },
+            { "platformtype", "platformcarinfo:platform" },
+            { "production", "devicesofproductor:production queryselfbyhistory:productionrecodehistory recode:productionrecode queryselfbyid:productionrecode realdelete:productionrecode singeproductor:productionrecode history:productionhistory inertype:productioninertype software:productionsoftware platforminfos:productionplatform devicesbysystem:productiondevice productionsystem:productionsystem" },
+            { "project", "projectsystem:projectsystem systemsof:projectsystem" },
+            { "purchaseplan", "devicestatus:purchasedevice devicestatu:purchasestatu deviceinfo:purchasedevice multiquery:purchasedevice" },
+            { "rebackdeviceinfo", ":rebackdevice" },
+            { "repairorder", "delivery:repairdelivery dealrecode:repairdealrecode productionsystemrecode:productionrecode" },
+            { "repairplatformcarinfoconfig", ":repairplatformconfig" },
+            { "software", "history:softwarehistory" },
+            { "softwaretype", "softwareinfos:software" },
+            { "statistics", "instoragehistory:@inhistory outstoragehistory:@outhistory bytime:@devicestatistic goupby:@outhistory repairorderstatic:@repairstatic allorders:contract delivermanager:delivermanager starage:outstorage :@outdevicestatistic" },
+            { "stock", "instoragefile:instoragefile postion:stockposition position:stockposition stockextend:devicestockextend renewinfo:outstoragerenew return:instorage borrow:outstorage instorag:instorage outstor:outstorage outstar:outstorage changeout:outstorage changeisinput:instorage storageorder:@stock stockhave:@stock" },
+            { "system", "history:systemhistory" },
+            { "systemtype", "softwareinfos:system systemsempl:system" },
+            { "unqualifiedinfo", ":unqualified" },
+            { "yearlyspectionoftemplate", "histo:yearlyspectionhistory :yearlyspection" },
+        };
+
+        /// <summary>
+        /// Overrides where the generic rule gives the wrong shape: r= reply (rec: the record, true,
+        /// id, n: count, list, bools: [true]), v= verb, one/many, c= collection, p:param=field,
+        /// link= / res= collection linking records to an owner.
+        /// </summary>
+        private static readonly Dictionary<string, string> Spec = new Dictionary<string, string>
+        {
+            { "device/adddeviceinfo", "r=rec" },
+            { "stock/addinstorageorder", "r=rec" },
+            { "stock/addoutstorageorder", "r=rec" },
+            { "stock/addpostionofstockinfo", "r=rec" },
+            { "plan/addplaninfo", "r=rec" },
+            { "purchaseplan/addpurchaseplaninfo", "r=rec" },
+            { "production/addproductioninfo", "r=rec" },
+            { "production/changeproductionsystemrecodeused", "r=rec" },
+            { "docment/adddocmentinfo", "r=true" },
+            { "memorandum/addmemorandumInfo", "r=true" },
+            { "manufacture/addproductiontask", "r=true" },
+            { "manufacture/addtaskfiles", "r=true" },
+            { "attachment/modify", "r=id" },
+            { "attachment/delete", "r=n" },
+            { "purchaseplan/deletepurchaseplandevicestatu", "r=n" },
+            { "stock/changeinstoragestaue", "r=list" },
+            { "deliver/applicantiontovoid", "v=merge r=bools" },
+            { "deliver/approvetovoid", "r=bools" },
+            { "deliver/adddelivermanagerrepairinfo", "r=bools" },
+            { "device/getdeviceinfobymodelandname", "one" },
+            { "factory/getfactoryinfobyname", "one" },
+            { "purchaseplan/getpurchaseplaninfosbyplanid", "one" },
+            { "repairplatformcarinfoconfig/getrepairplatformcarinfoconfiginfo", "one" },
+            { "stock/getapproveoutstoragerenewinfobyoutstorageid", "one" },
+            { "stock/getstorageorderbydeviceid", "one" },
+            { "yearlyspectionoftemplate/gethistoyyearlyspectionoftemplateinfo", "one" },
+            { "user/getnewversioninfo", "one c=version" },
+            { "staff/getstaffinfobyname", "many" },
+            { "stock/ishaveoutstorageofcontract", "p:no=ContractNo" },
+            { "check/addrecordandcheckinfo", "link=checkrecode" },
+            { "check/getrescheckinfos", "res=checkrecode" },
+            { "certificateinfo/addrecodandcertificate", "link=certificaterecode" },
+            { "certificateinfo/getcertificateinfos", "res=certificaterecode" },
+            { "deliver/adddeviceanddeliverinfo", "link=deliverrecode" },
+            { "deliver/getresdeliverinfos", "res=deliverrecode" },
+        };
+
+        private static readonly string[] Inserts = { "add", "save", "submit", "insert", "create", "aplication", "apllicate", "applicantion", "reported" };
+        private static readonly string[] Merges = { "modify", "modyfy", "chang", "set", "update", "edit", "sure", "approve", "progress", "concluding", "cancelconcluding", "assign", "assgin", "shield", "recorver", "rebak", "singe", "teammenbersure", "solve" };
+        private static readonly string[] Deletes = { "delete", "delte", "remove", "realdelete" };
+        private static readonly string[] Reserved = { "token", "pageindex", "pagesize", "pageidx", "pagesz", "userid", "data", "stordatequertype" };
+        private static readonly string[] Keywords = { "keyword", "key", "keword", "keywords" };
+        private static readonly string[] DateFields = { "Date", "CreatDate", "CreateTime", "CreatTime", "CreateDateTime", "ApplicatDate", "ApplicationDate", "SubmitDate", "DateTime", "UpTime", "OperaTime" };
+
+        private readonly Store _db;
+        private readonly int _ftpPort;
+        private readonly string _ftpUser;
+        private readonly string _ftpPassword;
+
+        public Routes(Store db, int ftpPort, string ftpUser, string ftpPassword)
+        {
+            _db = db;
+            _ftpPort = ftpPort;
+            _ftpUser = ftpUser;
+            _ftpPassword = ftpPassword;
+        }
+
+        public static JObject Reply(int result, string msg, JToken data, int total)
+        {
+            return new JObject { ["result"] = result, ["msg"] = msg, ["data"] = data, ["total"] = total };
+        }
+
+        private static JObject Ok(JToken data, int total = 0)
+        {
+            return Reply(1, "", data, total);
+        }
+
+        /// <summary>
+        /// Answers one call: q holds the query string, body the POST body (null on GET).
+        /// </summary>
+        public JObject Handle(string ctrl, string action, Dictionary<string, string> q, JToken body)
+        {
+            ctrl = ctrl.Trim().ToLowerInvariant();
+            action = action.Trim().ToLowerInvariant();
+            string key = ctrl + "/" + action;
+            string spec;
+            Spec.TryGetValue(key, out spec);
+            spec = " " + spec + " ";
+
+            var b = body as JObject;
+            JToken data = b != null && b.Property("Data", Ci) != null ? b.GetValue("Data", Ci) : body;
+            var p = new Dictionary<string, string>(q, StringComparer.OrdinalIgnoreCase);
+            if (b != null && data != body)
+                foreach (JProperty prop in b.Properties())
+                    p[prop.Name] = prop.Value is JArray ? string.Join(",", prop.Value) : prop.Value.ToString();
+
+            JObject computed = Computed(key, data, p);
+            if (computed != null)
+                return computed;
+
+            string coll = Option(spec, "c") ?? Collection(ctrl, action);
+            string verb = Option(spec, "v") ?? Verb(action);
+            string reply = Option(spec, "r");
+            if (data == null && body == null && verb != "read" && verb != "exists")
+                data = FromQuery(q);
+
+            string link = Option(spec, "link");
+            if (link != null)
+            {
+                foreach (JObject item in Items(data))
+                    _db.Insert(link, new JObject { ["OwnerId"] = Store.Int(b.GetValue("PageIndex", Ci)), ["RecordId"] = Store.Int(item, "Id") });
+                return Ok(true);
+            }
+            string res = Option(spec, "res");
+            if (res != null)
+            {
+                string record = p.Where(x => !Reserved.Contains(x.Key.ToLowerInvariant())).Select(x => x.Value).FirstOrDefault();
+                var owners = new HashSet<long>(_db.All(res).Where(l => l["RecordId"].ToString() == record).Select(l => Store.Int(l, "OwnerId")));
+                var list = _db.All(coll).Where(o => owners.Contains(Store.Int(o, "Id"))).ToList();
+                return Ok(new JArray(list), list.Count);
+            }
+
+            switch (verb)
+            {
+                case "insert":
+                    {
+                        JObject last = null;
+                        foreach (JObject item in Items(data))
+                            last = _db.Insert(coll, item);
+                        return Ok(reply == "rec" ? last : reply == "true" ? true : reply == "bools" ? new JArray(true) : (JToken)(last == null ? 0 : Store.Int(last, "Id")));
+                    }
+                case "merge":
+                    {
+                        var done = new List<JObject>();
+                        foreach (JObject item in Items(data))
+                        {
+                            JObject target = _db.Find(coll, Store.Int(item, "Id"));
+                            if (target == null && body == null && item.HasValues)
+                                target = _db.All(coll).LastOrDefault(o => Field(o, item.Properties().First().Name) != null && Match(o, item.Properties().First().Name, item.Properties().First().Value.ToString(), true));
+                            if (target != null)
+                                done.Add(_db.Merge(coll, target, item));
+                        }
+                        if (reply == "rec")
+                            return Ok(done.LastOrDefault());
+                        if (reply == "list")
+                            return Ok(new JArray(done), done.Count);
+                        if (reply == "id")
+                            return Ok(done.Count == 0 ? 0 : Store.Int(done.Last(), "Id"));
+                        return Ok(reply == "bools" ? new JArray(true) : (JToken)true);
+                    }
+                case "delete":
+                    {
+                        var ids = data is JArray ? data.Select(Id).ToList() : new List<long> { data == null ? Store.Int(FromQuery(q), "Id") : Id(data) };
+                        int n = ids.Count(id => _db.Delete(coll, id));
+                        return Ok(reply == "n" ? n : (JToken)true);
+                    }
+            }
+
+            bool near = action.Contains("near");
+            bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
+            bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
+            List<JObject> rows = Filter(coll, p, data as JObject, one, byId, spec);
+            if (key == "stock/getallstockhavenums")
+                rows = rows.Where(r => Store.Int(r, "Num") > 0).ToList();
+            if (verb == "exists")
+                return Ok(rows.Count > 0);
+            if (action.Contains("count"))
+                return Ok(rows.Count);
+            if (one)
+                return Ok(rows.LastOrDefault());
+
+            int size = (int)Math.Min(int.MaxValue, Store.Int(Param(p, "pageSize", "pageSz")));
+            long skip = Math.Max(0, Store.Int(Param(p, "pageIndex", "pageIdx")) - 1) * (long)size;
+            var page = size > 0 ? rows.Skip((int)Math.Min(int.MaxValue, skip)).Take(size) : rows;
+            return Ok(new JArray(page), rows.Count);
+        }
+
+        private static string Option(string spec, string name)
+        {
+            Match m = Regex.Match(spec, " " + name + "=(\\S+)");
+            return m.Success ? m.Groups[1].Value : null;
+        }
+
+        private static string Collection(string ctrl, string action)
+        {
+            string pairs;
+            if (!Colls.TryGetValue(ctrl, out pairs))
+                return ctrl;
+            foreach (string pair in pairs.Split(' '))
+            {
+                int colon = pair.IndexOf(':');
+                if (colon == 0 || action.Contains(pair.Substring(0, colon)))
+                    return pair.Substring(colon + 1);
+            }
+            return ctrl;
+        }
+
+        private static string Verb(string action)
+        {
+            if (Deletes.Any(action.StartsWith))
+                return "delete";
+            if (Inserts.Any(action.StartsWith))
+                return "insert";
+            if (Merges.Any(action.StartsWith))
+                return "merge";
+            if (action.StartsWith("is") || action.StartsWith("have"))
+                return "exists";
+            return "read";
+        }
+
+        private static IEnumerable<JObject> Items(JToken data)
+        {
+            return data is JArray ? data.OfType<JObject>() : data is JObject ? new[] { (JObject)data } : new JObject[0];
+        }
+
+        private static long Id(JToken t)
+        {
+            return t is JObject ? Store.Int((JObject)t, "Id") : Store.Int(t);
+        }
+
+        private static string Param(Dictionary<string, string> p, params string[] names)
+        {
+            return names.Select(n => { string v; return p.TryGetValue(n, out v) ? v : null; }).FirstOrDefault(v => v != null);
+        }
+
+        /// <summary>
+        /// A record made from the query string of a GET that writes, its values typed.
+        /// </summary>
+        private static JObject FromQuery(Dictionary<string, string> q)
+        {
+            var o = new JObject();
+            foreach (var kv in q.Where(kv => !Reserved.Contains(kv.Key.ToLowerInvariant())))
+            {
+                long l;
+                bool f;
+                string name = char.ToUpperInvariant(kv.Key[0]) + kv.Key.Substring(1);
+                o[name] = long.TryParse(kv.Value, out l) ? l : bool.TryParse(kv.Value, out f) ? f : (JToken)kv.Value;
+            }
+            return o;
+        }
+
+        private JObject Computed(string key, JToken data, Dictionary<string, string> p)
+        {
+            switch (key)
+            {
+                case "user/login":
+                    {
+                        var d = data as JObject ?? new JObject();
+                        string name = (string)d.GetValue("UserName", Ci), password = (string)d.GetValue("Password", Ci);
+                        JObject user = _db.All("user").LastOrDefault(u => string.Equals((string)u.GetValue("UserName", Ci), name, Ci));
+                        if (user == null || password == null || password != (string)user.GetValue("PassWord", Ci))
+                            return Reply(0, "用户名或密码错误", null, 0);
+                        var reply = (JObject)user.DeepClone();
+                        reply["Token"] = Guid.NewGuid().ToString("N");
+                        return Ok(reply);
+                    }
+                case "user/getftphostinfo":
+                    return Ok(new JObject { ["Ip"] = "127.0.0.1", ["Port"] = _ftpPort, ["UserName"] = _ftpUser, ["PassWord"] = _ftpPassword });
+                case "user/getserverlocationtime":
+                    return Ok(DateTime.Now.ToString("s"));
+                case "stock/getnotifydays":
+                    return Ok(Setting()["NotifyDays"] ?? 0);
+                case "purchaseplan/getpurchasedevicescope":
+                    return Ok(Setting()["PurchaseDeviceScope"] ?? DateTime.MinValue.ToString("s"));
+                case "stock/setnotifydays":
+                    _db.Merge("setting", Setting(), new JObject { ["NotifyDays"] = Store.Int(Param(p, "days")) });
+                    return Ok(true);
+                case "purchaseplan/setpurchasedevicescope":
+                    DateTime start;
+                    DateTime.TryParse(Param(p, "StartDate"), out start);
+                    _db.Merge("setting", Setting(), new JObject { ["PurchaseDeviceScope"] = start.ToString("s") });
+                    return Ok(true);
+                case "repairorder/ordermaxid":
+                    return Ok(_db.All("repairorder").Select(o => Store.Int(o, "Id")).DefaultIfEmpty(0).Max());
+                case "production/getproductionno":
+                    return Ok(DateTime.Now.ToString("yyyyMMdd") + (_db.All("production").Count + 1).ToString("000"));
+                case "stock/getprojecttasknos":
+                    return Ok(new JArray(_db.All("outstorage").Select(o => (string)o["ProductionNo"]).Where(s => !string.IsNullOrEmpty(s)).Distinct()));
+            }
+            return null;
+        }
+
+        private JObject Setting()
+        {
+            return _db.All("setting").FirstOrDefault() ?? _db.Insert("setting", new JObject());
+        }
+
+        /// <summary>
+        /// The records of a collection that match the parameters and the fields of Data: a keyword
+        /// is looked for in every text field, a text field matches by "contains" (exactly for
+        /// one record), numbers and ids by equality; 0, -1, false, empty and default dates mean
+        /// any, and so does a parameter no record field answers to. start/end/min/max dates bound
+        /// the record's date.
+        /// </summary>
+        private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, string spec)
+        {
+            IEnumerable<JObject> rows = coll[0] == '@' ? Rows(coll, p) : _db.All(coll);
+            bool history = coll.EndsWith("history") && !byId;
+            bool firstId = byId;
+            DateTime from = DateTime.MinValue, to = DateTime.MaxValue;
+            var conds = new List<KeyValuePair<string, string>>();
+            foreach (var kv in p)
+            {
+                string name = kv.Key.ToLowerInvariant(), value = kv.Value;
+                DateTime date;
+                if (Reserved.Contains(name) || IsAny(value))
+                    continue;
+                if ((name.StartsWith("start") || name.StartsWith("min")) && DateTime.TryParse(value, out date))
+                    from = date;
+                else if ((name.StartsWith("end") || name.StartsWith("max")) && DateTime.TryParse(value, out date))
+                    to = date;
+                else
+                {
+                    string field = Option(spec, "p:" + name) ?? (name == "querstatyps" ? "Statue" : kv.Key);
+                    if (name.EndsWith("id") && (history || firstId))
+                    {
+                        field = history ? "HistoryOf" : "Id";
+                        firstId = false;
+                    }
+                    conds.Add(new KeyValuePair<string, string>(field, value));
+                }
+            }
+            if (data != null)
+                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue))
+                {
+                    string value = prop.Value.ToString();
+                    if (!IsAny(value) && !Regex.IsMatch(value, @"^\d{4}-\d\d-\d\dT"))
+                        conds.Add(new KeyValuePair<string, string>(history && prop.Name == "Id" ? "HistoryOf" : prop.Name, value));
+                }
+            return rows.Where(r => conds.All(c => Keywords.Contains(c.Key.ToLowerInvariant())
+                    ? r.Properties().Any(x => x.Value.Type == JTokenType.String && ((string)x.Value).IndexOf(c.Value, Ci) >= 0)
+                    : Match(r, c.Key, c.Value, one))
+                && InRange(r, from, to)).ToList();
+        }
+
+        private static bool IsAny(string value)
+        {
+            DateTime date;
+            return string.IsNullOrEmpty(value) || value == "0" || value == "-1" || value.Equals("false", Ci)
+                || DateTime.TryParse(value, out date) && (date == DateTime.MinValue || date.Year == 9999);
+        }
+
+        private static bool InRange(JObject r, DateTime from, DateTime to)
+        {
+            JToken t = DateFields.Select(f => r.GetValue(f, Ci)).FirstOrDefault(x => x != null);
+            DateTime date;
+            return t == null || !DateTime.TryParse(t.ToString(), out date) || date.Year < 2 || date >= from && date <= to;
+        }
+
+        /// <summary>
+        /// Whether a record's field (or a field of the records in its lists) answers to a value; a
+        /// record with no such field matches.
+        /// </summary>
+        private static bool Match(JObject r, string name, string value, bool exact)
+        {
+            var values = new List<JToken>();
+            JToken t = Field(r, name);
+            if (t != null)
+                values.Add(t);
+            else
+                foreach (JObject item in r.Properties().Where(x => x.Value is JArray).SelectMany(x => x.Value.OfType<JObject>()))
+                    if ((t = Field(item, name)) != null)
+                        values.Add(t);
+            return values.Count == 0 || values.Any(v => Equal(v, value, exact));
+        }
+
+        private static bool Equal(JToken v, string value, bool exact)
+        {
+            if (value.Contains(",") && v.Type != JTokenType.String)
+                return value.Split(',').Any(x => Equal(v, x.Trim(), true));
+            double d;
+            bool f;
+            switch (v.Type)
+            {
+                case JTokenType.Integer:
+                case JTokenType.Float:
+                    return !double.TryParse(value, out d) || (double)v == d;
+                case JTokenType.Boolean:
+                    return !bool.TryParse(value, out f) || (bool)v == f;
+                case JTokenType.String:
+                    return exact ? ((string)v).Equals(value, Ci) : ((string)v).IndexOf(value, Ci) >= 0;
+                case JTokenType.Null:
+                    return false;
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>
+        /// The field a parameter names: the same name (case, "_" and "Info" aside), the name
+        /// without a plural s, a field ending with it, a field it ends with, or for xId a field
+        /// x...Id.
+        /// </summary>
+        private static JToken Field(JObject r, string name)
+        {
+            Func<string, string> norm = s => s.ToLowerInvariant().Replace("_", "").Replace("info", "");
+            string n = norm(name), single = n.Length > 3 && n.EndsWith("s") ? n.Substring(0, n.Length - 1) : n;
+            var props = r.Properties().Select(x => new { x, f = norm(x.Name) }).ToList();
+            var hit = props.FirstOrDefault(x => x.f == n) ?? props.FirstOrDefault(x => x.f == single);
+            if (hit == null && n.Length >= 4)
+                hit = props.FirstOrDefault(x => x.f.EndsWith(n))
+                    ?? props.FirstOrDefault(x => x.f.Length >= 5 && x.f.EndsWith("id") && n.EndsWith(x.f))
+                    ?? (n.EndsWith("id") ? props.FirstOrDefault(x => x.f.StartsWith(n.Substring(0, n.Length - 2)) && x.f.EndsWith("id")) : null);
+            return hit?.x.Value;
+        }
+
+        /// <summary>
+        /// Rows computed from the stored in- and out-storage orders and repair orders.
+        /// </summary>
+        private IEnumerable<JObject> Rows(string coll, Dictionary<string, string> p)
+        {
+            var ins = Lines("instorage", "Materials");
+            var outs = Lines("outstorage", "OutMaterials");
+            switch (coll)
+            {
+                case "@inhistory":
+                    return ins.Select(l => History(l.Key, l.Value, false));
+                case "@outhistory":
+                    return outs.Select(l => History(l.Key, l.Value, true));
+                case "@outdevicestatistic":
+                    return outs.Select(l => new JObject
+                    {
+                        ["Id"] = l.Value["Id"], ["DeviceId"] = l.Value["DeviceId"], ["DeviceName"] = l.Value["DeviceName"],
+                        ["DeviceCode"] = l.Value["DeviceNo"], ["DeviceType"] = l.Value["TypeName"], ["Model"] = l.Value["ModelName"],
+                        ["ProjectName"] = l.Key["ProjectName"], ["ProjectNo"] = l.Key["ProjectNo"], ["ProductionNo"] = l.Key["ProductionNo"],
+                        ["OrderNo"] = l.Key["ContractNo"], ["ContractNo"] = l.Key["ContractNo"], ["CustomerId"] = l.Key["CustomerId"],
+                        ["CustomerName"] = l.Key["CustomerName"], ["Num"] = l.Value["Num"], ["Unite"] = l.Value["Unit"], ["Date"] = l.Key["CreatDate"]
+                    });
+                case "@repairstatic":
+                    return _db.All("repairorder").Select(o => new JObject
+                    {
+                        ["Id"] = o["Id"], ["SerialNo"] = o["SerialNo"], ["SystemId"] = o["PlatformSystemId"], ["SystemNo"] = o["platformSystemNo"],
+                        ["SystemName"] = o["PlatformSystemName"], ["SystemModel"] = o["SysteamModel"], ["ProjectId"] = o["ProjectId"],
+                        ["ProjectName"] = o["ProjectName"], ["num"] = 1, ["SubDateTime"] = o["SubmitDate"], ["Description"] = o["Description"],
+                        ["SolutionRemark"] = o["SolutionRemark"], ["Date"] = o["SubmitDate"],
+                        ["Year"] = DateTime.TryParse((string)o["SubmitDate"] ?? "", out DateTime d) ? d.Year : 0
+                    });
+            }
+            // @stock and @devicestatistic: one row per device, in minus out; the in and out counts within the dates.
+            DateTime from = DateTime.MinValue, to = DateTime.MaxValue, date;
+            foreach (var kv in p)
+                if (DateTime.TryParse(kv.Value, out date) && !IsAny(kv.Value))
+                {
+                    if (kv.Key.StartsWith("start", Ci)) from = date;
+                    if (kv.Key.StartsWith("end", Ci)) to = date;
+                }
+            var rows = new Dictionary<long, JObject>();
+            foreach (var l in ins.Select(x => new { x, sign = 1 }).Concat(outs.Select(x => new { x, sign = -1 })))
+            {
+                JObject m = l.x.Value, row;
+                long device = Store.Int(m, "DeviceId");
+                if (!rows.TryGetValue(device, out row))
+                    rows[device] = row = new JObject
+                    {
+                        ["Id"] = device, ["DeviceId"] = device, ["DeviceCode"] = m["DeviceNo"], ["DeviceNo"] = m["DeviceNo"],
+                        ["DeviceName"] = m["DeviceName"], ["ModelName"] = m["ModelName"], ["Model"] = m["ModelName"], ["TypeId"] = m["TypeId"],
+                        ["TypeName"] = m["TypeName"], ["DeviceType"] = m["TypeName"], ["Unit"] = m["Unit"],
+                        ["Num"] = 0, ["StorNum"] = 0, ["InNum"] = 0, ["OutNum"] = 0
+                    };
+                long num = Store.Int(m, "Num") * l.sign;
+                row["Num"] = row["StorNum"] = Store.Int(row, "Num") + num;
+                if (InRange(l.x.Key, from, to))
+                    row[l.sign > 0 ? "InNum" : "OutNum"] = Store.Int(row, l.sign > 0 ? "InNum" : "OutNum") + Math.Abs(num);
+            }
+            return rows.Values;
+        }
+
+        private List<KeyValuePair<JObject, JObject>> Lines(string coll, string list)
+        {
+            return _db.All(coll).SelectMany(o => (o[list] as JArray ?? new JArray()).OfType<JObject>()
+                .Select(m => new KeyValuePair<JObject, JObject>(o, m))).ToList();
+        }
+
+        private static JObject History(JObject order, JObject m, bool isOut)
+        {
+            return new JObject
+            {
+                ["Id"] = m["Id"], ["DeviceId"] = m["DeviceId"], ["DeviceName"] = m["DeviceName"], ["DeviceType"] = m["TypeName"],
+                ["PersonName"] = order["ApplicatUserName"], ["ProjectName"] = order["ProjectName"], ["ProjectNo"] = order["ProjectNo"],
+                ["ProductionNo"] = order["ProductionNo"], ["ContractNo"] = order["ContractNo"], ["CustomerId"] = order["CustomerId"],
+                ["OrderNo"] = order[isOut ? "ContractNo" : "OrderNo"], ["StoragerNo"] = order["No"], ["Num"] = m["Num"],
+                ["OperTime"] = order["DateTime"], ["AplicateTime"] = order["ApplicatDate"], ["Date"] = order["CreatDate"]
+            };
+        }
+    }
+}
