@@ -38,7 +38,7 @@ namespace AppServer
             if (_store.All("user").Count == 0)
             {
                 var seed = (JObject)Store.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")));
-                foreach (JProperty coll in seed.Properties())
+                foreach (JProperty coll in seed.Properties().Where(c => c.Value is JArray))
                     foreach (JObject rec in coll.Value)
                         _store.Insert(coll.Name, rec);
             }

@@ -65,7 +65,7 @@ namespace AppServer
             { "production/addproductioninfo", "r=rec" },
             { "production/changeproductionsystemrecodeused", "r=rec" },
             { "docment/adddocmentinfo", "r=true" },
-            { "memorandum/addmemorandumInfo", "r=true" },
+            { "memorandum/addmemoranduminfo", "r=true" },
             { "manufacture/addproductiontask", "r=true" },
             { "manufacture/addtaskfiles", "r=true" },
             { "attachment/modify", "r=id" },
@@ -82,6 +82,7 @@ namespace AppServer
             { "stock/getapproveoutstoragerenewinfobyoutstorageid", "one" },
             { "stock/getstorageorderbydeviceid", "one" },
             { "yearlyspectionoftemplate/gethistoyyearlyspectionoftemplateinfo", "one" },
+            { "production/queryselfbyhistoryid", "one" },
             { "user/getnewversioninfo", "one c=version" },
             { "staff/getstaffinfobyname", "many" },
             { "stock/ishaveoutstorageofcontract", "p:no=ContractNo" },
@@ -207,7 +208,7 @@ namespace AppServer
             bool near = action.Contains("near");
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
-            List<JObject> rows = Filter(coll, p, data as JObject, one, byId, spec);
+            List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
             if (key == "stock/getallstockhavenums")
                 rows = rows.Where(r => Store.Int(r, "Num") > 0).ToList();
             if (verb == "exists")
@@ -340,7 +341,7 @@ namespace AppServer
         /// any, and so does a parameter no record field answers to. start/end/min/max dates bound
         /// the record's date.
         /// </summary>
-        private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, string spec)
+        private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, bool strict, string spec)
         {
             IEnumerable<JObject> rows = coll[0] == '@' ? Rows(coll, p) : _db.All(coll);
             bool history = coll.EndsWith("history") && !byId;
@@ -377,7 +378,7 @@ namespace AppServer
                 }
             return rows.Where(r => conds.All(c => Keywords.Contains(c.Key.ToLowerInvariant())
                     ? r.Properties().Any(x => x.Value.Type == JTokenType.String && ((string)x.Value).IndexOf(c.Value, Ci) >= 0)
-                    : Match(r, c.Key, c.Value, one))
+                    : Match(r, c.Key, c.Value, one, strict))
                 && InRange(r, from, to)).ToList();
         }
 
@@ -397,9 +398,9 @@ namespace AppServer
 
         /// <summary>
         /// Whether a record's field (or a field of the records in its lists) answers to a value; a
-        /// record with no such field matches.
+        /// record with no such field matches unless strict.
         /// </summary>
-        private static bool Match(JObject r, string name, string value, bool exact)
+        private static bool Match(JObject r, string name, string value, bool exact, bool strict = false)
         {
             var values = new List<JToken>();
             JToken t = Field(r, name);
@@ -409,7 +410,7 @@ namespace AppServer
                 foreach (JObject item in r.Properties().Where(x => x.Value is JArray).SelectMany(x => x.Value.OfType<JObject>()))
                     if ((t = Field(item, name)) != null)
                         values.Add(t);
-            return values.Count == 0 || values.Any(v => Equal(v, value, exact));
+            return values.Count == 0 ? !strict : values.Any(v => Equal(v, value, exact));
         }
 
         private static bool Equal(JToken v, string value, bool exact)

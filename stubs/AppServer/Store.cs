@@ -1,6 +1,7 @@
 // Stand-in for the application server, which can't be had: its record store.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
@@ -70,8 +71,10 @@ namespace AppServer
 
         public static long Int(JToken t)
         {
-            long v;
-            return t != null && long.TryParse(t.ToString(), out v) ? v : 0;
+            double v;
+            if (t != null && (t.Type == JTokenType.Integer || t.Type == JTokenType.Float))
+                return (long)(double)t;
+            return t != null && double.TryParse(t.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? (long)v : 0;
         }
 
         public static long Int(JObject o, string name)
