@@ -304,7 +304,7 @@ namespace AppServer
                         return Ok(reply);
                     }
                 case "user/getftphostinfo":
-                    return Ok(new JObject { ["Ip"] = "127.0.0.1", ["Port"] = _ftpPort, ["UserName"] = _ftpUser, ["PassWord"] = _ftpPassword });
+                    return Ok(new JObject { ["Ip"] = "127.0.0.1", ["Port"] = _ftpPort, ["UserName"] = _ftpUser, ["PassWord"] = _ftpPassword, ["Directory"] = "" });
                 case "user/getserverlocationtime":
                     return Ok(DateTime.Now.ToString("s"));
                 case "stock/getnotifydays":
