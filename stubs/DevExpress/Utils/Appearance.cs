@@ -46,11 +46,25 @@ namespace DevExpress.Utils
             get { return font ?? Control.DefaultFont; }
             set { font = value; Options.UseFont = value != null; OnChanged(); }
         }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
+        private Color foreColor, backColor;
+        private Image image;
+        public Color ForeColor
+        {
+            get { return foreColor; }
+            set { foreColor = value; OnChanged(); }
+        }
+        public Color BackColor
+        {
+            get { return backColor; }
+            set { backColor = value; OnChanged(); }
+        }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
-        public Image Image { get; set; }
+        public Image Image
+        {
+            get { return image; }
+            set { image = value; OnChanged(); }
+        }
         public void Assign(AppearanceObject source)
         {
             font = source.font; ForeColor = source.ForeColor; BackColor = source.BackColor;

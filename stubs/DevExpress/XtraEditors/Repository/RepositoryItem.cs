@@ -6,7 +6,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component, ISupportInitialize
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         public RepositoryItem()
         {
@@ -15,7 +15,12 @@ namespace DevExpress.XtraEditors.Repository
         }
         public string Name { get; set; }
         public bool AutoHeight { get; set; }
-        public bool ReadOnly { get; set; }
+        private bool readOnly;
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; OnPropertiesChanged(); }
+        }
         public AppearanceObject Appearance { get; private set; }
         public void BeginInit() { }
         public void EndInit() { }

@@ -1,0 +1,23 @@
+// Stand-in for DevExpress.LookAndFeel and DevExpress.Skins (DevExpress WinForms is not served here): look-and-feel
+// settings are kept and ignored; controls draw in the Windows Forms style.
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+
+    public class UserLookAndFeel
+    {
+        public UserLookAndFeel()
+        {
+            UseDefaultLookAndFeel = true;
+            Style = LookAndFeelStyle.Skin;
+        }
+        public LookAndFeelStyle Style { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; }
+        public bool UseWindowsXPTheme { get; set; }
+        public string SkinName { get; set; }
+        public void SetSkinStyle(string skinName)
+        {
+            SkinName = skinName;
+        }
+    }
+}

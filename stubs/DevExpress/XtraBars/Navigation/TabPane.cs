@@ -1,0 +1,56 @@
+// Stand-in for DevExpress.XtraBars.Navigation (DevExpress WinForms is not served here): the tab pane on a
+// Windows Forms TabControl; SelectedPageChanged fires when the user picks another page.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public class NavigationPageBase : TabPage
+    {
+        public string Caption
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+    }
+
+    public class TabNavigationPage : NavigationPageBase
+    {
+    }
+
+    public class SelectedPageChangedEventArgs : EventArgs
+    {
+        public SelectedPageChangedEventArgs(NavigationPageBase oldPage, NavigationPageBase page)
+        {
+            OldPage = oldPage;
+            Page = page;
+        }
+        public NavigationPageBase OldPage { get; private set; }
+        public NavigationPageBase Page { get; private set; }
+    }
+    public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
+
+    public class TabPane : TabControl
+    {
+        private NavigationPageBase current;
+        public TabPageCollection Pages { get { return TabPages; } }
+        public NavigationPageBase SelectedPage
+        {
+            get { return SelectedTab as NavigationPageBase; }
+            set { SelectedTab = value; }
+        }
+        public int SelectedPageIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+        public event SelectedPageChangedEventHandler SelectedPageChanged;
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            var old = current;
+            current = SelectedPage;
+            if (SelectedPageChanged != null) SelectedPageChanged(this, new SelectedPageChangedEventArgs(old, current));
+        }
+    }
+}

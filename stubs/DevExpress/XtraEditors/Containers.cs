@@ -1,0 +1,379 @@
+// Stand-in for DevExpress.XtraEditors (DevExpress WinForms is not served here): panels, group boxes, the
+// split container, the scrollable panel, the user control and the data navigator, built on Windows Forms.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+
+    internal static class BorderHelper
+    {
+        internal static BorderStyle ToBorderStyle(BorderStyles style)
+        {
+            return style == BorderStyles.NoBorder || style == BorderStyles.Default ? BorderStyle.None : BorderStyle.FixedSingle;
+        }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        private BorderStyles borderStyle;
+        public PanelControl()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate
+            {
+                AppearanceHelper.Apply(this, Appearance);
+                BackgroundImage = Appearance.Image;
+                BackgroundImageLayout = ImageLayout.Stretch;
+            };
+            LookAndFeel = new UserLookAndFeel();
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; private set; }
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public GroupControl()
+        {
+            Appearance = new AppearanceObject();
+            AppearanceHelper.Bind(this, Appearance);
+            AppearanceCaption = new AppearanceObject();
+            LookAndFeel = new UserLookAndFeel();
+            ShowCaption = true;
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceCaption { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; private set; }
+        public bool ShowCaption { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl()
+        {
+            LookAndFeel = new UserLookAndFeel();
+        }
+        public UserLookAndFeel LookAndFeel { get; private set; }
+    }
+
+    public class XtraScrollEventArgs : ScrollEventArgs
+    {
+        public XtraScrollEventArgs(ScrollEventType type, int oldValue, int newValue, ScrollOrientation orientation)
+            : base(type, oldValue, newValue, orientation) { }
+    }
+    public delegate void XtraScrollEventHandler(object sender, XtraScrollEventArgs e);
+
+    public class XtraScrollableControl : Panel
+    {
+        public XtraScrollableControl()
+        {
+            AutoScroll = true;
+            Appearance = new AppearanceObject();
+            AppearanceHelper.Bind(this, Appearance);
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public bool FireScrollEventOnMouseWheel { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        public new event XtraScrollEventHandler Scroll;
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            base.OnScroll(se);
+            if (Scroll != null) Scroll(this, new XtraScrollEventArgs(se.Type, se.OldValue, se.NewValue, se.ScrollOrientation));
+        }
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            int old = VerticalScroll.Value;
+            base.OnMouseWheel(e);
+            if (FireScrollEventOnMouseWheel && Scroll != null && VerticalScroll.Value != old)
+                Scroll(this, new XtraScrollEventArgs(ScrollEventType.ThumbPosition, old, VerticalScroll.Value, ScrollOrientation.VerticalScroll));
+        }
+    }
+
+    // One side of a SplitContainerControl: a panel filling the split container's own panel.
+    public class SplitGroupPanel : Panel
+    {
+        private readonly SplitContainerControl owner;
+        private readonly bool first;
+        private BorderStyles borderStyle;
+        internal SplitGroupPanel(SplitContainerControl owner, bool first)
+        {
+            this.owner = owner;
+            this.first = first;
+            Dock = DockStyle.Fill;
+            Appearance = new AppearanceObject();
+            AppearanceHelper.Bind(this, Appearance);
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public bool ShowCaption { get; set; }
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = BorderHelper.ToBorderStyle(value); }
+        }
+        public int MinSize
+        {
+            get { return first ? owner.Panel1MinSize : owner.Panel2MinSize; }
+            set
+            {
+                if (first) owner.Panel1MinSize = value;
+                else owner.Panel2MinSize = value;
+            }
+        }
+    }
+
+    // SplitterPosition is the size of the fixed panel (Panel2's when Panel2 is fixed, else Panel1's);
+    // Horizontal puts the panels side by side.
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        private int splitterPosition = -1;
+        private bool horizontal = true;
+        private SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+        private SplitPanelVisibility panelVisibility;
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel(this, true);
+            Panel2 = new SplitGroupPanel(this, false);
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
+            base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            LookAndFeel = new UserLookAndFeel();
+        }
+        public new SplitGroupPanel Panel1 { get; private set; }
+        public new SplitGroupPanel Panel2 { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; private set; }
+        public bool Horizontal
+        {
+            get { return horizontal; }
+            set
+            {
+                horizontal = value;
+                Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
+                ApplyPosition();
+            }
+        }
+        public new SplitFixedPanel FixedPanel
+        {
+            get { return fixedPanel; }
+            set
+            {
+                fixedPanel = value;
+                base.FixedPanel = value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2
+                    : value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : System.Windows.Forms.FixedPanel.None;
+                ApplyPosition();
+            }
+        }
+        public int SplitterPosition
+        {
+            get
+            {
+                if (fixedPanel != SplitFixedPanel.Panel2) return SplitterDistance;
+                return (horizontal ? Width : Height) - SplitterDistance - SplitterWidth;
+            }
+            set
+            {
+                splitterPosition = value;
+                ApplyPosition();
+            }
+        }
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return panelVisibility; }
+            set
+            {
+                panelVisibility = value;
+                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
+                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
+            }
+        }
+        private void ApplyPosition()
+        {
+            if (splitterPosition < 0) return;
+            int total = horizontal ? Width : Height;
+            int distance = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
+            distance = Math.Min(distance, total - Panel2MinSize - SplitterWidth);
+            distance = Math.Max(distance, Panel1MinSize);
+            if (distance + Panel2MinSize + SplitterWidth <= total && distance != SplitterDistance) SplitterDistance = distance;
+        }
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            // Until the window shows, the designer's position is kept against the size the layout gives.
+            if (!IsHandleCreated) ApplyPosition();
+        }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ApplyPosition();
+        }
+        public new void BeginInit() { }
+        public new void EndInit() { }
+    }
+
+    public class NavigatorButtonBase
+    {
+        private bool enabled = true;
+        private bool visible = true;
+        internal event EventHandler Changed;
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; OnChanged(); }
+        }
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; OnChanged(); }
+        }
+        public string Hint { get; set; }
+        public object Tag { get; set; }
+        public int ImageIndex { get; set; }
+        private void OnChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+        }
+    }
+
+    public class NavigatorButton : NavigatorButtonBase
+    {
+    }
+
+    // imageIndex names the standard picture: 0 first, 1 previous page, 2 previous, 3 next, 4 next page, 5 last.
+    public class NavigatorCustomButton : NavigatorButton
+    {
+        public NavigatorCustomButton() { }
+        public NavigatorCustomButton(int index, int imageIndex, bool enabled, bool visible, string hint, object tag)
+        {
+            ImageIndex = imageIndex;
+            Enabled = enabled;
+            Visible = visible;
+            Hint = hint;
+            Tag = tag;
+        }
+        internal string Glyph
+        {
+            get
+            {
+                string[] glyphs = { "|<", "<<", "<", ">", ">>", ">|" };
+                return ImageIndex >= 0 && ImageIndex < glyphs.Length ? glyphs[ImageIndex] : Hint;
+            }
+        }
+    }
+
+    public class NavigatorCustomButtons : Collection<NavigatorCustomButton>
+    {
+        internal event EventHandler Changed;
+        public void AddRange(NavigatorCustomButton[] buttons)
+        {
+            foreach (var b in buttons) Add(b);
+        }
+        protected override void InsertItem(int index, NavigatorCustomButton item)
+        {
+            base.InsertItem(index, item);
+            item.Changed += delegate { OnChanged(); };
+            OnChanged();
+        }
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            OnChanged();
+        }
+        private void OnChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+        }
+    }
+
+    // The standard record buttons are kept as settings; the custom buttons are shown.
+    public class NavigatorButtons
+    {
+        internal NavigatorButtons(NavigatorCustomButtons customButtons)
+        {
+            CustomButtons = customButtons;
+            First = new NavigatorButton();
+            PrevPage = new NavigatorButton();
+            Prev = new NavigatorButton();
+            Next = new NavigatorButton();
+            NextPage = new NavigatorButton();
+            Last = new NavigatorButton();
+            Append = new NavigatorButton();
+            Remove = new NavigatorButton();
+            EndEdit = new NavigatorButton();
+            CancelEdit = new NavigatorButton();
+        }
+        public NavigatorCustomButtons CustomButtons { get; private set; }
+        public NavigatorButton First { get; private set; }
+        public NavigatorButton PrevPage { get; private set; }
+        public NavigatorButton Prev { get; private set; }
+        public NavigatorButton Next { get; private set; }
+        public NavigatorButton NextPage { get; private set; }
+        public NavigatorButton Last { get; private set; }
+        public NavigatorButton Append { get; private set; }
+        public NavigatorButton Remove { get; private set; }
+        public NavigatorButton EndEdit { get; private set; }
+        public NavigatorButton CancelEdit { get; private set; }
+    }
+
+    public class NavigatorButtonClickEventArgs : EventArgs
+    {
+        public NavigatorButtonClickEventArgs(NavigatorButtonBase button) { Button = button; }
+        public NavigatorButtonBase Button { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
+
+    public class DataNavigator : Panel
+    {
+        public DataNavigator()
+        {
+            CustomButtons = new NavigatorCustomButtons();
+            CustomButtons.Changed += delegate { LoadButtons(); };
+            Buttons = new NavigatorButtons(CustomButtons);
+        }
+        public NavigatorCustomButtons CustomButtons { get; private set; }
+        public NavigatorButtons Buttons { get; private set; }
+        public new BorderStyles BorderStyle { get; set; }
+        public event NavigatorButtonClickEventHandler ButtonClick;
+        private void LoadButtons()
+        {
+            Controls.Clear();
+            int x = 0;
+            foreach (var custom in CustomButtons)
+            {
+                if (!custom.Visible) continue;
+                var navigatorButton = custom;
+                var button = new Button { Text = custom.Glyph, Enabled = custom.Enabled, Location = new Point(x, 0), Size = new Size(32, Math.Max(Height, 21)) };
+                button.Click += delegate
+                {
+                    if (ButtonClick != null) ButtonClick(this, new NavigatorButtonClickEventArgs(navigatorButton));
+                };
+                Controls.Add(button);
+                x += button.Width;
+            }
+        }
+    }
+
+    public class DateTimeChartRangeControlClient : Component, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

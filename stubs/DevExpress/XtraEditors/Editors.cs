@@ -1,0 +1,451 @@
+// Stand-in for DevExpress.XtraEditors (DevExpress WinForms is not served here): the editors, each built on
+// the nearest Windows Forms control. Text and EditValue are real, their change events fire on the user's
+// action, and an editor made for a grid cell (RepositoryItem.CreateEditor) raises its settings' events.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    internal static class AppearanceHelper
+    {
+        // Shows an appearance's font and colours on a control, now and whenever they change.
+        internal static void Bind(Control control, AppearanceObject appearance)
+        {
+            appearance.Changed += delegate { Apply(control, appearance); };
+        }
+        internal static void Apply(Control control, AppearanceObject appearance)
+        {
+            if (appearance.Options.UseFont) control.Font = appearance.Font;
+            if (!appearance.ForeColor.IsEmpty) control.ForeColor = appearance.ForeColor;
+            if (appearance.BackColor.IsEmpty) return;
+            try { control.BackColor = appearance.BackColor; }
+            catch (ArgumentException) { } // a control that takes no transparent colour keeps its own
+        }
+    }
+
+    public class LabelControl : Label
+    {
+        private LabelAutoSizeMode autoSizeMode;
+        private BorderStyles borderStyle;
+        public LabelControl()
+        {
+            Appearance = new AppearanceObject();
+            AppearanceHelper.Bind(this, Appearance);
+            AutoSize = true;
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public bool AllowHtmlString { get; set; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default
+                    ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            Appearance = new AppearanceObject();
+            AppearanceHelper.Bind(this, Appearance);
+            LookAndFeel = new LookAndFeel.UserLookAndFeel();
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public ImageLocation ImageLocation { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
+    }
+
+    public class TextEdit : TextBox
+    {
+        private readonly RepositoryItemTextEdit properties;
+        public TextEdit() : this(null) { }
+        // An editor for a grid cell shares the column's settings, so their events reach the column's handlers.
+        public TextEdit(RepositoryItemTextEdit properties)
+        {
+            this.properties = properties ?? CreateProperties();
+            this.properties.PropertiesChanged += delegate { ApplyProperties(); };
+            AppearanceHelper.Bind(this, this.properties.Appearance);
+            ApplyProperties();
+        }
+        protected virtual RepositoryItemTextEdit CreateProperties()
+        {
+            return new RepositoryItemTextEdit();
+        }
+        public RepositoryItemTextEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+        public virtual object EditValue
+        {
+            get { return Text; }
+            set { Text = value == null ? "" : Convert.ToString(value); }
+        }
+        public new bool ReadOnly
+        {
+            get { return properties.ReadOnly; }
+            set { properties.ReadOnly = value; }
+        }
+        protected virtual void ApplyProperties()
+        {
+            base.ReadOnly = properties.ReadOnly;
+            MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
+            PasswordChar = properties.PasswordChar;
+            AppearanceHelper.Apply(this, properties.Appearance);
+        }
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (EditValueChanged != null) EditValueChanged(this, e);
+            properties.RaiseEditValueChanged(this, e);
+        }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            properties.RaiseClick(this, e);
+        }
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            properties.RaiseKeyUp(this, e);
+        }
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            // A numeric mask takes only digits, a decimal point and a sign.
+            if (properties.Mask.MaskType == MaskType.Numeric && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)
+                && e.KeyChar != '.' && e.KeyChar != '-')
+                e.Handled = true;
+            base.OnKeyPress(e);
+        }
+    }
+
+    public class ButtonEdit : TextEdit
+    {
+        public ButtonEdit() : this(null) { }
+        public ButtonEdit(RepositoryItemButtonEdit properties) : base(properties) { }
+        protected override RepositoryItemTextEdit CreateProperties()
+        {
+            return new RepositoryItemButtonEdit();
+        }
+        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
+        public event ButtonPressedEventHandler ButtonClick
+        {
+            add { Properties.ButtonClick += value; }
+            remove { Properties.ButtonClick -= value; }
+        }
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            var p = Properties;
+            if (p.TextEditStyle != TextEditStyles.Standard) base.ReadOnly = true;
+            Controls.Clear();
+            foreach (var editorButton in p.Buttons)
+            {
+                if (!editorButton.Visible) continue;
+                var button = new Button { Text = editorButton.Glyph, Image = editorButton.Image, Enabled = editorButton.Enabled, Tag = editorButton };
+                button.Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right;
+                button.Width = editorButton.Width > 0 ? editorButton.Width
+                    : Math.Max(20, TextRenderer.MeasureText(button.Text, Font).Width + 10);
+                button.Click += OnEditorButtonClick;
+                Controls.Add(button);
+            }
+        }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ApplyProperties(); // shows button captions set after the editor was made
+        }
+        // A press on a button is a press on the editor too, as in one drawn control.
+        private void OnEditorButtonClick(object sender, EventArgs e)
+        {
+            Properties.RaiseButtonClick(this, new ButtonPressedEventArgs((EditorButton)((Control)sender).Tag));
+            OnClick(e);
+        }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit() : this(null) { }
+        public MemoEdit(RepositoryItemMemoEdit properties) : base(properties)
+        {
+            Multiline = true;
+            AcceptsReturn = true;
+            ScrollBars = ScrollBars.Vertical;
+        }
+        protected override RepositoryItemTextEdit CreateProperties()
+        {
+            return new RepositoryItemMemoEdit();
+        }
+        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+    }
+
+    public class ComboBoxEdit : ComboBox
+    {
+        private readonly RepositoryItemComboBox properties;
+        public ComboBoxEdit() : this(null) { }
+        public ComboBoxEdit(RepositoryItemComboBox properties)
+        {
+            this.properties = properties ?? new RepositoryItemComboBox();
+            this.properties.Items.Changed += delegate { LoadItems(); };
+            this.properties.PropertiesChanged += delegate { Enabled = !this.properties.ReadOnly; };
+            AppearanceHelper.Bind(this, this.properties.Appearance);
+            LoadItems();
+        }
+        public RepositoryItemComboBox Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+        public event ButtonPressedEventHandler ButtonClick
+        {
+            add { properties.ButtonClick += value; }
+            remove { properties.ButtonClick -= value; }
+        }
+        public object EditValue
+        {
+            get { return SelectedIndex >= 0 ? SelectedItem : (Text.Length == 0 ? null : Text); }
+            set
+            {
+                int index = value == null ? -1 : Items.IndexOf(value);
+                if (index >= 0) SelectedIndex = index;
+                else
+                {
+                    SelectedIndex = -1;
+                    Text = value == null ? "" : Convert.ToString(value);
+                }
+            }
+        }
+        public void ShowPopup()
+        {
+            DroppedDown = true;
+        }
+        // The list follows Properties.Items; typed text and the caret stay as they were.
+        private void LoadItems()
+        {
+            string text = Text;
+            int start = SelectionStart, length = SelectionLength;
+            Items.Clear();
+            foreach (var item in properties.Items) Items.Add(item);
+            if (Text == text) return;
+            Text = text;
+            Select(start, length);
+        }
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            // Without a text editor the value is only picked from the list.
+            if (properties.TextEditStyle != TextEditStyles.Standard || properties.ReadOnly) e.Handled = true;
+            base.OnKeyPress(e);
+        }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if ((properties.TextEditStyle != TextEditStyles.Standard || properties.ReadOnly) && e.KeyCode == Keys.Delete) e.Handled = true;
+            base.OnKeyDown(e);
+        }
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            properties.RaiseKeyUp(this, e);
+        }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            properties.RaiseClick(this, e);
+        }
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (EditValueChanged != null) EditValueChanged(this, e);
+            properties.RaiseEditValueChanged(this, e);
+        }
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            properties.RaiseSelectedIndexChanged(this, e);
+        }
+        protected override void OnSelectedValueChanged(EventArgs e)
+        {
+            base.OnSelectedValueChanged(e);
+            properties.RaiseSelectedValueChanged(this, e);
+        }
+    }
+
+    // A date picker that can also be empty (EditValue null, Text ""), as the code expects of a date editor.
+    public class DateEdit : DateTimePicker
+    {
+        private readonly RepositoryItemDateEdit properties;
+        private bool empty;
+        public DateEdit() : this(null) { }
+        public DateEdit(RepositoryItemDateEdit properties)
+        {
+            this.properties = properties ?? new RepositoryItemDateEdit();
+            this.properties.PropertiesChanged += delegate { Enabled = !this.properties.ReadOnly; };
+            AppearanceHelper.Bind(this, this.properties.Appearance);
+            Format = DateTimePickerFormat.Short;
+            SetEmpty(true);
+        }
+        public RepositoryItemDateEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+        public bool ReadOnly
+        {
+            get { return properties.ReadOnly; }
+            set { properties.ReadOnly = value; }
+        }
+        public DateTime DateTime
+        {
+            get { return empty ? DateTime.MinValue : Value; }
+            set { EditValue = value; }
+        }
+        public object EditValue
+        {
+            get { return empty ? null : (object)Value; }
+            set
+            {
+                if (value == null || value is DBNull || (value is string && ((string)value).Trim().Length == 0))
+                {
+                    SetEmpty(true);
+                    return;
+                }
+                DateTime date = Convert.ToDateTime(value);
+                if (date < MinDate || date > MaxDate)
+                {
+                    SetEmpty(true);
+                    return;
+                }
+                bool same = !empty && date == Value;
+                SetEmpty(false);
+                if (same) OnEditValueChanged(EventArgs.Empty);
+                else Value = date;
+            }
+        }
+        public override string Text
+        {
+            get { return empty ? "" : base.Text; }
+            set
+            {
+                DateTime date;
+                EditValue = DateTime.TryParse(value, out date) ? (object)date : null;
+            }
+        }
+        private void SetEmpty(bool value)
+        {
+            bool changed = empty != value;
+            empty = value;
+            CustomFormat = " ";
+            Format = value ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
+            if (changed && value) OnEditValueChanged(EventArgs.Empty);
+        }
+        protected override void OnValueChanged(EventArgs e)
+        {
+            if (empty) SetEmpty(false);
+            base.OnValueChanged(e);
+            OnEditValueChanged(e);
+        }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            properties.RaiseClick(this, e);
+        }
+        protected virtual void OnEditValueChanged(EventArgs e)
+        {
+            if (EditValueChanged != null) EditValueChanged(this, e);
+            properties.RaiseEditValueChanged(this, e);
+        }
+    }
+
+    public class ProgressBarControl : ProgressBar
+    {
+        public int Position
+        {
+            get { return Value; }
+            set { Value = Math.Min(Maximum, Math.Max(Minimum, value)); }
+        }
+    }
+
+    public class SpinEdit : NumericUpDown
+    {
+        private readonly RepositoryItemSpinEdit properties;
+        public SpinEdit() : this(null) { }
+        public SpinEdit(RepositoryItemSpinEdit properties)
+        {
+            this.properties = properties ?? new RepositoryItemSpinEdit();
+            Minimum = decimal.MinValue;
+            Maximum = decimal.MaxValue;
+            if (this.properties.MinValue != 0 || this.properties.MaxValue != 0)
+            {
+                Minimum = this.properties.MinValue;
+                Maximum = this.properties.MaxValue;
+            }
+            DecimalPlaces = this.properties.IsFloatValue ? 2 : 0;
+        }
+        public RepositoryItemSpinEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+        public object EditValue
+        {
+            get { return Value; }
+            set { Value = value == null ? 0 : Math.Min(Maximum, Math.Max(Minimum, Convert.ToDecimal(value))); }
+        }
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            if (EditValueChanged != null) EditValueChanged(this, e);
+            properties.RaiseEditValueChanged(this, e);
+        }
+    }
+
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text)
+        {
+            return MessageBox.Show(text);
+        }
+        public static DialogResult Show(string text, string caption)
+        {
+            return MessageBox.Show(text, caption);
+        }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons);
+        }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+        public static DialogResult Show(IWin32Window owner, string text)
+        {
+            return MessageBox.Show(owner, text);
+        }
+        public static DialogResult Show(IWin32Window owner, string text, string caption)
+        {
+            return MessageBox.Show(owner, text, caption);
+        }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(owner, text, caption, buttons);
+        }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon);
+        }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+        }
+    }
+}
