@@ -42,7 +42,7 @@ namespace SYLERO.CarManager.Common.Helpers
         /// </summary>
         public string GetCurrentDirectory()
         {
-            return AppDomain.CurrentDomain.BaseDirectory;
+            return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
         }
 
         /// <summary>

@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Linq;
+using SYLERO.CarManager.BLL;
+using SYLERO.CarManager.BLL.FactoryBLLS;
+using SYLERO.CarManager.Common;
+using SYLERO.CarManager.Model;
+using Xunit;
+
+namespace SYLERO.Tests
+{
+    /// <summary>
+    /// Logging in through 003's UserLoginBLL, and the server's generic rules that every list rests on.
+    /// </summary>
+    [Collection("Server")]
+    public class LoginTests
+    {
+        private readonly ServerFixture fixture;
+
+        public LoginTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void AdminLogsInWithTokenAndFtpHost_WrongPasswordIsRefused()
+        {
+            var bll = new UserLoginBLL();
+            Assert.Equal(-1, bll.Longin(ServerFixture.AdminName, "wrong", false, false));
+            Assert.Equal(1, bll.Longin(ServerFixture.AdminName, ServerFixture.AdminPassword, false, false));
+            Assert.Equal(ServerFixture.AdminName, Session.LoginUser.UserName);
+            Assert.False(string.IsNullOrEmpty(Session.Token));
+            Assert.Equal("127.0.0.1", Session.FTPHostInfo.Ip);
+        }
+
+        [Fact]
+        public void FactoryIsAddedFoundByPageChangedAndDeleted()
+        {
+            var bll = new FactoryFormBLLS();
+            string name = "厂商" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.Equal(1, bll.AddFactoryfInfo(new FactoryInfo { FactoryNo = "F" + name, FactoryName = name, Contacts = "张三" }).result);
+            int total;
+            FactoryInfo added = bll.QueryByKeyWord(1, 10, name, out total).Single();
+            Assert.Equal(1, total);
+
+            added.Contacts = "李四";
+            Assert.Equal(1, bll.ModifyFactoryInfo(added).result);
+            Assert.Equal("李四", bll.AdvancedQuery(new FactoryInfo { FactoryName = name }, 1, 10, out total).Single().Contacts);
+
+            Assert.Equal(1, bll.DeleteFactoryInfo(new List<FactoryInfo> { added }).result);
+            Assert.Empty(bll.QueryByKeyWord(1, 10, name, out total));
+        }
+    }
+}
