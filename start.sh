@@ -15,17 +15,17 @@ case "${1:-}" in
   *) echo "usage: $0 1|2|3|servers" >&2; exit 2 ;;
 esac
 [ -f stubs/AppServer/$bin/AppServer.exe ] && { [ -z "$exe" ] || [ -f "$exe" ]; } || dotnet build SYLERO.sln -c Release
-open() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 mkdir -p "$RUN/data" "$RUN/files"
-if ! open 2121; then
+if ! listening 2121; then
   nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$RUN/files" -u sylero -P sylero >"$RUN/ftp.log" 2>&1 &
 fi
-if ! open 5080; then
+if ! listening 5080; then
   nohup mono stubs/AppServer/$bin/AppServer.exe --port 5080 --data "$RUN/data" --files "$RUN/files" \
     --ftp-port 2121 --ftp-user sylero --ftp-password sylero >"$RUN/server.log" 2>&1 &
 fi
-for i in $(seq 100); do open 2121 && open 5080 && break; sleep 0.2; done
-open 2121 && open 5080 || { echo "servers did not start; see $RUN/*.log" >&2; exit 1; }
+for i in $(seq 100); do listening 2121 && listening 5080 && break; sleep 0.2; done
+listening 2121 && listening 5080 || { echo "servers did not start; see $RUN/*.log" >&2; exit 1; }
 [ -n "$exe" ] || exit 0
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then exec mono "$exe"; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"; fi
