@@ -355,19 +355,23 @@ namespace DevExpress.XtraEditors
         private void LoadButtons()
         {
             Controls.Clear();
-            int x = 0;
             foreach (var custom in CustomButtons)
             {
                 if (!custom.Visible) continue;
                 var navigatorButton = custom;
-                var button = new Button { Text = custom.Glyph, Enabled = custom.Enabled, Location = new Point(x, 0), Size = new Size(32, Math.Max(Height, 21)) };
+                var button = new SmallButton { Text = custom.Glyph, Enabled = custom.Enabled };
                 button.Click += delegate
                 {
-                    if (ButtonClick != null) ButtonClick(this, new NavigatorButtonClickEventArgs(navigatorButton));
+                    if (button.Enabled && ButtonClick != null) ButtonClick(this, new NavigatorButtonClickEventArgs(navigatorButton));
                 };
                 Controls.Add(button);
-                x += button.Width;
             }
+            PerformLayout();
+        }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            for (int i = 0; i < Controls.Count; i++) Controls[i].SetBounds(i * 32, 0, 32, ClientSize.Height);
         }
     }
 

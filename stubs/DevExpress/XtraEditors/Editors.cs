@@ -31,6 +31,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A flat button drawn as a bordered label: a Windows Forms button shows no text when it is under 23 pixels high.
+    internal class SmallButton : Label
+    {
+        public SmallButton()
+        {
+            BackColor = SystemColors.Control;
+            ForeColor = SystemColors.ControlText;
+            BorderStyle = BorderStyle.FixedSingle;
+            TextAlign = ContentAlignment.MiddleCenter;
+            Cursor = Cursors.Default;
+        }
+    }
+
     public class LabelControl : Label
     {
         private LabelAutoSizeMode autoSizeMode;
@@ -158,7 +171,7 @@ namespace DevExpress.XtraEditors
             foreach (var editorButton in p.Buttons)
             {
                 if (!editorButton.Visible) continue;
-                var button = new Button { Text = editorButton.Glyph, Image = editorButton.Image, Enabled = editorButton.Enabled, Tag = editorButton };
+                var button = new SmallButton { Text = editorButton.Glyph, Image = editorButton.Image, Enabled = editorButton.Enabled, Tag = editorButton };
                 button.Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right;
                 button.Width = editorButton.Width > 0 ? editorButton.Width
                     : Math.Max(20, TextRenderer.MeasureText(button.Text, Font).Width + 10);

@@ -13,15 +13,15 @@ namespace DevExpress.XtraWaitForm
         private readonly Label descriptionLabel = new Label { Dock = DockStyle.Fill };
         public WaitForm()
         {
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             TopMost = true;
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(260, 64);
-            Padding = new Padding(12, 8, 12, 8);
-            Controls.Add(descriptionLabel);
-            Controls.Add(captionLabel);
+            var frame = new Panel { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(12, 8, 12, 8) };
+            frame.Controls.Add(descriptionLabel);
+            frame.Controls.Add(captionLabel);
+            Controls.Add(frame);
             SetCaption("请稍候");
             SetDescription("正在加载...");
         }
