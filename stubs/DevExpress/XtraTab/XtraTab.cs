@@ -73,22 +73,28 @@ namespace DevExpress.XtraTabbedMdi
             {
                 if (mdiParent != null) mdiParent.MdiChildActivate -= OnMdiChildActivate;
                 mdiParent = value;
-                if (value == null) return;
-                tabs = new TabControl { Dock = DockStyle.Top, Height = 24 };
-                tabs.SelectedIndexChanged += delegate
-                {
-                    var child = tabs.SelectedTab == null ? null : tabs.SelectedTab.Tag as Form;
-                    if (child != null && child != mdiParent.ActiveMdiChild) child.Activate();
-                };
-                value.Controls.Add(tabs);
-                value.MdiChildActivate += OnMdiChildActivate;
+                if (value != null) value.MdiChildActivate += OnMdiChildActivate;
             }
+        }
+        // The strip is made when the first child shows, and docked last, just outside the MDI client area.
+        private void CreateTabs()
+        {
+            tabs = new TabControl { Dock = DockStyle.Top, Height = 24 };
+            tabs.SelectedIndexChanged += delegate
+            {
+                var child = tabs.SelectedTab == null ? null : tabs.SelectedTab.Tag as Form;
+                if (child != null && child != mdiParent.ActiveMdiChild) child.Activate();
+            };
+            mdiParent.Controls.Add(tabs);
+            tabs.BringToFront();
         }
         private void OnMdiChildActivate(object sender, EventArgs e)
         {
             var child = mdiParent.ActiveMdiChild;
             if (child == null) return;
-            child.WindowState = FormWindowState.Maximized;
+            if (tabs == null) CreateTabs();
+            if (child.WindowState != FormWindowState.Maximized)
+                mdiParent.BeginInvoke(new MethodInvoker(delegate { child.WindowState = FormWindowState.Maximized; }));
             foreach (TabPage page in tabs.TabPages)
             {
                 if (page.Tag != child) continue;
@@ -99,7 +105,12 @@ namespace DevExpress.XtraTabbedMdi
             var newPage = new TabPage(child.Text) { Tag = child };
             tabs.TabPages.Add(newPage);
             tabs.SelectedTab = newPage;
-            child.FormClosed += delegate { tabs.TabPages.Remove(newPage); };
+            tabs.Visible = true;
+            child.FormClosed += delegate
+            {
+                tabs.TabPages.Remove(newPage);
+                tabs.Visible = tabs.TabCount > 0;
+            };
         }
         public void BeginInit() { }
         public void EndInit() { }
