@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors (DevExpress WinForms is not served here): panels, group boxes, the
-// split container, the scrollable panel, the user control and the data navigator, built on Windows Forms.
+// split container, the scrollable panel, the user control, the data navigator and the range control client,
+// built on Windows Forms.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -148,6 +149,7 @@ namespace DevExpress.XtraEditors
         private bool horizontal = true;
         private SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         private SplitPanelVisibility panelVisibility;
+        private bool applying;
         public SplitContainerControl()
         {
             Panel1 = new SplitGroupPanel(this, true);
@@ -156,6 +158,7 @@ namespace DevExpress.XtraEditors
             base.Panel2.Controls.Add(Panel2);
             base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             LookAndFeel = new UserLookAndFeel();
+            SplitterMoved += OnUserMovedSplitter;
         }
         public new SplitGroupPanel Panel1 { get; private set; }
         public new SplitGroupPanel Panel2 { get; private set; }
@@ -211,18 +214,20 @@ namespace DevExpress.XtraEditors
             int distance = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
             distance = Math.Min(distance, total - Panel2MinSize - SplitterWidth);
             distance = Math.Max(distance, Panel1MinSize);
-            if (distance + Panel2MinSize + SplitterWidth <= total && distance != SplitterDistance) SplitterDistance = distance;
+            if (distance + Panel2MinSize + SplitterWidth > total || distance == SplitterDistance) return;
+            applying = true;
+            try { SplitterDistance = distance; }
+            finally { applying = false; }
         }
+        // The wanted position holds through every resize, until the user drags the splitter.
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            // Until the window shows, the designer's position is kept against the size the layout gives.
-            if (!IsHandleCreated) ApplyPosition();
-        }
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            base.OnHandleCreated(e);
             ApplyPosition();
+        }
+        private void OnUserMovedSplitter(object sender, SplitterEventArgs e)
+        {
+            if (!applying && splitterPosition >= 0) splitterPosition = SplitterPosition;
         }
         public new void BeginInit() { }
         public new void EndInit() { }
