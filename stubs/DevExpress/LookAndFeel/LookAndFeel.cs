@@ -13,11 +13,5 @@ namespace DevExpress.LookAndFeel
         }
         public LookAndFeelStyle Style { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
-        public bool UseWindowsXPTheme { get; set; }
-        public string SkinName { get; set; }
-        public void SetSkinStyle(string skinName)
-        {
-            SkinName = skinName;
-        }
     }
 }

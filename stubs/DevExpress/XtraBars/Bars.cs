@@ -66,7 +66,6 @@ namespace DevExpress.XtraBars
     {
         private readonly List<ToolStripItem> shown = new List<ToolStripItem>();
         private string caption = "";
-        private bool enabled = true;
         public string Caption
         {
             get { return caption; }
@@ -74,15 +73,6 @@ namespace DevExpress.XtraBars
             {
                 caption = value;
                 foreach (var item in shown) item.Text = value;
-            }
-        }
-        public bool Enabled
-        {
-            get { return enabled; }
-            set
-            {
-                enabled = value;
-                foreach (var item in shown) item.Enabled = value;
             }
         }
         public int Id { get; set; }
@@ -100,7 +90,6 @@ namespace DevExpress.XtraBars
         {
             var item = NewToolStripItem();
             item.Text = caption;
-            item.Enabled = enabled;
             item.Click += delegate { PerformClick(); };
             shown.Add(item);
             return item;

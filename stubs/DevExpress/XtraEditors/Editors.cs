@@ -222,11 +222,6 @@ namespace DevExpress.XtraEditors
         }
         public RepositoryItemComboBox Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
-        public event ButtonPressedEventHandler ButtonClick
-        {
-            add { properties.ButtonClick += value; }
-            remove { properties.ButtonClick -= value; }
-        }
         public object EditValue
         {
             get { return SelectedIndex >= 0 ? SelectedItem : (Text.Length == 0 ? null : Text); }
@@ -435,30 +430,6 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBox.Show(text, caption, buttons, icon);
-        }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        }
-        public static DialogResult Show(IWin32Window owner, string text)
-        {
-            return MessageBox.Show(owner, text);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption)
-        {
-            return MessageBox.Show(owner, text, caption);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
-        {
-            return MessageBox.Show(owner, text, caption, buttons);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(owner, text, caption, buttons, icon);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
         }
     }
 }

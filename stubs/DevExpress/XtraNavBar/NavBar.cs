@@ -24,10 +24,8 @@ namespace DevExpress.XtraNavBar
     public class NavBarItem : Component
     {
         public NavBarItem() { Caption = ""; }
-        public NavBarItem(string caption) { Caption = caption; }
         public string Caption { get; set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public event NavBarLinkEventHandler LinkClicked;
         internal void RaiseLinkClicked(NavBarItemLink link)
         {
@@ -50,12 +48,6 @@ namespace DevExpress.XtraNavBar
         public void AddRange(NavBarItemLink[] links)
         {
             foreach (var link in links) Add(link);
-        }
-        public NavBarItemLink Add(NavBarItem item)
-        {
-            var link = new NavBarItemLink(item);
-            Add(link);
-            return link;
         }
         protected override void InsertItem(int index, NavBarItemLink item)
         {
@@ -91,7 +83,6 @@ namespace DevExpress.XtraNavBar
             Header = new Button { Text = caption, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft };
             LinksPanel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, Visible = false };
         }
-        public NavBarGroup(string caption) : this() { Caption = caption; }
         internal NavBarControl Owner { get; set; }
         internal Button Header { get; private set; }
         internal FlowLayoutPanel LinksPanel { get; private set; }
@@ -192,7 +183,6 @@ namespace DevExpress.XtraNavBar
         public NavBarViewKind PaintStyleKind { get; set; }
         public BaseViewInfoRegistrator View { get; set; }
         public event NavBarLinkEventHandler LinkClicked;
-        public event EventHandler ActiveGroupChanged;
         public NavBarGroup ActiveGroup
         {
             get { return activeGroup; }
@@ -201,7 +191,6 @@ namespace DevExpress.XtraNavBar
                 if (activeGroup == value) return;
                 activeGroup = value;
                 PerformLayout();
-                if (ActiveGroupChanged != null) ActiveGroupChanged(this, EventArgs.Empty);
             }
         }
         internal void RaiseLinkClicked(NavBarItemLink link)

@@ -7,11 +7,6 @@ namespace DevExpress.XtraBars.Navigation
 {
     public class NavigationPageBase : TabPage
     {
-        public string Caption
-        {
-            get { return Text; }
-            set { Text = value; }
-        }
     }
 
     public class TabNavigationPage : NavigationPageBase

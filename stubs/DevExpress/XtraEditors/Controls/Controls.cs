@@ -46,7 +46,6 @@ namespace DevExpress.XtraEditors.Controls
         public SerializableAppearanceObject Appearance { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
-        public int Index { get; internal set; }
 
         // The text drawn on the button when it has no caption or image.
         internal string Glyph
@@ -95,7 +94,6 @@ namespace DevExpress.XtraEditors.Controls
         }
         private void OnChanged()
         {
-            for (int i = 0; i < Count; i++) this[i].Index = i;
             if (Changed != null) Changed(this, EventArgs.Empty);
         }
     }
@@ -114,14 +112,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Handled { get; set; }
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-
-    public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; private set; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
     public enum StringId
     {
