@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors (DevExpress WinForms is not served here): panels, group boxes, the
-// split container, the scrollable panel, the user control and the data navigator, built on Windows Forms.
+// split container, the scrollable panel, the user control, the data navigator and the range control client,
+// built on Windows Forms.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -148,6 +149,7 @@ namespace DevExpress.XtraEditors
         private bool horizontal = true;
         private SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         private SplitPanelVisibility panelVisibility;
+        private bool applying;
         public SplitContainerControl()
         {
             Panel1 = new SplitGroupPanel(this, true);
@@ -156,6 +158,7 @@ namespace DevExpress.XtraEditors
             base.Panel2.Controls.Add(Panel2);
             base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             LookAndFeel = new UserLookAndFeel();
+            SplitterMoved += OnUserMovedSplitter;
         }
         public new SplitGroupPanel Panel1 { get; private set; }
         public new SplitGroupPanel Panel2 { get; private set; }
@@ -211,18 +214,20 @@ namespace DevExpress.XtraEditors
             int distance = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
             distance = Math.Min(distance, total - Panel2MinSize - SplitterWidth);
             distance = Math.Max(distance, Panel1MinSize);
-            if (distance + Panel2MinSize + SplitterWidth <= total && distance != SplitterDistance) SplitterDistance = distance;
+            if (distance + Panel2MinSize + SplitterWidth > total || distance == SplitterDistance) return;
+            applying = true;
+            try { SplitterDistance = distance; }
+            finally { applying = false; }
         }
+        // The wanted position holds through every resize, until the user drags the splitter.
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            // Until the window shows, the designer's position is kept against the size the layout gives.
-            if (!IsHandleCreated) ApplyPosition();
-        }
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            base.OnHandleCreated(e);
             ApplyPosition();
+        }
+        private void OnUserMovedSplitter(object sender, SplitterEventArgs e)
+        {
+            if (!applying && splitterPosition >= 0) splitterPosition = SplitterPosition;
         }
         public new void BeginInit() { }
         public new void EndInit() { }
@@ -355,19 +360,23 @@ namespace DevExpress.XtraEditors
         private void LoadButtons()
         {
             Controls.Clear();
-            int x = 0;
             foreach (var custom in CustomButtons)
             {
                 if (!custom.Visible) continue;
                 var navigatorButton = custom;
-                var button = new Button { Text = custom.Glyph, Enabled = custom.Enabled, Location = new Point(x, 0), Size = new Size(32, Math.Max(Height, 21)) };
+                var button = new SmallButton { Text = custom.Glyph, Enabled = custom.Enabled };
                 button.Click += delegate
                 {
-                    if (ButtonClick != null) ButtonClick(this, new NavigatorButtonClickEventArgs(navigatorButton));
+                    if (button.Enabled && ButtonClick != null) ButtonClick(this, new NavigatorButtonClickEventArgs(navigatorButton));
                 };
                 Controls.Add(button);
-                x += button.Width;
             }
+            PerformLayout();
+        }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            for (int i = 0; i < Controls.Count; i++) Controls[i].SetBounds(i * 32, 0, 32, ClientSize.Height);
         }
     }
 

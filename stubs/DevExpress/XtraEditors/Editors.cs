@@ -31,6 +31,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A flat button drawn as a bordered label: a Windows Forms button shows no text when it is under 23 pixels high.
+    internal class SmallButton : Label
+    {
+        public SmallButton()
+        {
+            BackColor = SystemColors.Control;
+            ForeColor = SystemColors.ControlText;
+            BorderStyle = BorderStyle.FixedSingle;
+            TextAlign = ContentAlignment.MiddleCenter;
+            Cursor = Cursors.Default;
+        }
+    }
+
     public class LabelControl : Label
     {
         private LabelAutoSizeMode autoSizeMode;
@@ -158,7 +171,7 @@ namespace DevExpress.XtraEditors
             foreach (var editorButton in p.Buttons)
             {
                 if (!editorButton.Visible) continue;
-                var button = new Button { Text = editorButton.Glyph, Image = editorButton.Image, Enabled = editorButton.Enabled, Tag = editorButton };
+                var button = new SmallButton { Text = editorButton.Glyph, Image = editorButton.Image, Enabled = editorButton.Enabled, Tag = editorButton };
                 button.Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right;
                 button.Width = editorButton.Width > 0 ? editorButton.Width
                     : Math.Max(20, TextRenderer.MeasureText(button.Text, Font).Width + 10);
@@ -209,11 +222,6 @@ namespace DevExpress.XtraEditors
         }
         public RepositoryItemComboBox Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
-        public event ButtonPressedEventHandler ButtonClick
-        {
-            add { properties.ButtonClick += value; }
-            remove { properties.ButtonClick -= value; }
-        }
         public object EditValue
         {
             get { return SelectedIndex >= 0 ? SelectedItem : (Text.Length == 0 ? null : Text); }
@@ -422,30 +430,6 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBox.Show(text, caption, buttons, icon);
-        }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        }
-        public static DialogResult Show(IWin32Window owner, string text)
-        {
-            return MessageBox.Show(owner, text);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption)
-        {
-            return MessageBox.Show(owner, text, caption);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
-        {
-            return MessageBox.Show(owner, text, caption, buttons);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(owner, text, caption, buttons, icon);
-        }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
         }
     }
 }
