@@ -1,0 +1,5 @@
+// Stand-in for DevExpress WinForms (not served here): namespaces that the code only names in using lines.
+// Each holds one internal marker type so that those lines compile.
+namespace DevExpress.Data.Helpers { internal static class Marker { } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class Marker { } }
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal static class Marker { } }
