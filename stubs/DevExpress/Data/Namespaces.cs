@@ -3,3 +3,7 @@
 namespace DevExpress.Data.Helpers { internal static class Marker { } }
 namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class Marker { } }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal static class Marker { } }
+namespace DevExpress.XtraTreeList.Blending { internal static class Marker { } }
+namespace DevExpress.XtraTreeList.Data { internal static class Marker { } }
+namespace DevExpress.XtraTreeList.StyleFormatConditions { internal static class Marker { } }
+namespace DevExpress.XtraTreeList.ViewInfo { internal static class Marker { } }
