@@ -7,3 +7,7 @@ namespace DevExpress.XtraTreeList.Blending { internal static class Marker { } }
 namespace DevExpress.XtraTreeList.Data { internal static class Marker { } }
 namespace DevExpress.XtraTreeList.StyleFormatConditions { internal static class Marker { } }
 namespace DevExpress.XtraTreeList.ViewInfo { internal static class Marker { } }
+namespace DevExpress.XtraCharts.Native { internal static class Marker { } }
+namespace DevExpress.XtraCharts.Printing { internal static class Marker { } }
+namespace DevExpress.XtraCharts.Designer { internal static class Marker { } }
+namespace DevExpress.Charts.ViewInfo { internal static class Marker { } }
