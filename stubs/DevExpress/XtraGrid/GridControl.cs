@@ -146,6 +146,7 @@ namespace DevExpress.XtraGrid
         internal ViewCollection(GridControl grid) { this.grid = grid; }
         public new void Add(BaseView view)
         {
+            if (Contains(view)) return;
             base.Add(view);
             if (view.GridControl == null) view.GridControl = grid;
         }
