@@ -130,6 +130,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 view = e.DefaultView as GridView;
             }
             if (view == null || view == this) { HideDetail(); return; }
+            if (view.SourceRowHandle != FocusedRowHandle) view.ResetFocus();
             if (detail != null && detail != view) detail.Detach();
             detail = view;
             view.ParentView = this;
@@ -159,7 +160,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnGridRowClick(DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            var mouse = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0);
+            var at = Grid.PointToClient(Control.MousePosition);
+            var mouse = Grid.ToControl(new MouseEventArgs(e.Button, e.Clicks, at.X, at.Y, 0));
             if (RowClick != null) RowClick(this, new RowClickEventArgs(mouse, e.RowIndex));
             if (RowCellClick != null && e.ColumnIndex >= 0)
                 RowCellClick(this, new RowCellClickEventArgs(mouse, e.RowIndex, Shown[e.ColumnIndex]));

@@ -125,6 +125,7 @@ namespace DevExpress.XtraTreeList
             }
             EndUpdate();
             foreach (var node in made) node.Show();
+            MoveFirst();
         }
 
         private static bool IsUnder(TreeListNode node, TreeListNode ancestor)
