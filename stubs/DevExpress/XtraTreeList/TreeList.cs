@@ -98,13 +98,16 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        // Makes the nodes anew from the bound list.
+        // Makes the nodes anew from the bound list; the focus stays on the same record, else goes to the
+        // first node, and FocusedNodeChanged is raised only when the focused record changes.
         public void RefreshDataSource()
         {
+            var old = focused;
             var list = List;
             if (list == null) { ClearNodes(); return; }
             BeginUpdate();
-            ClearNodes();
+            focused = null;
+            Nodes.Clear();
             var byKey = new Dictionary<object, TreeListNode>();
             var made = new List<TreeListNode>();
             for (int i = 0; i < list.Count; i++)
@@ -125,7 +128,11 @@ namespace DevExpress.XtraTreeList
             }
             EndUpdate();
             foreach (var node in made) node.Show();
-            MoveFirst();
+            var target = made.FirstOrDefault(n => old != null && n.Record == old.Record) ?? (Nodes.Count > 0 ? Nodes[0] : null);
+            focused = target;
+            SelectedNode = target == null ? null : target.View;
+            if ((old == null ? null : old.Record) != (target == null ? null : target.Record) && FocusedNodeChanged != null)
+                FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, target));
         }
 
         private static bool IsUnder(TreeListNode node, TreeListNode ancestor)
