@@ -44,15 +44,12 @@ namespace DevExpress.XtraCharts
         public BorderOptions BorderOptions { get; private set; }
         public Diagram Diagram { get; set; }
         public string AppearanceNameSerializable { get; set; }
-        public string PaletteName { get; set; }
-        public object DataSource { get; set; }
         public Series[] SeriesSerializable
         {
             get { return Series.ToArray(); }
             set { Series.Clear(); Series.AddRange(value); }
         }
 
-        public void RefreshData() { Invalidate(); }
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
 
@@ -185,7 +182,6 @@ namespace DevExpress.XtraCharts
         public new void Add(Series series) { base.Add(series); chart.Invalidate(); }
         public new void AddRange(IEnumerable<Series> series) { base.AddRange(series); chart.Invalidate(); }
         public new void Clear() { base.Clear(); chart.Invalidate(); }
-        public new bool Remove(Series series) { chart.Invalidate(); return base.Remove(series); }
     }
 
     public class Series : Component, ISupportInitialize
@@ -200,7 +196,6 @@ namespace DevExpress.XtraCharts
                 : (SeriesViewBase)new SideBySideBarSeriesView();
             Points = new SeriesPointCollection();
             ValueDataMembers = new DataMemberCollection();
-            Label = new SeriesLabelBase();
             Visible = true;
         }
 
@@ -214,9 +209,7 @@ namespace DevExpress.XtraCharts
         public ScaleType ValueScaleType { get; set; }
         public DefaultBoolean LabelsVisibility { get; set; }
         public string LegendTextPattern { get; set; }
-        public SeriesLabelBase Label { get; private set; }
         public bool Visible { get; set; }
-        public DefaultBoolean ShowInLegend { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -289,7 +282,6 @@ namespace DevExpress.XtraCharts
         }
         public object Argument { get; private set; }
         public double[] Values { get; private set; }
-        public object Tag { get; set; }
         internal double Value { get { return Values.Length > 0 ? Values[0] : 0; } }
         internal string ArgumentText
         {
@@ -303,14 +295,12 @@ namespace DevExpress.XtraCharts
 
     public abstract class SeriesViewBase : ISupportInitialize
     {
-        public Color Color { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class BarSeriesView : SeriesViewBase
     {
-        public double BarWidth { get; set; }
     }
 
     public class SideBySideBarSeriesView : BarSeriesView
@@ -325,22 +315,14 @@ namespace DevExpress.XtraCharts
     {
     }
 
-    public class SeriesLabelBase
-    {
-        public string TextPattern { get; set; }
-        public bool Visible { get; set; }
-    }
-
     public class Legend
     {
         public DefaultBoolean Visibility { get; set; }
-        public bool Visible { get { return Visibility != DefaultBoolean.False; } set { Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; } }
     }
 
     public class ChartTitle
     {
         public string Text { get; set; }
-        public Font Font { get; set; }
     }
 
     public class ChartTitleCollection : List<ChartTitle>

@@ -29,7 +29,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public ColumnView View { get; internal set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public string ToolTip { get; set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public AppearanceObject AppearanceHeader { get; private set; }
@@ -37,13 +36,9 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumnFilter OptionsFilter { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public bool ShowUnboundExpressionMenu { get; set; }
-        public ColumnSortOrder SortOrder { get; set; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public int ImageIndex { get; set; }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         public string Caption
         {
@@ -82,9 +77,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return columnEdit; }
             set { columnEdit = value; Changed(); }
         }
-        public RepositoryItem RealColumnEdit { get { return columnEdit; } }
-
-        public void BestFit() { }
 
         private void Changed()
         {
@@ -110,43 +102,15 @@ namespace DevExpress.XtraGrid.Columns
         {
             return Find(c => c.FieldName == fieldName);
         }
-        public GridColumn ColumnByName(string name)
-        {
-            return Find(c => c.Name == name);
-        }
         public new void Add(GridColumn column)
         {
             base.Add(column);
             column.View = view;
             view.ColumnsChanged();
         }
-        public GridColumn AddField(string fieldName)
-        {
-            var column = new GridColumn { FieldName = fieldName };
-            Add(column);
-            return column;
-        }
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            var column = new GridColumn { FieldName = fieldName, Caption = caption };
-            Add(column);
-            column.Visible = true;
-            return column;
-        }
         public new void AddRange(IEnumerable<GridColumn> columns)
         {
             foreach (var column in columns) { base.Add(column); column.View = view; }
-            view.ColumnsChanged();
-        }
-        public new bool Remove(GridColumn column)
-        {
-            bool removed = base.Remove(column);
-            view.ColumnsChanged();
-            return removed;
-        }
-        public new void Clear()
-        {
-            base.Clear();
             view.ColumnsChanged();
         }
     }
@@ -171,9 +135,6 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; }
         public bool AllowShowHide { get; set; }
         public bool ShowInExpressionEditor { get; set; }
-        public bool FixedWidth { get; set; }
-        public bool AllowGroup { get; set; }
-        public bool ShowCaption { get; set; }
     }
 
     public class OptionsColumnFilter
@@ -181,8 +142,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFilter { get; set; }
         public bool AllowAutoFilter { get; set; }
         public bool AllowFilterModeChanging { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; }
-        public bool ShowEmptyDateFilter { get; set; }
     }
 
     public class GridColumnSortInfo

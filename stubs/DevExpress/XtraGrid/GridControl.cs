@@ -31,14 +31,10 @@ namespace DevExpress.XtraGrid
         public event EventHandler Load;
 
         public ViewCollection ViewCollection { get; private set; }
-        public ViewCollection Views { get { return ViewCollection; } }
         public RepositoryItemCollection RepositoryItems { get; private set; }
         public GridLevelNode LevelTree { get; private set; }
         public Control EmbeddedNavigator { get; private set; }
         public GridLookAndFeel LookAndFeel { get; private set; }
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public string DataMember { get; set; }
 
         public object DataSource
         {
@@ -47,7 +43,7 @@ namespace DevExpress.XtraGrid
             {
                 dataSource = value;
                 var view = mainView as ColumnView;
-                if (view != null) view.SetList(ColumnView.ToList(value, DataMember));
+                if (view != null) view.SetList(ColumnView.ToList(value));
                 if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty);
             }
         }
@@ -65,7 +61,7 @@ namespace DevExpress.XtraGrid
                 if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
                 value.Attach(this, DockStyle.Fill);
                 var view = value as ColumnView;
-                if (view != null) view.SetList(ColumnView.ToList(dataSource, DataMember));
+                if (view != null) view.SetList(ColumnView.ToList(dataSource));
             }
         }
 
@@ -81,9 +77,6 @@ namespace DevExpress.XtraGrid
             if (view != null) view.RefreshData();
         }
 
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-        public void ForceInitialize() { }
         public void BeginInit() { }
         public void EndInit() { }
 

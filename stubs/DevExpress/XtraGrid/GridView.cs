@@ -27,26 +27,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             LevelIndent = -1;
         }
 
-        public GridView(GridControl grid) : this()
-        {
-            GridControl = grid;
-        }
-
         public GridOptionsDetail OptionsDetail { get; private set; }
         public int IndicatorWidth { get; set; }
         public int RowHeight { get; set; }
         public int DetailHeight { get; set; }
         public int LevelIndent { get; set; }
-        public int ColumnPanelRowHeight { get; set; }
-        public int FooterPanelHeight { get; set; }
-        public int GroupRowHeight { get; set; }
         public string GroupPanelText { get; set; }
-        public object FixedLineWidth { get; set; }
-        public int TopRowIndex
-        {
-            get { return Grid == null ? 0 : Grid.FirstDisplayedScrollingRowIndex; }
-            set { if (Grid != null && IsValidRowHandle(value)) Grid.FirstDisplayedScrollingRowIndex = value; }
-        }
 
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
@@ -73,7 +59,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return info;
         }
 
-        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
 
         public void ExpandMasterRow(int rowHandle)
         {
@@ -81,18 +66,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             else ShowDetail();
         }
 
-        public void CollapseMasterRow(int rowHandle) { HideDetail(); }
-        public void CollapseAllDetails() { HideDetail(); }
-        public bool GetMasterRowExpanded(int rowHandle) { return detail != null && detail.SourceRowHandle == rowHandle; }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void BestFitColumns() { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
-        public void ShowCustomization() { }
-        public void FocusInvalidRow() { FocusedRowHandle = GridControl.InvalidRowHandle; }
-        public bool IsRowVisible(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public bool IsMasterRow(int rowHandle) { return DetailList(GetRow(rowHandle)) != null; }
 
         protected override void OnFocusedRowChanged(int previous, int rowHandle)
         {
@@ -204,8 +177,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDetailTabs { get; set; }
         public bool SmartDetailExpand { get; set; }
         public bool AllowOnlyOneMasterRowExpanded { get; set; }
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool EnableDetailToolTip { get; set; }
     }
 
     public class RowClickEventArgs : MouseEventArgs
@@ -344,12 +315,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
         public Point HitPoint { get; internal set; }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InDataRow { get { return InRow && RowHandle >= 0; } }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
-        public bool InGroupPanel { get { return false; } }
-        public bool IsValid { get { return true; } }
     }
 }
 
@@ -358,10 +324,7 @@ namespace DevExpress.XtraGrid.Views.Card
     // A card view shows its rows as grid rows here.
     public class CardView : ColumnView
     {
-        public int CardWidth { get; set; }
-        public string CardCaptionFormat { get; set; }
         public object FocusedCardTopFieldIndex { get; set; }
-        public object VertScrollVisibilityMode { get; set; }
     }
 }
 

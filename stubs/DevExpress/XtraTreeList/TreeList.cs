@@ -33,12 +33,9 @@ namespace DevExpress.XtraTreeList
             Nodes = new TreeListNodes(this, null);
             RepositoryItems = new List<RepositoryItem>();
             OptionsView = new TreeListOptionsView(this);
-            OptionsBehavior = new TreeListOptionsBehavior();
-            OptionsSelection = new TreeListOptionsSelection();
             OptionsClipboard = new TreeListOptionsClipboard();
             OptionsFilter = new TreeListOptionsFilter();
             OptionsLayout = new TreeListOptionsLayout();
-            Appearance = new TreeListAppearances();
             HideSelection = false;
             FullRowSelect = true;
         }
@@ -47,16 +44,12 @@ namespace DevExpress.XtraTreeList
         public new TreeListNodes Nodes { get; private set; }
         public List<RepositoryItem> RepositoryItems { get; private set; }
         public TreeListOptionsView OptionsView { get; private set; }
-        public TreeListOptionsBehavior OptionsBehavior { get; private set; }
-        public TreeListOptionsSelection OptionsSelection { get; private set; }
         public TreeListOptionsClipboard OptionsClipboard { get; private set; }
         public TreeListOptionsFilter OptionsFilter { get; private set; }
         public TreeListOptionsLayout OptionsLayout { get; private set; }
-        public TreeListAppearances Appearance { get; private set; }
         public object ColumnsImageList { get; set; }
         public object StateImageList { get; set; }
         public TreeListState State { get { return TreeListState.Regular; } }
-        public object RootValue { get; set; }
         public object SelectImageList
         {
             get { return ImageList; }
@@ -66,8 +59,6 @@ namespace DevExpress.XtraTreeList
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
-        public event NodeEventHandler AfterExpand;
-        public event NodeEventHandler AfterCollapse;
         public event CustomDrawNodeImagesEventHandler CustomDrawNodeImages;
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
 
@@ -183,15 +174,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public void MoveFirst() { SetFocus(Nodes.Count > 0 ? Nodes[0] : null); }
-        public void MoveLast() { var all = VisibleNodes(); SetFocus(all.Count > 0 ? all[all.Count - 1] : null); }
         public new void ExpandAll() { foreach (var node in AllNodes()) node.Expanded = true; }
         public new void CollapseAll() { foreach (var node in AllNodes()) node.Expanded = false; }
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
-        public void BestFitColumns() { }
-        public void PostEditor() { }
-        public void CloseEditor() { }
-        public void ForceInitialize() { }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -202,8 +186,6 @@ namespace DevExpress.XtraTreeList
             var all = VisibleNodes();
             return index >= 0 && index < all.Count ? all[index] : null;
         }
-
-        public int GetVisibleIndexByNode(TreeListNode node) { return VisibleNodes().IndexOf(node); }
 
         private List<TreeListNode> VisibleNodes()
         {
@@ -229,7 +211,6 @@ namespace DevExpress.XtraTreeList
                 || (value != null && Equals(Convert.ToString(n.GetValue(fieldName)), value.ToString())));
         }
 
-        public TreeListNode FindNodeByKeyID(object key) { return FindNodeByFieldValue(keyFieldName, key); }
         public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
 
         // Adds a node for a record (or for an array of column values) under a parent, or at the root.
@@ -241,11 +222,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode AppendNode(object nodeData, int parentNodeId)
         {
             return AppendNode(nodeData, parentNodeId < 0 ? null : FindNodeByID(parentNodeId));
-        }
-
-        public void DeleteNode(TreeListNode node)
-        {
-            if (node != null) node.Owner.Remove(node);
         }
 
         public TreeListHitInfo CalcHitInfo(Point point)
@@ -294,18 +270,6 @@ namespace DevExpress.XtraTreeList
             finally { checking = false; }
         }
 
-        protected override void OnAfterExpand(TreeViewEventArgs e)
-        {
-            base.OnAfterExpand(e);
-            if (AfterExpand != null && e.Node.Tag is TreeListNode) AfterExpand(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
-        }
-
-        protected override void OnAfterCollapse(TreeViewEventArgs e)
-        {
-            base.OnAfterCollapse(e);
-            if (AfterCollapse != null && e.Node.Tag is TreeListNode) AfterCollapse(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
-        }
-
         // The node's text, image and colours as the columns and the handlers give them.
         internal void Paint(TreeListNode node)
         {
@@ -337,44 +301,12 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsView
     {
         private readonly TreeList tree;
-        internal TreeListOptionsView(TreeList tree) { this.tree = tree; ShowColumns = true; ShowIndicator = true; ShowHorzLines = true; ShowVertLines = true; }
+        internal TreeListOptionsView(TreeList tree) { this.tree = tree; }
         public bool ShowCheckBoxes
         {
             get { return tree.CheckBoxes; }
             set { tree.CheckBoxes = value; }
         }
-        public bool ShowColumns { get; set; }
-        public bool ShowIndicator { get; set; }
-        public bool ShowHorzLines { get; set; }
-        public bool ShowVertLines { get; set; }
-        public bool ShowRoot { get; set; }
-        public bool ShowButtons { get; set; }
-        public bool ShowFocusedFrame { get; set; }
-        public bool AutoWidth { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-    }
-
-    public class TreeListOptionsBehavior
-    {
-        public TreeListOptionsBehavior() { Editable = true; }
-        public bool Editable { get; set; }
-        public bool ReadOnly { get; set; }
-        public bool AllowExpandOnDblClick { get; set; }
-        public bool PopulateServiceColumns { get; set; }
-        public bool EnableFiltering { get; set; }
-        public bool AllowIndeterminateCheckState { get; set; }
-        public bool AutoChangeParent { get; set; }
-        public bool ImmediateEditor { get; set; }
-        public object DragNodeDropMode { get; set; }
-    }
-
-    public class TreeListOptionsSelection
-    {
-        public bool MultiSelect { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; }
-        public bool EnableAppearanceFocusedRow { get; set; }
-        public bool InvertSelection { get; set; }
     }
 
     public class TreeListOptionsClipboard
@@ -386,34 +318,11 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsFilter
     {
         public bool AllowFilterEditor { get; set; }
-        public bool AllowColumnMRUFilterList { get; set; }
-        public bool AllowMRUFilterList { get; set; }
     }
 
     public class TreeListOptionsLayout
     {
         public bool AddNewColumns { get; set; }
-        public bool RemoveOldColumns { get; set; }
-    }
-
-    public class TreeListAppearances
-    {
-        public TreeListAppearances()
-        {
-            FocusedNode = new AppearanceObject(); FocusedRow = new AppearanceObject(); SelectedRow = new AppearanceObject();
-            Row = new AppearanceObject(); HeaderPanel = new AppearanceObject(); Empty = new AppearanceObject();
-            HideSelectionRow = new AppearanceObject(); FocusedCell = new AppearanceObject(); EvenRow = new AppearanceObject(); OddRow = new AppearanceObject();
-        }
-        public AppearanceObject FocusedNode { get; private set; }
-        public AppearanceObject FocusedRow { get; private set; }
-        public AppearanceObject SelectedRow { get; private set; }
-        public AppearanceObject Row { get; private set; }
-        public AppearanceObject HeaderPanel { get; private set; }
-        public AppearanceObject Empty { get; private set; }
-        public AppearanceObject HideSelectionRow { get; private set; }
-        public AppearanceObject FocusedCell { get; private set; }
-        public AppearanceObject EvenRow { get; private set; }
-        public AppearanceObject OddRow { get; private set; }
     }
 
     public class TreeListHitInfo
@@ -456,10 +365,8 @@ namespace DevExpress.XtraTreeList
         public CustomDrawNodeImagesEventArgs(TreeListNode node) : base(node)
         {
             SelectImageIndex = -1;
-            StateImageIndex = -1;
         }
         public int SelectImageIndex { get; set; }
-        public int StateImageIndex { get; set; }
         public bool Handled { get; set; }
     }
     public delegate void CustomDrawNodeImagesEventHandler(object sender, CustomDrawNodeImagesEventArgs e);
@@ -496,13 +403,10 @@ namespace DevExpress.XtraTreeList.Columns
         public string Name { get; set; }
         public int Width { get; set; }
         public int MinWidth { get; set; }
-        public int ImageIndex { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; private set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public AppearanceObject AppearanceHeader { get; private set; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public int AbsoluteIndex { get { return TreeList == null ? -1 : TreeList.Columns.IndexOf(this); } }
         public string Caption
         {
             get { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
@@ -531,15 +435,10 @@ namespace DevExpress.XtraTreeList.Columns
 
     public class TreeListOptionsColumn
     {
-        public TreeListOptionsColumn() { AllowEdit = true; AllowMove = true; AllowSize = true; AllowSort = true; AllowFocus = true; }
+        public TreeListOptionsColumn() { AllowEdit = true; AllowMove = true; AllowSize = true; }
         public bool AllowEdit { get; set; }
         public bool AllowMove { get; set; }
         public bool AllowSize { get; set; }
-        public bool AllowSort { get; set; }
-        public bool AllowFocus { get; set; }
-        public bool ReadOnly { get; set; }
-        public bool ShowInCustomizationForm { get; set; }
-        public bool FixedWidth { get; set; }
     }
 
     public class TreeListColumnCollection : List<TreeListColumn>
@@ -548,10 +447,8 @@ namespace DevExpress.XtraTreeList.Columns
         internal TreeListColumnCollection(TreeList tree) { this.tree = tree; }
         public TreeListColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
         public TreeListColumn ColumnByFieldName(string fieldName) { return Find(c => c.FieldName == fieldName); }
-        public TreeListColumn ColumnByName(string name) { return Find(c => c.Name == name); }
         internal IEnumerable<TreeListColumn> Shown { get { return this.Where(c => c.Visible).OrderBy(c => c.VisibleIndex); } }
         public new void Add(TreeListColumn column) { base.Add(column); column.TreeList = tree; tree.RepaintAll(); }
-        public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName }; Add(c); return c; }
         public new void AddRange(IEnumerable<TreeListColumn> columns)
         {
             foreach (var c in columns) { base.Add(c); c.TreeList = tree; }
@@ -584,17 +481,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; internal set; }
         public int Id { get; internal set; }
         public object Tag { get; set; }
-        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-        public bool HasChildren { get { return Nodes.Count > 0; } }
-        public bool Focused { get { return TreeList.FocusedNode == this; } }
-        public bool Visible { get; set; }
-        public int ImageIndex { get; set; }
         public int SelectImageIndex { get; set; }
-        public int StateImageIndex { get; set; }
         public TreeListNode FirstNode { get { return Nodes.Count > 0 ? Nodes[0] : null; } }
         public TreeListNode LastNode { get { return Nodes.Count > 0 ? Nodes[Nodes.Count - 1] : null; } }
-        public TreeListNode PrevNode { get { int i = Owner == null ? -1 : Owner.IndexOf(this); return i > 0 ? Owner[i - 1] : null; } }
-        public TreeListNode NextNode { get { int i = Owner == null ? -1 : Owner.IndexOf(this); return i >= 0 && i < Owner.Count - 1 ? Owner[i + 1] : null; } }
 
         public bool Expanded
         {
@@ -626,8 +515,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public object GetValue(string fieldName) { return GetValue(TreeList.Columns.ColumnByFieldName(fieldName) ?? new TreeListColumn { FieldName = fieldName }); }
         public object GetValue(int columnIndex) { return GetValue(TreeList.Columns[columnIndex]); }
-        public string GetDisplayText(TreeListColumn column) { return Convert.ToString(GetValue(column)); }
-        public string GetDisplayText(string fieldName) { return Convert.ToString(GetValue(fieldName)); }
 
         // Writes the value to the record's field where it has one, else keeps it on the node.
         public void SetValue(TreeListColumn column, object value)
@@ -643,8 +530,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void SetValue(string fieldName, object value) { SetValue(TreeList.Columns.ColumnByFieldName(fieldName) ?? new TreeListColumn { FieldName = fieldName }, value); }
         public void SetValue(int columnIndex, object value) { SetValue(TreeList.Columns[columnIndex], value); }
-
-        public void ExpandAll() { View.ExpandAll(); }
 
         internal void Show()
         {
@@ -667,12 +552,8 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int Count { get { return items.Count; } }
         public TreeListNode this[int index] { get { return items[index]; } }
-        public TreeListNode ParentNode { get { return parent; } }
-        public TreeList TreeList { get { return tree; } }
         public int IndexOf(TreeListNode node) { return items.IndexOf(node); }
         public bool Contains(TreeListNode node) { return items.Contains(node); }
-        public TreeListNode FirstNode { get { return items.Count > 0 ? items[0] : null; } }
-        public TreeListNode LastNode { get { return items.Count > 0 ? items[items.Count - 1] : null; } }
 
         private System.Windows.Forms.TreeNodeCollection ViewNodes
         {
