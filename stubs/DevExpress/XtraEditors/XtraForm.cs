@@ -1,9 +1,13 @@
 // Stand-in for DevExpress.XtraEditors (DevExpress WinForms is not served here): built on Windows Forms.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        // Kept and ignored: under Mono an auto-sized form is never laid out (its MDI area stays empty).
+        [Browsable(false)]
+        public override bool AutoSize { get; set; }
     }
 }
