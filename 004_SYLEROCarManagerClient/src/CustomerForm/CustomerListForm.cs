@@ -265,7 +265,7 @@ namespace SYLERO.CarManager.Client.CustomerForm
             {
                 // Exceptions are logged and turned into false, so the caller reports failure
                 // instead of the error propagating.
-                LogHelper.WriteLog(LogLevelEnum.LogError, "删除客户信息异常", ex);
+                LogHelper.WriteLog(LogLevelEnum.Error, "删除客户信息异常", ex);
                 return false;
             }
         }

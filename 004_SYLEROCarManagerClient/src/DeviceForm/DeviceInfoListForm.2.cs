@@ -1,8 +1,6 @@
 using SYLERO.CarManager.BLL;
-using SYLERO.CarManager.Client.BarcodeReport;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
-using SYLERO.CarProductAndRepair.Client.Properties;
 using SYLERO.CarProductAndRepair.Model;
 using Spire.Xls;
 using System;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Ioc = SYLERO.CarProductAndRepair.Client.Ioc;
-using SYLERO.CarManager.BLL.Device;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using  SYLERO.CarManager.Client.FactoryForm ;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using SYLERO.CarManager.BLL.DeviceBLLS;
 using SYLERO.CarManager.BLL.FactoryBLLS;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
@@ -12,8 +11,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data.OleDb;
-using SYLERO.CarManager.Client.Common;
-using SYLERO.CarManager.Client.SendFrom;
 using Spire.Xls;
 using DevExpress.Data.Helpers;
 using SYLERO.CarManager.Client.FactoryForm;
@@ -25,7 +22,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors.TextEditController;
 using DevExpress.XtraBars;
-using SYLERO.CarManager.Client.Operate_Track;
 using Microsoft.Office.Interop.Excel;
 
 namespace SYLERO.CarManager.Client.DeviceForm

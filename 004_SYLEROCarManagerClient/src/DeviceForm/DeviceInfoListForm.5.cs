@@ -8,7 +8,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 using SYLERO.CarManager.BLL;
-using SYLERO.CarManager.Client.OrderForm;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using Microsoft.Office.Interop.Excel;

@@ -17,12 +17,7 @@ using System.Linq;
 using System.Windows.Threading;
 using DevExpress.XtraTreeList.Nodes;
 using SYLERO.CarManager.BLL.FactoryBLLS;
-using SYLERO.CarProductAndRepair.Client.Product;
-using SYLERO.CarProductAndRepair.Model.BaseModels;
 using SYLERO.CarProductAndRepair.Client;
-using SYLERO.CarProductAndRepair.BLL.RepairBLLs;
-using SYLERO.CarProductAndRepair.Model.RepairModels;
-using SYLERO.CarProductAndRepair.BLL.ProductBLLs;
 using TreeNode = SYLERO.CarManager.Model.TreeNode;
 
 namespace SYLERO.CarManager.Client.DeviceForm

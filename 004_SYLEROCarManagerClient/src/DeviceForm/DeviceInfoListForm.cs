@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using SYLERO.CarManager.BLL.DeviceBLLs;
-using SYLERO.CarManager.BLL.PublicBLLs;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Enums;

@@ -329,7 +329,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 catch (Exception ex)
                 {
                     // Failures are only logged, and the user gets no message on this thread.
-                    LogHelper.WriteLog(LogLevelEnum.FatalFail, "simpleButton1_Click()", ex, null);
+                    LogHelper.WriteLog(LogLevelEnum.Fatal, "simpleButton1_Click()", ex, null);
                 }
                 finally
                 {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using TreeNode = SYLERO.CarManager.Model.TreeNode;
 
 namespace SYLERO.CarManager.Client.MaterialStorageForm
 {

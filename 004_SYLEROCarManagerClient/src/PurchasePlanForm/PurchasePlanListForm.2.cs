@@ -4,27 +4,21 @@ using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList.Nodes;
 using SYLERO.CarManager.Common;
-using SYLERO.CarManager.Client.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.BLL;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using SYLERO.CarManager.Client.Dialog;
 using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using SYLERO.CarManager.Client.PrintHelper;
-using SYLERO.CarManager.Client.Sys;
 using DevExpress.Data;
 using Spire.Xls;
 using SYLERO.CarProductAndRepair.BLL;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Client;
-using SYLERO.CarManager.Client.Repair;
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
-using SYLERO.CarManager.Model.UIModel.Product;
 
 namespace SYLERO.CarManager.Client.PurchasePlanForm
 {

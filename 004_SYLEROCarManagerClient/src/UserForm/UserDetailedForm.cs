@@ -123,11 +123,11 @@ namespace SYLERO.CarManager.Client.UserForm
                         if (Modify())
                         {
                             string rightNmae=null;
-                            if (UserInfo.Right == RightType.CommonAdmin )
+                            if (UserInfo.Right == (int)RightType.CommonAdmin )
                             { rightNmae = "管理员"; }
-                            if (UserInfo.Right == RightType.User)
+                            if (UserInfo.Right == (int)RightType.User)
                             { rightNmae = "普通用户"; }
-                            if (UserInfo.Right == RightType.Visitor)
+                            if (UserInfo.Right == (int)RightType.Visitor)
                             { rightNmae = "游客"; }
                             UserInfo.PassWord = Md5Helper.Instance.DecryptString(UserInfo.PassWord, "<PASSWORD_KEY>");
                             var content = string.Format("账号修改成功!\n\n    用户名:{0}\n    密码:******\n    用户权限:{1}\n    用户姓名:{2}", UserInfo.UserName, rightNmae, UserInfo.PersonName);
@@ -189,13 +189,13 @@ namespace SYLERO.CarManager.Client.UserForm
                     }
                     UserInfo.PassWord = Md5Helper.Instance.EncryptString(this.textEdit_Password.Text, "<PASSWORD_KEY>");
                 }
-                if (UserInfo.Gender != (GenderEnum)this.comboBoxEdit_Gender.SelectedIndex)
-                    UserInfo.Gender = (GenderEnum)Enum.Parse(typeof(GenderEnum), this.comboBoxEdit_Gender.SelectedIndex.ToString());
+                if (UserInfo.Gender != (int)(GenderEnum)this.comboBoxEdit_Gender.SelectedIndex)
+                    UserInfo.Gender = (int)(GenderEnum)Enum.Parse(typeof(GenderEnum), this.comboBoxEdit_Gender.SelectedIndex.ToString());
    
-                if (UserInfo.Right != (RightType)Enum.Parse(typeof(RightType), (comboBoxEdit_Right.SelectedIndex+1).ToString()))
-                    UserInfo.Right = (RightType)Enum.Parse(typeof(RightType), (comboBoxEdit_Right.SelectedIndex+1).ToString());
-                if (UserInfo.Type != (UserType)Enum.Parse(typeof(UserType), comboBoxEdit_Type.SelectedIndex.ToString()))
-                    UserInfo.Type = (UserType)Enum.Parse(typeof(UserType), comboBoxEdit_Type.SelectedIndex.ToString());
+                if (UserInfo.Right != (int)(RightType)Enum.Parse(typeof(RightType), (comboBoxEdit_Right.SelectedIndex+1).ToString()))
+                    UserInfo.Right = (int)(RightType)Enum.Parse(typeof(RightType), (comboBoxEdit_Right.SelectedIndex+1).ToString());
+                if (UserInfo.Type != (int)(UserType)Enum.Parse(typeof(UserType), comboBoxEdit_Type.SelectedIndex.ToString()))
+                    UserInfo.Type = (int)(UserType)Enum.Parse(typeof(UserType), comboBoxEdit_Type.SelectedIndex.ToString());
 
                 CustomResult result = UserListBll.ModifyUserInfo(UserInfo);
                 if (result.result != 1)
@@ -242,11 +242,11 @@ namespace SYLERO.CarManager.Client.UserForm
                     return false;
                 }
                 UserInfo.PassWord = this.textEdit_Password.Text;
-                UserInfo.Gender = (GenderEnum)Enum.Parse(typeof(GenderEnum), this.comboBoxEdit_Gender.SelectedIndex.ToString());
+                UserInfo.Gender = (int)(GenderEnum)Enum.Parse(typeof(GenderEnum), this.comboBoxEdit_Gender.SelectedIndex.ToString());
                 UserInfo.BirthDay = this.dateEdit_Birthday.Value;
-                UserInfo.Type = (UserType)Enum.Parse(typeof(UserType), this.comboBoxEdit_Type.SelectedIndex.ToString());
+                UserInfo.Type = (int)(UserType)Enum.Parse(typeof(UserType), this.comboBoxEdit_Type.SelectedIndex.ToString());
 
-                UserInfo.Right = (RightType)Enum.Parse(typeof(RightType), (this.comboBoxEdit_Right.SelectedIndex + 1).ToString());
+                UserInfo.Right = (int)(RightType)Enum.Parse(typeof(RightType), (this.comboBoxEdit_Right.SelectedIndex + 1).ToString());
 
                 UserInfo.MobilePhone = this.phoneFormat_Cellphone.Text;
                 UserInfo.Phone = this.phoneFormat_Telphone.Text;
@@ -330,7 +330,7 @@ namespace SYLERO.CarManager.Client.UserForm
             if (this.comboBoxEdit_Type.SelectedIndex == 0)
             {
                 this.label_StaffNo.Text = "员工编号";
-                this.comboBoxEdit_Right.Enabled = this.UserInfo.StaffInfo.Position == PositionType.StaffDustman ? false : true;
+                this.comboBoxEdit_Right.Enabled = this.UserInfo.StaffInfo.Position == (int)PositionType.StaffDustman ? false : true;
                 this.textEdit_StaffNo.Enabled = false;
                 this.staffNameText.IsSearch = false;
 
@@ -412,7 +412,7 @@ namespace SYLERO.CarManager.Client.UserForm
             this.phoneFormat_Telphone.Text = staff.Phone;
             this.textEdit_Age.Text = staff.Age.ToString();
             this.dateEdit_Birthday.Text = staff.BirthDay.ToShortDateString();
-            if (staff.Position == PositionType.StaffDustman)
+            if (staff.Position == (int)PositionType.StaffDustman)
             {
                 this.comboBoxEdit_Right.SelectedIndex = 1;
                 this.comboBoxEdit_Right.Enabled = false;
@@ -420,7 +420,7 @@ namespace SYLERO.CarManager.Client.UserForm
                 this.comboBoxEdit_Type.Enabled = false;
             }
 
-            if (staff.Gender != GenderEnum.IsNil)
+            if (staff.Gender != (int)GenderEnum.IsNil)
                 this.comboBoxEdit_Gender.SelectedIndex = (int)staff.Gender;
 
             if (string.IsNullOrEmpty(this.staffNameText.Text  ))

@@ -15,9 +15,6 @@ using DevExpress.XtraBars;
 
 using SYLERO.CarManager.BLL;
 using SYLERO.CarManager.BLL.UserBLLS;
-using SYLERO.CarManager.BLL.SysManagerBLLS;
-using SYLERO.CarManager.BLL.DataBasicBLLS;
-using SYLERO.CarManager.BLL.StockManagerBLLS;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;

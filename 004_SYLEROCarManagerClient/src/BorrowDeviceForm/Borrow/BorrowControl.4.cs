@@ -1,8 +1,8 @@
 using DevExpress.XtraSplashScreen;
-using SYLERO.CarManager.Client.BorrowDeviceForm.BorrowPackage;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Common.Utilities;
 using SYLERO.CarManager.Model;
+using SYLERO.CarProductAndRepair.Model;
 using System;
 using DevExpress.XtraGrid.Views.Base;
 using Microsoft.Office.Interop.Excel;
@@ -89,15 +89,6 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             // Raised only when a listener is attached.
             if (Selectioned != null)
               Selectioned(this);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -5,16 +5,17 @@ using System.Windows.Forms;
 using System.IO;
 using DevExpress.XtraEditors;
 using System.Data;
-using SYLERO.CarManager.Client.Base;
+using System.Linq;
+using SYLERO.CarManager.BLL.InventoryBLLS;
+using SelectionedHander = SYLERO.CarManager.Client.StorageListForm.OutStorage.OutStorageDetailControl.SelectionedHander;
 using Microsoft.Office.Interop.Excel;
 using SYLERO.CarManager.BLL.ProjManagementBLLS;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;
+using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.BLL.UserBLLS;
 using System.Diagnostics;
-using SYLERO.CarManager.BLL.UnitingBLLS;
-using SYLERO.CarManager.BLL.BasicInfoBLLS;
 using SYLERO.CarManager.BLL.ContractBLLS;
 using DevExpress.XtraSplashScreen;
 using SYLERO.CarManager.Model.Enums;
@@ -405,5 +406,154 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             }
         }
 
+        /// <summary>
+        /// 借料单信息显示到控件
+        /// </summary>
+        public void SetMainFormAllText(OutStorageInfo arg)
+        {
+            _mainViewSource = arg;
+            textEdit_No.Text = arg.No;
+            textEdit_Proof.Text = arg.DeviceVoucher;
+            comboBoxEdit_MoveType.Text = arg.MoveType;
+            comboBoxEdit_Factory.Text = arg.FactoryName;
+            dateEdit_ApplicatDate.DateTime = arg.ApplicatDate == DateTime.MinValue ? DateTime.Today : arg.ApplicatDate;
+            return_dateEdit.DateTime = arg.RebackDate == DateTime.MinValue ? DateTime.Today : arg.RebackDate;
+            comboBox_ProjectName.Text = arg.ProjectName;
+            comboBox_ProjectNo.Text = arg.ProjectNo;
+            comboBox_ContractNo.Text = arg.ContractNo;
+            textBox_departMent.Text = arg.PartmentInCharge;
+            textBox_ProductionNo.Text = arg.ProductionNo;
+            textEdit_Total.Text = arg.TotalAmount.ToString("#0.00");
+            textEdit_Contacts.Text = arg.Contacts;
+            textEdit_Cellphone.Text = arg.ContactsWay;
+            textEdit_Address.Text = arg.ReceivingAddress;
+            memoEdit_Remark.Text = arg.Remark;
+            reback_memoEdit.Text = arg.RebackeReason;
+            gridControl.DataSource = arg.OutMaterials;
+            gridControl.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// 控件内容写回借料单
+        /// </summary>
+        public OutStorageInfo GetOutStorageInfo(OutStorageInfo arg)
+        {
+            ProjectManagementInfo project = comboBox_ProjectName.SelectedItem as ProjectManagementInfo;
+            arg.No = textEdit_No.Text.Trim();
+            arg.DeviceVoucher = textEdit_Proof.Text.Trim();
+            arg.MoveType = comboBoxEdit_MoveType.Text.Trim();
+            arg.FactoryName = comboBoxEdit_Factory.Text.Trim();
+            arg.ApplicatDate = dateEdit_ApplicatDate.DateTime;
+            arg.RebackDate = return_dateEdit.DateTime;
+            arg.ProjectName = comboBox_ProjectName.Text.Trim();
+            arg.ProjectNo = comboBox_ProjectNo.Text.Trim();
+            arg.ProjectId = project == null ? arg.ProjectId : project.Id;
+            arg.ContractNo = comboBox_ContractNo.Text.Trim();
+            arg.PartmentInCharge = textBox_departMent.Text.Trim();
+            arg.ProductionNo = textBox_ProductionNo.Text.Trim();
+            decimal total;
+            decimal.TryParse(textEdit_Total.Text.Trim(), out total);
+            arg.TotalAmount = total;
+            arg.Contacts = textEdit_Contacts.Text.Trim();
+            arg.ContactsWay = textEdit_Cellphone.Text.Trim();
+            arg.ReceivingAddress = textEdit_Address.Text.Trim();
+            arg.Remark = memoEdit_Remark.Text.Trim();
+            return arg;
+        }
+
+        /// <summary>
+        /// 验证库存：同一物料的数量合计超过库存时标记该行并置stockOut
+        /// </summary>
+        public void StockMissingMessage(OutStorageInfo stock)
+        {
+            if (stock == null)
+                return;
+            InventoryQueryBLL bll = new InventoryQueryBLL();
+            foreach (var item in stock.OutMaterials)
+            {
+                int num = stock.OutMaterials.FindAll(p => p.DeviceId == item.DeviceId).Sum(p => p.Num);
+                item.RealtimeStock = bll.SearchStorageMargin(item.DeviceId);
+                item.bRealtimeStock = num <= item.RealtimeStock;
+                if (!item.bRealtimeStock)
+                    stockOut = true;
+            }
+            gridControl.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// 检查借料单是否填写完整
+        /// </summary>
+        public bool CheckFull()
+        {
+            if (_mainViewSource.OutMaterials.Count == 0 || _mainViewSource.OutMaterials.Exists(m => m.Num <= 0))
+            {
+                XtraMessageBox.Show("请添加借料物资并填写数量", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+            if (string.IsNullOrEmpty(comboBoxEdit_Factory.Text))
+            {
+                XtraMessageBox.Show("工厂名称不能为空", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 设置表格列是否可编辑
+        /// </summary>
+        private void OptionsColumnAllowEdit(bool flag)
+        {
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView.Columns)
+                column.OptionsColumn.AllowEdit = flag;
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView_child.Columns)
+                column.OptionsColumn.AllowEdit = flag;
+        }
+
+        /// <summary>
+        /// 插入图片
+        /// </summary>
+        private void InsertPicture(string RangeName, Microsoft.Office.Interop.Excel._Worksheet sheet, string PicturePath)
+        {
+            Microsoft.Office.Interop.Excel.Range range = sheet.get_Range(RangeName, Type.Missing);
+            try
+            {
+                sheet.Shapes.AddPicture(PicturePath, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoCTrue, Convert.ToSingle(range.Left), Convert.ToSingle(range.Top - 5), 70F, 25F);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 导出配送单
+        /// </summary>
+        internal void ExportSendIt()
+        {
+            var saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.FileName = textEdit_No.Text;
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            var filename = saveFileDialog1.FileName;
+            var excel = GetSendItExportExcel();
+            try
+            {
+                ((Microsoft.Office.Interop.Excel.Worksheet)excel.ActiveSheet).SaveAs(filename, XlFileFormat.xlExcel8);
+                excel.Quit();
+                using (Spire.Xls.Workbook wKsheet = new Spire.Xls.Workbook())
+                {
+                    wKsheet.LoadFromFile(filename + ".xls");
+                    wKsheet.ConverterSetting.SheetFitToPage = true;
+                    wKsheet.SaveToFile(filename + ".pdf", Spire.Xls.FileFormat.PDF);
+                }
+                File.Delete(filename + ".xls");
+                Process.Start(filename + ".pdf");
+            }
+            catch (Exception exc)
+            {
+                File.Delete(filename + ".xls");
+                LogHelper.WriteLog(LogLevelEnum.Error, "ExportSendIt() Excepttion ", exc);
+                XtraMessageBox.Show(exc.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
      }
 }

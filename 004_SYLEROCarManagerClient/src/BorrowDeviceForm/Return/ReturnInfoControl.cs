@@ -2,7 +2,6 @@ using SYLERO.CarManager.BLL.InStorageBLLS;
 using SYLERO.CarManager.BLL.UserBLLS;
 using SYLERO.CarManager.Client.DeviceForm;
 using SYLERO.CarManager.Client.InvalidOperationForm;
-using SYLERO.CarManager.Client.StaffManager;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;

@@ -3,19 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SYLERO.CarManager.Client.StorageListForm.Repertory;
 using SYLERO.CarManager.Model;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors;
-using SYLERO.CarManager.BLL.DeviceBLL;
-using SYLERO.CarManager.Model.ParameterClass;
 using Newtonsoft.Json;
 using SYLERO.CarManager.BLL.DeviceBLLs;
-using SYLERO.CarManager.BLL.LaborManage;
-using SYLERO.CarManager.BLL.PublicBLL;
-using SYLERO.CarManager.Client.Cost.CommonOperation;
-using SYLERO.CarManager.Client.DealerManage;
-using SYLERO.CarManager.Model.Warehouse;
 
 namespace SYLERO.CarManager.Client.StorageListForm.InStorage
 

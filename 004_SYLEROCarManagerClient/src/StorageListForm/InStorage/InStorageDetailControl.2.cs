@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using SYLERO.CarManager.BLL;
-using SYLERO.CarManager.Client.Common.Helpers;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;

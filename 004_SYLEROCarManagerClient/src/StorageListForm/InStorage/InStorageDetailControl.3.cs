@@ -18,8 +18,6 @@ using System.Data.OleDb;
 using SYLERO.CarManager.Common.Helpers;
 using System.Windows.Forms;
 using SYLERO.CarManager.Model;
-using SYLERO.CarManager.Client.Helper;
-using SYLERO.CarProductAndRepair.Client.Helper;
 using SYLERO.CarProductAndRepair.BLL;
 
 namespace SYLERO.CarManager.Client.StorageListForm.InStorage

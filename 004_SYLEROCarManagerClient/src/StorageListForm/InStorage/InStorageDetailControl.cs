@@ -13,17 +13,14 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using SYLERO.CarManager.BLL.DeviceInfoBLLS;
 using SYLERO.CarManager.BLL.FactoryBLLS;
 using SYLERO.CarManager.BLL.InStorageBLLS;
-using SYLERO.CarManager.BLL.PurchaseBLLS;
 using SYLERO.CarManager.BLL.UserBLLS;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
 using SYLERO.CarManager.Client.DeviceForm;
 using SYLERO.CarManager.Client.InvalidOperationForm;
 using SYLERO.CarManager.Common;
-using SYLERO.CarManager.Client.CarStock;
 #endregion
 
 namespace SYLERO.CarManager.Client.StorageListForm.InStorage

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using TreeNode = SYLERO.CarManager.Model.TreeNode;
 
 namespace SYLERO.CarManager.Client.StorageListForm.InStorage
 {

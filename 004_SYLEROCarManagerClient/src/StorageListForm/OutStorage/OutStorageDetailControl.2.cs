@@ -2,7 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SYLERO.CarManager.BLL;
-using SYLERO.CarManager.Client.StaffListForm;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;
@@ -15,7 +14,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BLL = SYLERO.CarManager.BLL.StorageListFormBLL.OutStorage;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SYLERO.CarManager.Client.StorageListForm.OutStorage

@@ -21,7 +21,6 @@ using Spire.Xls;
 using Spire.Pdf.Graphics;
 using System.Drawing.Printing;
 using SYLERO.CarManager.BLL.ProjManagementBLLS;
-using SYLERO.CarProductAndRepair.Client.Process.Produce.ProduceRecord.AssignmentBuffer;
 using SYLERO.CarProductAndRepair.Model;
 
 namespace SYLERO.CarManager.Client.StorageListForm.OutStorage

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using SYLERO.CarProductAndRepair.Client.CodeControls;
 using DevExpress.XtraEditors;
 using SYLERO.CarProductAndRepair.BLL;
 using SYLERO.CarProductAndRepair.Model;
@@ -11,7 +10,6 @@ using Spire.Pdf;
 using Spire.Xls;
 using DevExpress.XtraEditors.Repository;
 using SYLERO.CarProductAndRepair.Client;
-using Common;
 
 namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 {

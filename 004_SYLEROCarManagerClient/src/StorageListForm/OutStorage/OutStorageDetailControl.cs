@@ -1,12 +1,7 @@
 using DevExpress.XtraGrid.Views.Grid;
-using SYLERO.CarManager.BLL.CustomerBLLS;
 using SYLERO.CarManager.BLL.InventoryBLLS;
-using SYLERO.CarManager.BLL.PriceBLLS;
 using SYLERO.CarManager.BLL.ProjManagementBLLS;
 using SYLERO.CarManager.BLL.UserBLLS;
-using SYLERO.CarManager.BLL.WorkLogReport;
-using SYLERO.CarManager.Client.ProjectFrom;
-using SYLERO.CarManager.Client.Res;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
@@ -18,7 +13,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TableRowHeightUtility;
 
 namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 {

@@ -1,0 +1,33 @@
+namespace SYLERO.CarManager.Common
+{
+    /// <summary>
+    /// 权限与职位常量（超级用户权限0不在三级之内，保留全部菜单）
+    /// </summary>
+    public static class CommonConstant
+    {
+        /// <summary>
+        /// 管理员权限
+        /// </summary>
+        public const int USER_RIGHT_ADMIN = 1;
+        /// <summary>
+        /// 普通用户权限
+        /// </summary>
+        public const int USER_RIGHT_MIDDLE = 2;
+        /// <summary>
+        /// 游客权限
+        /// </summary>
+        public const int USER_RIGHT_NORMAL = 3;
+        /// <summary>
+        /// 超级管理员职位
+        /// </summary>
+        public const int Position_SuPermin = 0;
+        /// <summary>
+        /// 质检员职位
+        /// </summary>
+        public const int Position_Quality = 6;
+        /// <summary>
+        /// 库管员职位
+        /// </summary>
+        public const int Position_Keeper = 7;
+    }
+}
