@@ -13,5 +13,13 @@ namespace SYLERO.CarManager.Model
         /// 入库单ID
         /// </summary>
         public int InStorageId { get; set; }
+        /// <summary>
+        /// 文件名
+        /// </summary>
+        public string FileName { get; set; }
+        /// <summary>
+        /// FTP上的文件路径
+        /// </summary>
+        public string FilePath { get; set; }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SYLERO.CarManager.BLL.DeviceBLLs;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Common;
-using SYLERO.CarManager.Common.Enums;
 using System.Linq;
 using DevExpress.XtraTreeList.Nodes;
 using System.Drawing;

@@ -594,7 +594,7 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
             {
                 foreach (SystemInerType item in d.SystemInerTypes)
                 {
-                    if (item.Type == InerType.BOM)
+                    if (item.Type == InrgroupType.Hardware)
                     {
                         foreach (SystemDevice item2 in item.SystemDevices)
                         {

@@ -661,5 +661,64 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
                 }
             }
         }
+
+        /// <summary>
+        /// 要货物资写入新建的Excel，withPrice为false时不含单价和总价两列
+        /// </summary>
+        internal static Microsoft.Office.Interop.Excel.Application GetDevicesExcel(string title, List<PurchasePlanDeviceInfo> devices, bool withPrice)
+        {
+            var excel = new Microsoft.Office.Interop.Excel.Application();
+            excel.Workbooks.Add(true);
+            excel.Cells[1, 1] = title;
+            excel.Cells[1, 1].Font.Bold = 1;
+            string[] captions = { "物资类别", "物料编码", "物资名称", "制造商", "品牌", "规格型号", "关键技术参数", "计量单位", "参考单价(元)", "申请数量", "计划总价(元)",
+                "到货地点", "要求到货日期", "潜在供应商", "潜在供应商联系人", "潜在供应商联系电话", "项目名称", "项目编号", "申请人", "备注" };
+            for (int i = 0; i <= devices.Count; i++)
+            {
+                var d = i == 0 ? null : devices[i - 1];
+                object[] values = d == null ? captions : new object[] { d.Category, d.DeviceNo, d.DeviceName, d.FactoryName, d.Brand, d.Model, d.TechnicalConditions, d.Unit,
+                    d.Price, d.Num, d.TotalPrice, d.ArrivalAddress, d.DateOfArrival.ToShortDateString(), d.PotentialSuppliers, d.PotentialSuppliersContact,
+                    d.PotentialSuppliersPhone, d.ProjecetName, d.ProjectNo, d.ApplictionName, d.ReMark };
+                int col = 1;
+                for (int j = 0; j < values.Length; j++)
+                {
+                    if (!withPrice && (j == 8 || j == 10))
+                        continue;
+                    excel.Cells[i + 2, col++] = values[j];
+                }
+            }
+            return excel;
+        }
+
+        /// <summary>
+        /// 导出要货物资到Excel文件，返回文件路径
+        /// </summary>
+        public static object ExportCurPageToDest(string path, List<PurchasePlanDeviceInfo> devices)
+        {
+            var excel = GetDevicesExcel("要货计划汇总清单", devices, true);
+            excel.ActiveWorkbook.SaveAs(path);
+            excel.Quit();
+            return path;
+        }
+
+        /// <summary>
+        /// 导出要货物资（不含价格）到PDF文件，返回文件路径
+        /// </summary>
+        public static object ExportCurPageToPdf(string path, List<PurchasePlanDeviceInfo> devices)
+        {
+            var excel = GetDevicesExcel("要货计划汇总清单", devices, false);
+            string xls = System.IO.Path.ChangeExtension(path, ".xls");
+            string pdf = System.IO.Path.ChangeExtension(path, ".pdf");
+            excel.ActiveWorkbook.SaveAs(xls);
+            excel.Quit();
+            using (Spire.Xls.Workbook wb = new Spire.Xls.Workbook())
+            {
+                wb.LoadFromFile(xls);
+                wb.ConverterSetting.SheetFitToPage = true;
+                wb.SaveToFile(pdf, Spire.Xls.FileFormat.PDF);
+            }
+            System.IO.File.Delete(xls);
+            return pdf;
+        }
     }
 }

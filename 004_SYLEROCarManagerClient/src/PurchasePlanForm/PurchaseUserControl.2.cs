@@ -335,14 +335,5 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
             // on drop.
             e.Effect = DragDropEffects.Copy;
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

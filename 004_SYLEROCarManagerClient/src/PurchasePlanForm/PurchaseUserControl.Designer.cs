@@ -3,11 +3,6 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
     partial class PurchaseUserControl
     {
         /// <summary>
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>

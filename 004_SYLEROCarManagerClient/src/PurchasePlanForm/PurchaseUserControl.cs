@@ -427,5 +427,21 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
 
 
         }
+
+        /// <summary>
+        /// 要货计划导出到Excel（含价格）
+        /// </summary>
+        private Microsoft.Office.Interop.Excel.Application GetExportExcel()
+        {
+            return PurchasePlanListForm.GetDevicesExcel(string.Format("{0} {1} {2}", textEdit_No.Text, textEdit_Name.Text, depatment_comboBox.Text), _purchasePlanInfo.PurchasePlanDeviceInfos, true);
+        }
+
+        /// <summary>
+        /// 要货计划导出到PDF用的Excel（不含价格）
+        /// </summary>
+        private Microsoft.Office.Interop.Excel.Application GetExportPdf()
+        {
+            return PurchasePlanListForm.GetDevicesExcel(string.Format("{0} {1} {2}", textEdit_No.Text, textEdit_Name.Text, depatment_comboBox.Text), _purchasePlanInfo.PurchasePlanDeviceInfos, false);
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SYLERO.CarManager.Common;
 using DevExpress.XtraEditors.Repository;
-using SYLERO.CarManager.Common.Enums;
 using DevExpress.Charts.ViewInfo;
 using System.Reflection;
 using Spire.Pdf.Tables;

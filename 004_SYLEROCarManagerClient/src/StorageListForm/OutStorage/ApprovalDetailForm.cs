@@ -147,7 +147,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
                         simpleButton_OK.Visible = false;
                         // Refusal details are shown only when the void request was refused. If the
                         // query returned no records, the label is made visible with empty text.
-                        if (OutInfo.IsToTovoid == (int)VerifyStatus.拒绝)
+                        if (OutInfo.IsToTovoid == (int)VoidOrderStatus.拒绝)
                         {
                             temp = "拒绝作废";
                             string member = "";
@@ -167,7 +167,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
                         radioButton_Reback.Visible = false;
                         simpleButton_OK.Visible = false;
                         // This applies the same refusal display to orders that are already voided.
-                        if (OutInfo.IsToTovoid == (int)VerifyStatus.拒绝)
+                        if (OutInfo.IsToTovoid == (int)VoidOrderStatus.拒绝)
                         {
                             temp = "拒绝作废";
                             string member = "";
