@@ -57,6 +57,7 @@ namespace DevExpress.XtraTreeList
         }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event NodeEventHandler AfterFocusNode;
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
         public event CustomDrawNodeImagesEventHandler CustomDrawNodeImages;
@@ -164,6 +165,7 @@ namespace DevExpress.XtraTreeList
             if (node != null && node.View.TreeView != null) node.View.EnsureVisible();
             if (SelectedNode != (node == null ? null : node.View)) SelectedNode = node == null ? null : node.View;
             if (old != node && FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
+            if (old != node && AfterFocusNode != null) AfterFocusNode(this, new NodeEventArgs(node));
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
