@@ -6,8 +6,8 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
-        // Kept and ignored: under Mono an auto-sized form is never laid out (its MDI area stays empty).
+        // Ignored, read as false: under Mono an auto-sized form is never laid out (its MDI area stays empty).
         [Browsable(false)]
-        public override bool AutoSize { get; set; }
+        public override bool AutoSize { get { return false; } set { } }
     }
 }
