@@ -72,6 +72,7 @@ namespace SYLERO.CarManager.Client
             this.simpleButtonContract = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_ProjManagement = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_DeviceInfo = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_DeviceType = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_CustomerManager = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_FactoryManager = new DevExpress.XtraEditors.SimpleButton();
             this.UserManagerButton = new DevExpress.XtraEditors.SimpleButton();
@@ -539,6 +540,7 @@ namespace SYLERO.CarManager.Client
             this.navBarGroupControlContainer1.Appearance.Options.UseBackColor = true;
             this.navBarGroupControlContainer1.Controls.Add(this.simpleButtonContract);
             this.navBarGroupControlContainer1.Controls.Add(this.simpleButton_ProjManagement);
+            this.navBarGroupControlContainer1.Controls.Add(this.simpleButton_DeviceType);
             this.navBarGroupControlContainer1.Controls.Add(this.simpleButton_DeviceInfo);
             this.navBarGroupControlContainer1.Controls.Add(this.simpleButton_CustomerManager);
             this.navBarGroupControlContainer1.Controls.Add(this.simpleButton_FactoryManager);
@@ -580,6 +582,14 @@ namespace SYLERO.CarManager.Client
             this.simpleButton_DeviceInfo.TabIndex = 5;
             this.simpleButton_DeviceInfo.Text = "物料信息管理";
             this.simpleButton_DeviceInfo.Click += new System.EventHandler(this.simpleButton_DeviceInfo_Click);
+            // 
+            // simpleButton_DeviceType
+            // 
+            this.simpleButton_DeviceType.Dock = System.Windows.Forms.DockStyle.Top;
+            this.simpleButton_DeviceType.Name = "simpleButton_DeviceType";
+            this.simpleButton_DeviceType.Size = new System.Drawing.Size(138, 23);
+            this.simpleButton_DeviceType.Text = "物料类型管理";
+            this.simpleButton_DeviceType.Click += new System.EventHandler(this.simpleButton_DeviceType_Click);
             // 
             // simpleButton_CustomerManager
             // 
@@ -830,6 +840,7 @@ namespace SYLERO.CarManager.Client
         private DevExpress.XtraEditors.SimpleButton simpleButton_Exit;
         private DevExpress.XtraEditors.SimpleButton simpleButton4;
         private DevExpress.XtraEditors.SimpleButton simpleButton_DeviceInfo;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_DeviceType;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Approval;
         private DevExpress.XtraEditors.SimpleButton simpleButton_ProjManagement;
         private DevExpress.XtraEditors.SimpleButton simpleButton_InvalidOperation;
