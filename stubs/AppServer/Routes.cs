@@ -337,7 +337,7 @@ namespace AppServer
         /// <summary>
         /// The records of a collection that match the parameters and the fields of Data: a keyword
         /// is looked for in every text field, a text field matches by "contains" (exactly for
-        /// one record), numbers and ids by equality; 0, -1, false, empty and default dates mean
+        /// one record), numbers and ids by equality (a lookup by id 0 finds nothing); 0, -1, false, empty and default dates mean
         /// any, and so does a parameter no record field answers to. start/end/min/max dates bound
         /// the record's date.
         /// </summary>
@@ -352,6 +352,8 @@ namespace AppServer
             {
                 string name = kv.Key.ToLowerInvariant(), value = kv.Value;
                 DateTime date;
+                if (firstId && name.EndsWith("id") && !Reserved.Contains(name) && IsAny(value))
+                    return new List<JObject>();
                 if (Reserved.Contains(name) || IsAny(value))
                     continue;
                 if ((name.StartsWith("start") || name.StartsWith("min")) && DateTime.TryParse(value, out date))
