@@ -25,7 +25,9 @@ namespace SYLERO.Tests
         public void AdminLogsInWithTokenAndFtpHost_WrongPasswordIsRefused()
         {
             var bll = new UserLoginBLL();
-            Assert.Equal(-1, bll.Longin(ServerFixture.AdminName, "wrong", false, false));
+            var shown = new List<string>();
+            Assert.Equal(-1, Dialogs.Close(() => bll.Longin(ServerFixture.AdminName, "wrong", false, false), shown));
+            Assert.Single(shown);
             Assert.Equal(1, bll.Longin(ServerFixture.AdminName, ServerFixture.AdminPassword, false, false));
             Assert.Equal(ServerFixture.AdminName, Session.LoginUser.UserName);
             Assert.False(string.IsNullOrEmpty(Session.Token));

@@ -54,18 +54,12 @@ namespace SYLERO.CarManager.Common.Helpers
         {
             try
             {
-                using (Execute(path, WebRequestMethods.Ftp.GetFileSize, host)) return true;
+                ListDetails(path, host);
+                return true;
             }
             catch (WebException)
             {
-                try
-                {
-                    using (Execute(path.TrimEnd('/', '\\') + "/", WebRequestMethods.Ftp.ListDirectory, host)) return true;
-                }
-                catch (WebException)
-                {
-                    return false;
-                }
+                return false;
             }
         }
 
@@ -92,10 +86,11 @@ namespace SYLERO.CarManager.Common.Helpers
         {
             try
             {
-                using (FtpWebResponse response = Execute(path, WebRequestMethods.Ftp.GetFileSize, Session.FTPHostInfo))
-                    return response.ContentLength;
+                // SIZE is refused in ASCII mode by some servers, so the size is read from the LIST line.
+                string[] fields = ListDetails(path, Session.FTPHostInfo).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                return long.Parse(fields[4]);
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 LogHelper.WriteLog(LogLevelEnum.Error, "获取FTP文件大小失败", ex);
                 return 0;
@@ -161,6 +156,13 @@ namespace SYLERO.CarManager.Common.Helpers
                 LogHelper.WriteLog(LogLevelEnum.Error, "FTP操作失败", ex);
                 return false;
             }
+        }
+
+        private static string ListDetails(string path, FTPHostInfo host)
+        {
+            using (FtpWebResponse response = Execute(path, WebRequestMethods.Ftp.ListDirectoryDetails, host))
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
         }
 
         private static FtpWebResponse Execute(string path, string method, FTPHostInfo host)
