@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
 
 using SYLERO.CarManager.Model;
-using SYLERO.CarManager.BLL.UserManagerBlls;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 

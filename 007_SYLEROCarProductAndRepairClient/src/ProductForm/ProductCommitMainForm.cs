@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
-using SYLERO.CarManager.Client.Form;
 using System.Linq;
 using SYLERO.CarProductAndRepair.BLL.ProductBlls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

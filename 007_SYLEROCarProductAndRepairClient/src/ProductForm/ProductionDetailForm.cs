@@ -1,15 +1,10 @@
 using DevExpress.XtraEditors;
-using SYLERO.CarManager.BLL.CarDevicesBLLs;
-using SYLERO.CarManager.BLL.CarTypeBLLs;
-using SYLERO.CarManager.Client.PublicControl;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;
-using SYLERO.CarManager.Model.Enum;
 using SYLERO.CarProductAndRepair.BLL.DeviceBlls;
 using SYLERO.CarProductAndRepair.BLL.DocmentBlls;
 using SYLERO.CarProductAndRepair.BLL.FactoryBlls;
-using SYLERO.CarProductAndRepair.BLL.OrderBlls;
 using SYLERO.CarProductAndRepair.BLL.PlatformBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductionBlls;
@@ -25,10 +20,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TreeControl = SYLERO.CarProductAndRepair.Client.PublicControl.TreeControl;
+using ProductionStatusEnum = SYLERO.CarProductAndRepair.Model.Enum.ProjectStatusEnum;
 using SYLERO.CarRepair.BLL.CarConfig;
 using SYLERO.CarRepair.Model;
-using SYLERO.CarRepair.Model.Dto;
-using SYLERO.CarRepair.Client.PublicControl.Enum;
 
 namespace SYLERO.CarProductAndRepair.Client.ProductForm
 {

@@ -10,7 +10,6 @@ using SYLERO.CarProductAndRepair.BLL.ProductBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductionBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductionKnotBlls;
 using SYLERO.CarProductAndRepair.Client.ProductForm;
-using SYLERO.CarProductAndRepair.Client.ProductForm.NewProductGuide;
 using SYLERO.CarProductAndRepair.Client.PublicControl;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;

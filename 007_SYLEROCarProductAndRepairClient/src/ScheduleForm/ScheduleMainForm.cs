@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SYLERO.CarManager.BLL;
-using SYLERO.CarManager.Client.PublicClass;
 using SYLERO.CarProductAndRepair.BLL.CertificateBlls;
 using SYLERO.CarProductAndRepair.BLL.CheckBlls;
 using SYLERO.CarProductAndRepair.BLL.ManufactureBlls;

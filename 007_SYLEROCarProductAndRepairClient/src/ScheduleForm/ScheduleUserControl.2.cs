@@ -9,8 +9,6 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
     using SYLERO.CarManager.Common;
     using SYLERO.CarManager.Model;
     using SYLERO.CarManager.Model.Enums;
-    using SYLERO.CarProductAndRepair.BLL.TaskBLLS;
-    using SYLERO.CarProductAndRepair.Client.ComboBoxPropertyClass;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

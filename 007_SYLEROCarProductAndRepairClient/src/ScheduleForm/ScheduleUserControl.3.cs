@@ -4,15 +4,8 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
     using DevExpress.XtraEditors;
     using SYLERO.CarManager.Model;
     using SYLERO.CarProductAndRepair.BLL;
-    using SYLERO.CarProductAndRepair.Client.ProductControl;
-    using SYLERO.CarProductAndRepair.Client.ProductControls;
     using SYLERO.CarRepair.Client;
-    using SYLERO.CarRepair.Client.RepairForm;
-    using SYLERO.CarRepair.Client.RepairForm.OverhaulOrNewCar;
-    using SYLERO.CarRepair.Client.RepairForm.RepairControl;
-    using SYLERO.CarRepair.Client.RepairForm.RepairDataControl;
     using SYLERO.CarRepair.Model;
-    using SYLERO.CarRepair.Model.EnumType;
     using Microsoft.CSharp.RuntimeBinder;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

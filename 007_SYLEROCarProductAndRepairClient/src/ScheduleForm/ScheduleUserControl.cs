@@ -16,16 +16,362 @@ using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
 using SYLERO.CarProductAndRepair.BLL.CheckBlls;
 using SYLERO.CarProductAndRepair.BLL.ManufactureBlls;
+using SYLERO.CarProductAndRepair.BLL.CertificateBlls;
+using SYLERO.CarProductAndRepair.BLL.ProductBlls;
+using SYLERO.CarManager.BLL.InStorageBLLS;
+using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarProductAndRepair.Client.PublicControl;
 using SYLERO.CarProductAndRepair.Client.WorkingForm;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;
 using Newtonsoft.Json.Linq;
+using ProductionStatus = SYLERO.CarProductAndRepair.Model.Enum.ProjectStatusEnum;
 
 namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
 {
     public partial class ScheduleUserControl : UserControl
     {
+        private readonly List<Panel> _panels = new List<Panel>();
+        private readonly CheckBll _checkBll = new CheckBll();
+        private readonly DeliverBll _deliverBll = new DeliverBll();
+        private readonly CertificateBll _certificateBll = new CertificateBll();
+        private readonly InStorageBLL _InStorageBLL = new InStorageBLL();
+        /// <summary>
+        /// 当前显示的生产项目
+        /// </summary>
+        private ProductionInfo _model;
+        private bool _rebackVisible;
+        private long downloadProcess;
+
+        /// <summary>
+        /// 点击返回按钮
+        /// </summary>
+        public event RebackClickHandel RebackClick;
+
+        public ScheduleUserControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 是否显示返回按钮
+        /// </summary>
+        public bool RebackVisible
+        {
+            get { return _rebackVisible; }
+            set { _rebackVisible = value; simpleButton_reback.Visible = value; }
+        }
+
+        /// <summary>
+        /// 显示生产项目的进度：产品、验收、合格证、入库、发货、物料和附件
+        /// </summary>
+        public void SetProductionInfo(ProductionInfo model)
+        {
+            _model = ProductBLL.GetProductById(model.Id) ?? model;
+            labelControl_title.Text = string.Format("{0}（{1}）  {2}", _model.Name, _model.No, _model.StatusStr);
+            _panels.Clear();
+            AddSystemInfos(_model);
+            AddCheckInfos(_model);
+            AddCertificates(_model);
+            AddInStorages(_model);
+            AddDeliverInfos(_model);
+            AddALLDeviceInfos(_model);
+            AddFilesMore(_model);
+            // 后添加的停靠在上方，所以倒序添加
+            xtraScrollableControl1.Controls.Clear();
+            for (int i = _panels.Count - 1; i >= 0; i--)
+                xtraScrollableControl1.Controls.Add(_panels[i]);
+        }
+
+        /// <summary>
+        /// 生成带标题的表格面板，加入_panels
+        /// </summary>
+        private GridControl AddGridPanel(string title, System.Collections.ICollection rows, params GridColumn[] columns)
+        {
+            var label = ProductionFormHelper.Instance.CreateLabelControl(title, 32, 10, 300);
+            label.Font = new Font("Tahoma", 9, FontStyle.Bold);
+            var gc = new GridControl();
+            var gv = ProductionFormHelper.Instance.CreatGridView();
+            gc.ViewCollection.Add(gv);
+            gc.MainView = gv;
+            gc.Anchor = AnchorStyles.None;
+            gc.Size = new Size(600, 22 * (rows.Count + 3));
+            gc.Location = new Point(35, 70);
+            gv.Columns.AddRange(columns);
+            var panel = new Panel();
+            panel.Size = new Size(600, gc.Height + 80);
+            panel.Dock = DockStyle.Top;
+            panel.Controls.Add(label);
+            panel.Controls.Add(gc);
+            _panels.Add(panel);
+            gc.DataSource = rows;
+            return gc;
+        }
+
+        /// <summary>
+        /// 在面板上加一个按钮
+        /// </summary>
+        private SimpleButton AddPanelButton(GridControl gc, string text, int x, EventHandler click)
+        {
+            var button = new SimpleButton();
+            button.Anchor = AnchorStyles.None;
+            button.Size = new Size(90, 25);
+            button.Location = new Point(x, 35);
+            button.Text = text;
+            button.Click += click;
+            gc.Parent.Controls.Add(button);
+            return button;
+        }
+
+        private static T FocusedRow<T>(GridControl gc) where T : class
+        {
+            var gv = gc.MainView as GridView;
+            return gv.GetRow(gv.FocusedRowHandle) as T;
+        }
+
+        /// <summary>
+        /// 产品信息
+        /// </summary>
+        private void AddSystemInfos(ProductionInfo model)
+        {
+            var rows = model.ProductionSystemInfos.Select(s => new CheckedSystem
+            {
+                SystemId = s.Id,
+                SystemNo = s.No,
+                SystemName = s.SystemInfo == null ? "" : s.SystemInfo.Name,
+                Chargers = s.ProductChargerName,
+                Status = s.ProductStatus.ToString(),
+                Date = s
+            }).ToList();
+            var gc = AddGridPanel("产品信息：", rows,
+                ProductionFormHelper.Instance.CreateGridColumn("产品编号", "SystemNo"),
+                ProductionFormHelper.Instance.CreateGridColumn("产品名称", "SystemName"),
+                ProductionFormHelper.Instance.CreateGridColumn("负责人", "Chargers"),
+                ProductionFormHelper.Instance.CreateGridColumn("状态", "Status"));
+            gc.Name = "gridControl_System";
+            gc.MouseDoubleClick += SystemGrid_MouseDoubleClick;
+            AddPanelButton(gc, "产品验收", 35, CheckButton_Click).Tag = gc;
+        }
+
+        /// <summary>
+        /// 双击产品显示产品详情
+        /// </summary>
+        private void SystemGrid_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            var row = FocusedRow<CheckedSystem>(sender as GridControl);
+            if (row == null) return;
+            new ShowProductionSystemInfoForm(row.Date).ShowDialog();
+        }
+
+        /// <summary>
+        /// 为选中的产品添加验收记录
+        /// </summary>
+        private void CheckButton_Click(object sender, EventArgs e)
+        {
+            var row = FocusedRow<CheckedSystem>((sender as SimpleButton).Tag as GridControl);
+            if (row == null)
+            {
+                XtraMessageBox.Show("请选中一个产品", "提示", MessageBoxButtons.OK);
+                return;
+            }
+            var form = new CheckForm(row.Date);
+            form.UIFunction = BtnFunctionType.add;
+            form.ProductionSystemRecodes = row.Date.ProductionSystemRecodes;
+            form.ShowDialog();
+            SetProductionInfo(_model);
+        }
+
+        /// <summary>
+        /// 验收信息
+        /// </summary>
+        private void AddCheckInfos(ProductionInfo model)
+        {
+            var rows = new List<CheckedInfo>();
+            foreach (var sys in model.ProductionSystemInfos)
+            {
+                foreach (var check in _checkBll.GetCheckInfosByPage(1, int.MaxValue, sys.Id))
+                {
+                    rows.Add(new CheckedInfo
+                    {
+                        CheckInfoId = check.Id,
+                        CheckType = check.CheckType,
+                        Chargers = check.ChargerName,
+                        Customers = check.Customer,
+                        Date = check,
+                        Path = check.Path,
+                        Remark = check.Remark,
+                        SystemId = sys.Id,
+                        SystemName = sys.SystemInfo == null ? "" : sys.SystemInfo.Name,
+                        Time = check.CheckDate
+                    });
+                }
+            }
+            var gc = AddGridPanel("验收信息：", rows,
+                ProductionFormHelper.Instance.CreateGridColumn("产品名称", "SystemName"),
+                ProductionFormHelper.Instance.CreateGridColumn("验收类型", "strCheck"),
+                ProductionFormHelper.Instance.CreateGridColumn("负责人", "Chargers"),
+                ProductionFormHelper.Instance.CreateGridColumn("客户人员", "Customers"),
+                ProductionFormHelper.Instance.CreateGridColumn("验收时间", "Time"),
+                ProductionFormHelper.Instance.CreateGridColumn("备注", "Remark"));
+            gc.MouseDoubleClick += CheckGrid_MouseDoubleClick;
+        }
+
+        /// <summary>
+        /// 双击验收记录查看验收详情
+        /// </summary>
+        private void CheckGrid_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            var row = FocusedRow<CheckedInfo>(sender as GridControl);
+            if (row == null) return;
+            var form = new CheckForm(_model.ProductionSystemInfos.FirstOrDefault(s => s.Id == row.SystemId));
+            form.UIFunction = BtnFunctionType.select;
+            form.CkInfo = row.Date;
+            form.ShowDialog();
+        }
+
+        /// <summary>
+        /// 合格证
+        /// </summary>
+        private void AddCertificates(ProductionInfo model)
+        {
+            var rows = new List<Certificate>();
+            foreach (var sys in model.ProductionSystemInfos)
+            {
+                foreach (var cer in _certificateBll.GetCertificateInfosByPage(1, int.MaxValue, sys.Id))
+                {
+                    rows.Add(new Certificate
+                    {
+                        CertificateId = cer.Id,
+                        CertificateName = cer.Name,
+                        Date = cer,
+                        SystemId = sys.Id,
+                        SystemName = sys.SystemInfo == null ? "" : sys.SystemInfo.Name
+                    });
+                }
+            }
+            AddGridPanel("合格证：", rows,
+                ProductionFormHelper.Instance.CreateGridColumn("产品名称", "SystemName"),
+                ProductionFormHelper.Instance.CreateGridColumn("合格证", "CertificateName"));
+        }
+
+        /// <summary>
+        /// 入库信息，右键菜单处理入库单
+        /// </summary>
+        private void AddInStorages(ProductionInfo model)
+        {
+            var rows = _InStorageBLL.GetInStorageInfoByProductionId(model.Id);
+            var gc = AddGridPanel("入库信息：", rows,
+                ProductionFormHelper.Instance.CreateGridColumn("入库单号", "No"),
+                ProductionFormHelper.Instance.CreateGridColumn("入库人", "InPersonName"),
+                ProductionFormHelper.Instance.CreateGridColumn("入库时间", "CreatDate"),
+                ProductionFormHelper.Instance.CreateGridColumn("状态", "StrState"));
+            gc.ContextMenuStrip = Instorage_contextMenuStrip;
+            AddPanelButton(gc, "产品入库", 35, ToolStripMenuItem_AddMatera_Click);
+        }
+
+        /// <summary>
+        /// 新建入库单
+        /// </summary>
+        private void ToolStripMenuItem_AddMatera_Click(object sender, EventArgs e)
+        {
+            new CreatInStorageForm(_model).ShowDialog();
+            SetProductionInfo(_model);
+        }
+
+        /// <summary>
+        /// 修改入库单
+        /// </summary>
+        private void ToolStripMenuItem_ModifyMata_Click(object sender, EventArgs e)
+        {
+            var gc = Instorage_contextMenuStrip.SourceControl as GridControl;
+            var row = FocusedRow<InStorageInfo>(gc);
+            if (row == null) return;
+            var form = new SYLERO.CarManager.Client.StorageListForm.InStorage.InStorageDetailForm();
+            form.BtnFunction = BtnFunctionType.edit;
+            form.InStorageInfo = row;
+            form.ShowDialog();
+            SetProductionInfo(_model);
+        }
+
+        /// <summary>
+        /// 发货信息
+        /// </summary>
+        private void AddDeliverInfos(ProductionInfo model)
+        {
+            var rows = new List<ShowDeliverInfo>();
+            foreach (var sys in model.ProductionSystemInfos)
+            {
+                foreach (var deliver in _deliverBll.GetCertificateInfosByPage(1, int.MaxValue, sys.Id))
+                {
+                    rows.Add(new ShowDeliverInfo
+                    {
+                        Data = deliver,
+                        DeliveryName = deliver.DeliveryName,
+                        OrderNo = deliver.OrderNo,
+                        StaffName = deliver.StaffNames,
+                        SystemId = sys.Id,
+                        SystemName = sys.SystemInfo == null ? "" : sys.SystemInfo.Name
+                    });
+                }
+            }
+            AddGridPanel("发货信息：", rows,
+                ProductionFormHelper.Instance.CreateGridColumn("产品名称", "SystemName"),
+                ProductionFormHelper.Instance.CreateGridColumn("快递单号", "OrderNo"),
+                ProductionFormHelper.Instance.CreateGridColumn("发货人", "StaffName"),
+                ProductionFormHelper.Instance.CreateGridColumn("收货人", "DeliveryName"));
+        }
+
+        /// <summary>
+        /// 返回
+        /// </summary>
+        private void simpleButton_reback_Click(object sender, EventArgs e)
+        {
+            if (RebackClick != null) RebackClick(_model);
+        }
+
+        /// <summary>
+        /// 双击附件下载
+        /// </summary>
+        private void Gc_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            var row = FocusedRow<ShowFiles>(sender as GridControl);
+            if (row != null) Download(row);
+        }
+
+        /// <summary>
+        /// 点击下载按钮
+        /// </summary>
+        private void Download_button_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            var gc = (sender as Control).Parent as GridControl;
+            var row = FocusedRow<ShowFiles>(gc);
+            if (row != null) Download(row);
+        }
+
+        /// <summary>
+        /// 下载附件到选择的文件夹
+        /// </summary>
+        private void Download(ShowFiles file)
+        {
+            var dlg = new FolderBrowserDialog();
+            if (dlg.ShowDialog() != DialogResult.OK) return;
+            var uri = file.filePath.Replace("//", "/");
+            if (!FTPClientHelper.Instance.ftpIsExistsFile(uri, Session.FTPHostInfo))
+            {
+                XtraMessageBox.Show("FTP上文件不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            if (!FTPClientHelper.Instance.FTPDownloadFile(Path.Combine(dlg.SelectedPath, file.FileName), uri, FTPDownloadProcess))
+                XtraMessageBox.Show("文件下载失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            else
+                XtraMessageBox.Show("下载完成！", "提示", MessageBoxButtons.OK);
+        }
+
+        private void FTPDownloadProcess(long value)
+        {
+            downloadProcess = value;
+        }
+
         /// <summary>
         /// Builds the attachment summary panel for one production: work-order images, task images,
         /// acceptance-check files and delivery files, merged into one grid with a download button
@@ -82,7 +428,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
             {
                 foreach (var image in order.DispatchImageInfos)
                 {
-                    files.Add(new ShowFiles() { filePath = image.ImagePath, FileSize = image.FileSize, FileName = Path.GetFileName(image.ImagePath) });
+                    files.Add(new ShowFiles() { filePath = image.ImagePath, FileSize = (long)image.FileSize, FileName = Path.GetFileName(image.ImagePath) });
                 }
             }
 
@@ -103,11 +449,12 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 Feed_back.AddRange(_checkBll.GetCheckInfosByPage(1, int.MaxValue, sys.Id).Where(c=>c.CheckType >= 3).ToList());
             }
 
+            var alltasks = new List<ProductionTask>();
             model.ProductionSystemInfos.ForEach(s=> {
                 s.ProductionSystemInerTypeInfos.ForEach(t => { 
                     t.ProductionTasks.ForEach(task=> {
                      //安装任务没有附件
-                        tasks.Add(task);
+                        alltasks.Add(task);
                     });
                 });
             });
@@ -122,7 +469,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                     // list.
                     if (files.FirstOrDefault(item => item.FileName.Equals(fileName)) != null) continue;
                     //下载地址
-                    files.Add(new ShowFiles() { filePath = image.ImagePath, FileSize = image.FileSize, FileName = fileName });
+                    files.Add(new ShowFiles() { filePath = image.ImagePath, FileSize = (long)image.FileSize, FileName = fileName });
                 }
             }
 
@@ -134,7 +481,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                     // rebuilt as FilePath/Name, while images already carry a full path.
                     if (files.FirstOrDefault(item => item.FileName.Equals(file.Name)) != null) continue;
                     //下载地址
-                    files.Add(new ShowFiles() { filePath = $"{file.FilePath}/{file.Name}", FileSize = file.FileSize, FileName = file.Name });
+                    files.Add(new ShowFiles() { filePath = $"{file.FilePath}/{file.Name}", FileSize = (long)file.FileSize, FileName = file.Name });
                 }
             }
             foreach (var delivr in delivers)
@@ -143,7 +490,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 {
                     if (files.FirstOrDefault(item => item.FileName.Equals(file.Name)) != null) continue;
                     //下载地址
-                    files.Add(new ShowFiles() { filePath = $"{file.FilePath}/{file.Name}", FileSize = file.FileSize, FileName = file.Name });
+                    files.Add(new ShowFiles() { filePath = $"{file.FilePath}/{file.Name}", FileSize = (long)file.FileSize, FileName = file.Name });
                 }
             }
 

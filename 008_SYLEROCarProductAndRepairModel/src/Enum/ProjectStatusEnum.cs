@@ -58,6 +58,10 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         气泡 = Add,
         /// <summary>
+        /// 默认或未提交
+        /// </summary>
+        默认或未提交 = Add,
+        /// <summary>
         /// 待审批
         /// </summary>
         待审批 = Submit,
@@ -153,6 +157,10 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// 生产完成
         /// </summary>
         生产完成 = Completed,
+        /// <summary>
+        /// 已完成
+        /// </summary>
+        已完成 = Completed,
         /// <summary>
         /// 验收完成
         /// </summary>
