@@ -10,6 +10,7 @@ using SYLERO.CarProductAndRepair.BLL.ProductBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductionBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductionKnotBlls;
 using SYLERO.CarProductAndRepair.Client.ProductForm;
+using SYLERO.CarProductAndRepair.Client.ProductForm.NewProductGuide;
 using SYLERO.CarProductAndRepair.Client.PublicControl;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;
@@ -1238,7 +1239,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pageCtrl = new SYLERO.CarProductAndRepair.Client.PublicControl.PageCtrl();
             this.chart1 = new GanttChart.Chart();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(SYLERO.CarRepair.Client.RepairService.Report.WaitForm1), true, true);
             this.contextMenuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
             this.splitContainerControl1.SuspendLayout();
