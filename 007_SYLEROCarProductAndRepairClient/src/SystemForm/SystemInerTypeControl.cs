@@ -223,7 +223,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
                     break;
                 case InrgroupType.任务:
                     rows = group.SystemTasks;
-                    AddColumns("任务", "Name", "备注", "Remark");
+                    AddColumns("任务", "Name", "描述", "Describle");
                     break;
                 default:
                     rows = group.SystemDevices;
