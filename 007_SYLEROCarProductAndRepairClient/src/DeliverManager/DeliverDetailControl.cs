@@ -33,6 +33,7 @@ using Exception = System.Exception;
 using File = System.IO.File;
 using Button = System.Windows.Forms.Button;
 using Point = System.Drawing.Point;
+using ViewMode = SYLERO.CarRepair.Model.Eunm.ViewMode;
 
 namespace SYLERO.CarProductAndRepair.Client.DeliverManager
 {
