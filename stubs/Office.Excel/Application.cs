@@ -163,6 +163,21 @@ namespace Microsoft.Office.Interop.Excel
             _book = book;
         }
 
+        public int Count { get { return _book.Book.NumberOfSheets; } }
+
+        /// <summary>A new sheet before the active one, which it becomes, as Excel does.</summary>
+        public object Add(object Before = null, object After = null, object Count = null, object Type = null)
+        {
+            int at = _book.Book.ActiveSheetIndex;
+            int n = _book.Book.NumberOfSheets + 1;
+            while (_book.Book.GetSheet("Sheet" + n) != null)
+                n++;
+            ISheet sheet = _book.Book.CreateSheet("Sheet" + n);
+            _book.Book.SetSheetOrder(sheet.SheetName, at);
+            _book.Book.SetActiveSheet(at);
+            return new Worksheet(_book, sheet);
+        }
+
         /// <summary>By 1-based position or by name.</summary>
         public Worksheet this[object Index]
         {

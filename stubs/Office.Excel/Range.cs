@@ -195,6 +195,7 @@ namespace Microsoft.Office.Interop.Excel
         public object HorizontalAlignment { get; set; }
         public object VerticalAlignment { get; set; }
         public object WrapText { get; set; }
+        public object Orientation { get; set; }
         public Font Font { get; } = new Font();
         public Interior Interior { get; } = new Interior();
 

@@ -30,6 +30,19 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Indexed as Range["A1"], Range["A1:C3"] or Range[cell1, cell2].</summary>
         public Range Range { get { return Cells; } }
 
+        public string Name
+        {
+            get { return Sheet.SheetName; }
+            set { Sheet.Workbook.SetSheetName(Sheet.Workbook.GetSheetIndex(Sheet), value); }
+        }
+
+        /// <summary>Puts the sheet at the position of the given sheet.</summary>
+        public void Move(object Before = null, object After = null)
+        {
+            var at = (_Worksheet)(_Workbook.Given(After) ? After : Before);
+            Sheet.Workbook.SetSheetOrder(Sheet.SheetName, Sheet.Workbook.GetSheetIndex(at.Sheet));
+        }
+
         public PageSetup PageSetup { get; private set; }
         public Shapes Shapes { get; private set; }
 

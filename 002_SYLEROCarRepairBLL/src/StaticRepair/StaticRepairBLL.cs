@@ -106,5 +106,51 @@ namespace SYLERO.CarRepair.BLL.StaticRepair
                 return null;
             }
         }
+
+        /// <summary>
+        /// 返修记录统计
+        /// </summary>
+        public List<StaticReportModel> RepairRecordStatic(string year, string month, int? projectId, int? systemId, List<int> systemFigureIds)
+        {
+            return GetStatic<StaticReportModel>("RepairRecordStatic", year, month, projectId, systemId, systemFigureIds);
+        }
+
+        /// <summary>
+        /// 软件变更统计
+        /// </summary>
+        public List<StaticReportModel> RepairSoftwareRecordStatic(string year, string month, int? projectId, int? systemId, List<int> systemFigureIds)
+        {
+            return GetStatic<StaticReportModel>("RepairSoftwareRecordStatic", year, month, projectId, systemId, systemFigureIds);
+        }
+
+        /// <summary>
+        /// 储备统计
+        /// </summary>
+        public List<Storabilityinfo> CarStockpile(string year, string month, int? projectId, int? systemId, List<int> systemFigureIds)
+        {
+            return GetStatic<Storabilityinfo>("CarStockpile", year, month, projectId, systemId, systemFigureIds);
+        }
+
+        /// <summary>
+        /// Statistics of one year (and month); an empty project or system id is sent as nothing.
+        /// </summary>
+        private List<T> GetStatic<T>(string action, string year, string month, int? projectId, int? systemId, List<int> systemFigureIds)
+        {
+            try
+            {
+                string url = string.Format("Statistics/{0}?year={1}&month={2}&projectId={3}&systemId={4}&systemFigureIds={5}&token={6}", action, year, month, projectId, systemId, string.Join(",", systemFigureIds), Session.Token);
+                CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
+                if (result.result != CustomResultStatus.Success)
+                {
+                    return null;
+                }
+                return JsonConvert.DeserializeObject<List<T>>(result.data.ToString());
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(LogLevelEnum.ERROR, ex.InnerException != null ? ex.InnerException.ToString() : ex.ToString(), ex);
+                return null;
+            }
+        }
     }
 }

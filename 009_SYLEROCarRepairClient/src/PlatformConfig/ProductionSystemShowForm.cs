@@ -43,36 +43,9 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         public void SetSystemInfo(SystemInfo model, bool isApprove = true)
         {
 
-            // The looked-up record is stored but not passed to the display. The control below is
-            // filled from the literal object instead. model must not be null, because its Id is
-            // read.
+            // model must not be null, because its Id is read.
             _systemInfo = _systemBll.GetSystemInfoById(model.Id); 
-            //以下做测试用数据
-            systemShowControl.SetSystemInfo(new SystemInfo
-            {
-                Name = "轨检001212",
-                AplicateDate = new DateTime(2017, 12, 1),
-                AppriverName = "张三",
-                ApproveDate = new DateTime(2017, 12, 2),
-                DefinePersonName = "李四",
-                FactoryName = "示例厂",
-                Model = "GJ006",
-                No = "(GJ)98867667",
-                Status = ProjectStatusEnum.WaitingForApproval,
-                RebackeReson = "",
-                SystemInerTypes = new List<SystemInerType>()
-                {
-                    new SystemInerType()
-                    {
-                        // One inner group of type Device holding a single device line, so the
-                        // control has a nested list to render.
-                        Id = 1, Name = "ASDFD",  Type = InrgroupType.Device, SystemDevices = new List<SystemDevice>
-                        {
-                            new SystemDevice{Brand="淘宝",DeviceModel="K0098" ,DeviceName="镜头",No="001023",Num=12, ProductionDeviceNo="00102",Unit="个" }
-                        }
-                    }
-                }
-            });
+            systemShowControl.SetSystemInfo(_systemInfo, null);
         }
         /// <summary>
         /// 窗体关闭事件

@@ -1,9 +1,6 @@
 using SYLERO.CarManager.Common;
-using SYLERO.CarManager.Model.Public;
 using SYLERO.CarRepair.BLL;
 using SYLERO.CarRepair.BLL.AssginPerson;
-using SYLERO.CarRepair.BLL.Public;
-using SYLERO.CarRepair.Common.Public;
 using SYLERO.CarRepair.Model;
 using System;
 using System.Collections.Generic;

@@ -111,7 +111,7 @@ namespace SYLERO.CarRepair.Client.Public
         /// <param name="fileName">列绑定的数据集的列的名称</param>
         /// <param name="allowEdit">是否运行编辑</param>
         /// <returns></returns>
-        public GridColumn CreateGridColumn(string caption, string fileName, bool allowEdit = false, int width = 0)
+        public GridColumn CreateGridColumn(string caption, string fileName = "", bool allowEdit = false, int width = 0)
         {
             GridColumn column = new GridColumn();
             column.OptionsColumn.AllowEdit = allowEdit;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using SYLERO.CarManager.BLL.CarDistribution;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL.DeviceBlls;
 using SYLERO.CarProductAndRepair.BLL.SystemBlls;

@@ -7,18 +7,12 @@ using SYLERO.CarManager.BLL;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarProductAndRepair.Client.PublicControl;
-using SYLERO.CarProductAndRepair.Model.Common;
-using SYLERO.CarProductAndRepair.Model.SystemModel;
 using SYLERO.CarRepair.BLL;
-using SYLERO.CarRepair.BLL.InspectionManager;
-using SYLERO.CarRepair.BLL.ProductRepair;
 using SYLERO.CarRepair.BLL.ServicePlan;
 using SYLERO.CarRepair.Model;
 using SYLERO.CarRepair.Model.Eunm;
 using System;
 using System.Windows.Forms;
-using ApplicationEunm = SYLERO.CarProductAndRepair.Model.Eunm.ApplicationEunm;
-using WorkContentType = SYLERO.CarProductAndRepair.Model.Repair.Eunm.WorkContentType;
 using DevExpress.XtraCharts;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
@@ -175,7 +169,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                             Excel_Repair(excelApp, ws, range, endCol, startRow, saveFileDialog.FileName);
                             break;
                         case PlanType.TubeInspection:
-                            Excel_YearInspection(excelApp, ws, range, endCol, startRow, saveFileDialog.FileName);
+                            Excel_YearInspection(_selectedPlanInfo, excelApp, ws, range, endCol, startRow, saveFileDialog.FileName);
                             break;
 
                         default:

@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using SYLERO.CarRepair.BLL.AssginPerson;
 using SYLERO.CarRepair.Model;
 using SYLERO.CarRepair.Model.Eunm;
-using SYLERO.CarRepair.BLL.AssignTask;
 using SYLERO.CarProductAndRepair.Client.PublicControl;
 
 using Microsoft.Office.Interop.Excel;
@@ -28,9 +27,9 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         /// the content or description, and columns 6-8 are merged for the remark or file name.
         /// rowIndex is a by-value copy, so advancing it never changes the caller's value.
         /// </summary>
-        private void Excel_YearInspection(Microsoft.Office.Interop.Excel.Application excel, Worksheet worksheet, Range range, int titleColumnSpan, int rowIndex, string fileName)
+        internal static void Excel_YearInspection(PlanInfo plan, Microsoft.Office.Interop.Excel.Application excel, Worksheet worksheet, Range range, int titleColumnSpan, int rowIndex, string fileName)
         {
-            foreach (PlanGroupInfo item in this._selectedPlanInfo.PlanGroupInfos)
+            foreach (PlanGroupInfo item in plan.PlanGroupInfos)
             {
                 switch (item.Type)
                 {

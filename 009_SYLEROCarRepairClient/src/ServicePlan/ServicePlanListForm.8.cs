@@ -13,7 +13,6 @@ using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
-using SYLERO.CarProductAndRepair.BLL.ProductBLL;
 using SYLERO.CarProductAndRepair.BLL.SystemBlls;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarRepair.BLL.Deliver;
@@ -24,15 +23,10 @@ using SYLERO.CarRepair.Model.Eunm;
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics;
 using SYLERO.CarProductAndRepair.Client.DeliverManager;
-using SYLERO.CarProductAndRepair.BLL.DeliverManager;
 using SYLERO.CarManager.Client.StorageListForm;
 using SYLERO.CarManager.BLL.DeviceBLLs;
-using SYLERO.CarProductAndRepair.BLL.RepairBackfill;
 using SYLERO.CarRepair.Model;
-using SYLERO.CarManager.BLL.OutStorageBLLs;
 using DevExpress.XtraGrid;
-using SYLERO.CarManager.BLL.Device;
-using SYLERO.CarRepair.Client.Query;
 
 
 namespace SYLERO.CarRepair.Client.ServicePlan

@@ -11,13 +11,54 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs;
-using SYLERO.CarRepair.BLL.DTO_BLL;
+using SYLERO.CarRepair.BLL.AssginPerson;
+using SYLERO.CarRepair.BLL.ServicePlan;
 using SYLERO.CarManager.Model;
 
 namespace SYLERO.CarRepair.Client.ServicePlan
 {
     public partial class ServicePlanListForm : Form
     {
+        private ServicePlanBLL _servicePlanBLL = new ServicePlanBLL();
+        private PlansBLLS _plansBLLS = new PlansBLLS();
+        private StaffListFormBLL staffbll = new StaffListFormBLL();
+        /// <summary>
+        /// 当前选中的计划
+        /// </summary>
+        private PlanInfo _selectedPlanInfo;
+        private PlanInfo _queryParams = new PlanInfo();
+        private List<PlanInfo> allPlans = new List<PlanInfo>();
+        private bool _isAccurateQuery;
+        private string _keyWord = string.Empty;
+        private int _pageIndex = 1;
+        private int _pageSize = 25;
+        private int total;
+        private GanttChart.ProjectManager _mProject;
+        //界面背景色
+        System.Drawing.Color color_Dealed = System.Drawing.Color.FromArgb(199, 237, 204);    //淡绿
+        System.Drawing.Color color_Manager = System.Drawing.Color.FromArgb(253, 255, 171);   //淡黄
+        System.Drawing.Color color_Director = System.Drawing.Color.FromArgb(193, 209, 105);  //灰绿
+        System.Drawing.Color color_Delete = System.Drawing.Color.FromArgb(255, 151, 147);   //淡红
+        /// <summary>
+        /// 返修单查询条件与分页
+        /// </summary>
+        private string keyword = string.Empty;
+        private Model.Eunm.RepairStatus status = Model.Eunm.RepairStatus.None;
+        private int pay = -1;
+        private int page3Index = 1;
+        private int page3Size = 25;
+        private int page3Total;
+        private int _rowFocus;
+        /// <summary>
+        /// 审批完成后通知
+        /// </summary>
+        public event ApprovedHander ApprovedEvent;
+
+        public ServicePlanListForm()
+        {
+            InitializeComponent();
+        }
+
         private void RefreshPlanInfos()
         {
             List<PlanInfo> list = new List<PlanInfo>();
@@ -360,7 +401,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                         // type.
                         planInfo.PlanGroupInfos.ForEach(s =>
                         {
-                            ctrls.Add(maintenceControl1.CreatMaintainGroupBox(s));
+                            ctrls.Add(maintenceControl1.CreatYearlySpectionOfTemplateGroupBox(s));
                         });
                         break;
                     default:

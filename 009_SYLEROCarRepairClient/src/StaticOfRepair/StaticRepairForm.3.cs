@@ -1,10 +1,8 @@
 using GanttChart;
 using SYLERO.CarManager.BLL;
-using SYLERO.CarManager.Client.UsedRepair.ExportPlan;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL;
-using SYLERO.CarProductAndRepair.Client.StatisticalReport;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarRepair.BLL;
 using SYLERO.CarRepair.Model;
@@ -20,18 +18,6 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
 {
     public partial class StaticRepairForm : System.Windows.Forms.Form
     {
-        public StaticRepairForm()
-        {
-            this.rangeTime = spiltPlugin.GetRangTime("RepairRang_SpiltTime");
-            // The timer interval comes from the range time read just above, so rangeTime must be
-            // set before the timer is created.
-            this.timer = new System.Timers.Timer(this.ConvertTimeSpanToMillionSecond(this.rangeTime));
-            // Elapsed runs on a thread-pool thread, not the UI thread, so anything timer_Tick does
-            // to controls has to be marshalled back.
-            this.timer.Elapsed += new System.Timers.ElapsedEventHandler(this.timer_Tick);
-            this.InitializeComponent();
-        }
-
         private void bt_query_Click(object sender, EventArgs e)
         {
             // The end date is flagged as required before the query is built from the current
@@ -44,7 +30,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
         {
             try
             {
-                if (this.gv.RowCount > 0)
+                if (this.gridView4.RowCount > 0)
                 {
                     List<OutFactoryFixCar> cars = new List<OutFactoryFixCar>();
                     SetExportInfoForm form = new SetExportInfoForm();
@@ -85,6 +71,46 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                 // message is shown together with its stack trace.
                 DialogHelper.ShowAppConfirmMessage((exception.InnerException != null) ? exception.InnerException.Message : (exception.Message + exception.StackTrace), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+        }
+
+        /// <summary>
+        /// 标记必填控件
+        /// </summary>
+        private void SetControMustInput(List<Control> controls)
+        {
+            controls.ForEach(c => c.BackColor = System.Drawing.Color.FromArgb(253, 255, 171));
+        }
+
+        /// <summary>
+        /// 返修记录查询条件：当前项目、产品与开始时间，截止日期取de_end
+        /// </summary>
+        private StaticRepairInfo SetRepairWhere()
+        {
+            return new StaticRepairInfo { ProjectId = r_projectId, SystemId = systemId, StarDateTime = r_start, EndDateTime = de_end.DateTime };
+        }
+
+        private void LoadData(StaticRepairInfo where)
+        {
+            RefreshRecord(where.ProjectId, where.SystemId, where.StarDateTime, where.EndDateTime);
+        }
+
+        /// <summary>
+        /// 返修记录中所选列的显示值
+        /// </summary>
+        private List<OutFactoryFixCar> GetExcept(List<string> columns)
+        {
+            List<OutFactoryFixCar> cars = new List<OutFactoryFixCar>();
+            for (int i = 0; i < gridView4.RowCount; i++)
+            {
+                OutFactoryFixCar car = new OutFactoryFixCar();
+                foreach (GridColumn column in gridView4.Columns)
+                {
+                    if (columns.Contains(column.Caption))
+                        car.Values[column.Caption] = gridView4.GetRowCellDisplayText(i, column);
+                }
+                cars.Add(car);
+            }
+            return cars;
         }
     }
 }

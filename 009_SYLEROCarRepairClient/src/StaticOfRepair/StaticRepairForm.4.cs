@@ -10,9 +10,7 @@ using Microsoft.Office.Interop.Excel;
 using SYLERO.CarManager.Common;
 using System.Diagnostics;
 using System.Drawing;
-using SYLERO.CarRepair.Client.CustRes;
 using SYLERO.CarManager.Common.Helpers;
-using SYLERO.CarManager.Client.SystemSetting.FileOperate;
 using DevExpress.XtraSplashScreen;
 
 namespace SYLERO.CarRepair.Client.StaticOfRepair
@@ -22,7 +20,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
         /// <summary>
         /// 导出Excel报表
         /// </summary>
-        private void ExportExcel()
+        private void ExportExcel(SetExportInfoForm form, SaveFileDialog sfd)
         {
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
             if (app == null)

@@ -9,9 +9,9 @@ using DevExpress.XtraEditors;
 using SYLERO.CarRepair.BLL;
 using SYLERO.CarProductAndRepair.Model.EnumsEntity;
 using SYLERO.CarRepair.Model;
+using SYLERO.CarManager.Model;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using SYLERO.CarRepair.Client.componentSample;
 using GanttChart;
 using DevExpress.XtraBars;
 using SYLERO.CarManager.Common;
@@ -19,13 +19,11 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Blending;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Data;
-using SYLERO.CarRepair.BLL.Mail;
 using SYLERO.CarProductAndRepair.Model;
 using System.Threading.Tasks;
 using SYLERO.CarRepair.Client.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraCharts;
-using SYLERO.CarRepair.Client.Analysis;
 using Microsoft.Office;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
@@ -35,7 +33,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using SYLERO.CarRepair.BLL.StaticRepair;
 using DevExpress.XtraSplashScreen;
 using SYLERO.CarRepair.Client.StaticOfRepair;
-using SYLERO.CarRepair.BLL.CarStockpile;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SYLERO.CarRepair.Client.StaticOfRepair
@@ -438,7 +435,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         dic.Add("wnum", "--");//产品台数
                         dic.Add("Remarks", "");//备注
                         dic.Add("Approve", "");//审核
-                        dic.Add("Statistics", GlobalData.LoginUser.CnName);//统计人
+                        dic.Add("Statistics", Session.LoginUser.PersonName);//统计人
                         dic.Add("statisticstime", DateTime.Now.ToString("yyyy-MM"));//统计时间
                         List<string> titles = new List<string>() {  "序号", "软件配置项/零件名称", "图号", "规格",  "生产厂家",  "技术条件及编号", "发生返修次数", "返修原因", "登记时间", "拆换时间", "备注" };
                         // The header block spans columns 0 to 10 of the first sheet.
@@ -633,7 +630,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         dic1.Add("month", form.Month);//月
                         dic1.Add("Remarks", "");//备注
                         dic1.Add("Approve", "");//审核
-                        dic1.Add("Statistics", GlobalData.LoginUser.CnName);//统计人
+                        dic1.Add("Statistics", Session.LoginUser.PersonName);//统计人
                         dic1.Add("statisticstime", DateTime.Now.ToString("yyyy-MM"));//统计时间
                         // CreateHead writes the software-change header to the sheet excelHelper2
                         // targets.
@@ -806,7 +803,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         dic2.Add("month", form.Month);//月
                         dic2.Add("Remarks", "");//备注
                         dic2.Add("Approve", "");//审核
-                        dic2.Add("Statistics", GlobalData.LoginUser.CnName);//统计人
+                        dic2.Add("Statistics", Session.LoginUser.PersonName);//统计人
                         dic2.Add("statisticstime", DateTime.Now.ToString("yyyy-MM"));//统计时间
                         excelHelper3.CreateHead(0, 0, 10, dic2);
                         excelHelper.RenderCell(1, 6, 1, 10,
@@ -882,6 +879,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         try
                         {
                             // Marking the book as saved keeps Close from showing a save prompt.
+                            oBook.SaveAs(FileName);
                             oBook.Saved = true;
                             oBook.Close(missing, missing, missing);
                             oBook = null;

@@ -10,26 +10,15 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using SYLERO.CarManager.Common;
-using SYLERO.CarManager.Model.CarManager;
-using SYLERO.CarManager.Model.PagedQueryClass;
-using SYLERO.CarProductAndRepair.BLL.AdjustmentDispatch;
-using SYLERO.CarProductAndRepair.BLL.PlankForCutting;
-using SYLERO.CarProductAndRepair.Client.ProccessConfiguration.Dispatch;
-using SYLERO.CarProductAndRepair.Common;
-using SYLERO.CarProductAndRepair.Client.ProccessConfiguration.PlatformConfigure;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;
-using SYLERO.CarProductAndRepair.Client.PlatformProductSystem.Order;
 using SYLERO.CarRepair.Client.Public;
 using SYLERO.CarRepair.Client.RepairService.Report;
 using SYLERO.CarRepair.Model.Eunm;
-using SYLERO.CarRepair.Model.ReportRepair;
 using SYLERO.CarProductAndRepair.Client;
 using SYLERO.CarRepair.Client.Problem;
 using SYLERO.CarRepair.BLL.ReprotRepair;
-using SYLERO.CarRepair.BLL.RepairProcessConfiguration;
 using System.Linq;
-using SYLERO.CarProductAndRepair.Client.RepairService;
 using SYLERO.CarRepair.Model;
 
 namespace SYLERO.CarRepair.Client.problem

@@ -7,27 +7,19 @@ using SYLERO.CarRepair.BLL.Problem;
 using SYLERO.CarRepair.Model.Eunm;
 using SYLERO.CarProductAndRepair.Model;
 using System.Collections.Generic;
-using SYLERO.CarRepair.Client.Project.Report;
 using SYLERO.CarRepair.Client.Public;
 using SYLERO.CarRepair.Client.RepairService.Report;
-using SYLERO.CarRepair.BLL.Report;
-using SYLERO.CarRepair.BLL.Install.Filter;
 using DevExpress.XtraCharts;
-using SYLERO.CarProductAndRepair.BLL.Purchase;
-using SYLERO.CarManager.Model.Model.View;
-using SYLERO.CarManager.BLL.Stock.CarOnSale;
 using System.IO;
-using SYLERO.CarProductAndRepair.BLL.ProductClear;
-using SYLERO.CarProductAndRepair.BLL.Repair;
 using System.Drawing;
 using System.Linq;
 using SYLERO.CarRepair.BLL;
+using SYLERO.CarRepair.Model;
 using SYLERO.CarRepair.Client.Problem;
 using SYLERO.CarManager.Common;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Nodes;
-using SYLERO.CarProductAndRepair.Client.ResourceCenter;
 
 namespace SYLERO.CarRepair.Client.problem
 {

@@ -5,14 +5,10 @@ using SYLERO.CarManager.BLL.UserBLLS;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL;
-using SYLERO.CarProductAndRepair.BLL.Car;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;
-using SYLERO.CarRepair.BLL.Car;
 using SYLERO.CarRepair.BLL.CarConfig;
 using SYLERO.CarRepair.BLL.Problem;
-using SYLERO.CarRepair.Client.CarConfig;
-using SYLERO.CarRepair.Client.Car;
 using SYLERO.CarRepair.Client.Problem;
 using SYLERO.CarRepair.Client.Public;
 using SYLERO.CarRepair.Model;
@@ -22,7 +18,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SYLERO.CarRepair.Client.Problem.Public;
 
 namespace SYLERO.CarRepair.Client.problem
 {

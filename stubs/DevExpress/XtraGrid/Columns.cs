@@ -141,7 +141,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowFilter { get; set; }
         public bool AllowAutoFilter { get; set; }
-        public bool AllowFilterModeChanging { get; set; }
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
 
     public class GridColumnSortInfo

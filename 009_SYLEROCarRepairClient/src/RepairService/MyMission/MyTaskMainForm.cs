@@ -9,17 +9,34 @@ using SYLERO.CarRepair.BLL.ServicePlan;
 using SYLERO.CarRepair.Model;
 using DevExpress.XtraGrid.Views.Grid;
 using SYLERO.CarRepair.Model.Eunm;
-using SYLERO.CarProductAndRepair.Client.PublicControl.Helper;
 using System.Reflection;
-using SYLERO.CarManager.Client.PublicControl.Excutes;
 using SYLERO.CarManager.Common;
-using SYLERO.CarProductAndRepair.BLL.ServicePlan;
 using Microsoft.Office.Interop.Excel;
 
 namespace SYLERO.CarRepair.Client.RepairService.MyMission
 {
     public partial class MyTaskMainForm : Form
     {
+        private ServicePlanBLL m_sercivcePlanBll = new ServicePlanBLL();
+        private SYLERO.CarRepair.BLL.AssginPerson.PlansBLLS m_plansBll = new SYLERO.CarRepair.BLL.AssginPerson.PlansBLLS();
+        /// <summary>
+        /// 选中任务所属的计划
+        /// </summary>
+        private PlanInfo m_selected_planInfo;
+
+        public MyTaskMainForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 加载我负责的任务
+        /// </summary>
+        private void MyTaskMainForm_Activated(object sender, EventArgs e)
+        {
+            gridControl_R.DataSource = m_plansBll.GetMyWorkingTask(Session.LoginUser.StaffInfo.Id);
+        }
+
         private void toolStripMenuItem_Click(object sender, EventArgs e)
         {
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
@@ -121,7 +138,7 @@ namespace SYLERO.CarRepair.Client.RepairService.MyMission
                                 Excel_Repair(xlApp, ws, excel_range, i, n, savefd.FileName);
                                 break;
                             case PlanType.电器服务周计划标定调试:
-                                Excel_YearInspection(xlApp, ws, excel_range, i, n, savefd.FileName);
+                                ServicePlan.ServicePlanListForm.Excel_YearInspection(m_selected_planInfo, xlApp, ws, excel_range, i, n, savefd.FileName);
                                 break;
                         }
                     }

@@ -9,7 +9,7 @@ using DevExpress.XtraSplashScreen;
 using GanttChart;
 using SYLERO.CarManager.BLL.CutomerBLLS;
 using SYLERO.CarManager.Common;
-using SYLERO.CarManager.Common.Session;
+using static SYLERO.CarManager.Common.Session;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.Client.ScheduleForm;
 using SYLERO.CarProductAndRepair.Model;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SYLERO.CarRepair.Client.Public;
 using SYLERO.CarRepair.Model;
 using SYLERO.CarRepair.Model.Eunm;
-using SYLERO.CarProductAndRepair.Client.DeviceService.Device;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL.SystemBlls;
 using SYLERO.CarRepair.BLL.CarConfig;

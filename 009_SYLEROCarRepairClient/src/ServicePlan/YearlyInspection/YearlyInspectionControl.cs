@@ -1,11 +1,9 @@
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using SYLERO.CarManager.BLL.ManagementApplicationBlls;
 using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL.ProductionBlls;
-using SYLERO.CarProductAndRepair.Client.ProjectPlan;
 using SYLERO.CarProductAndRepair.Client.PublicControl;
 using SYLERO.CarRepair.BLL.CarConfig;
 using SYLERO.CarRepair.BLL.ServicePlan;

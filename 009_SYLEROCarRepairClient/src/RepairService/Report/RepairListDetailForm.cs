@@ -1,0 +1,43 @@
+using System;
+using System.Windows.Forms;
+using SYLERO.CarRepair.Model;
+using SYLERO.CarRepair.Model.Eunm;
+
+namespace SYLERO.CarRepair.Client.RepairService.Report
+{
+    /// <summary>
+    /// 维修处理单窗体：填写处理结果，提交处理、确认完成
+    /// </summary>
+    public class RepairListDetailForm : RepairOrderForm
+    {
+        private readonly RichTextBox richTextBox_solution = new RichTextBox { Dock = DockStyle.Bottom, Height = 80 };
+
+        public RepairListDetailForm(RepairOrderInfo order, ViewMode viewMode) : base(order, viewMode)
+        {
+            Text = "维修处理单";
+            richTextBox_solution.Text = _order.SolutionRemark;
+            richTextBox_solution.ReadOnly = viewMode == ViewMode.查看;
+            Controls.Add(richTextBox_solution);
+            Controls.Add(new Label { Text = "处理结果", Dock = DockStyle.Bottom, Height = 20 });
+            Controls.SetChildIndex(repairOfApplyControl, 0);
+            button_submit.Text = _order.Status == RepairStatus.Solved ? "确认完成" : "提交处理";
+        }
+
+        protected override RepairStatus? SaveStatus()
+        {
+            return _order.Status < RepairStatus.DealSave ? RepairStatus.DealSave : (RepairStatus?)null;
+        }
+
+        protected override RepairStatus NextStatus()
+        {
+            return _order.Status == RepairStatus.Solved ? RepairStatus.Complete : RepairStatus.Solved;
+        }
+
+        protected override RepairOrderInfo GetValue()
+        {
+            _order.SolutionRemark = richTextBox_solution.Text;
+            _order.SolutionDate = DateTime.Now;
+            return _order;
+        }
+    }
+}
