@@ -1,0 +1,33 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using SYLERO.CarManager.Common.Helpers;
+
+namespace SYLERO.CarRepair.Client
+{
+    static class Program
+    {
+        /// <summary>
+        ///  应用程序的主入口点：登录成功后打开主窗体。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            try
+            {
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => LogHelper.WriteLog(LogLevelEnum.Fatal, "UI线程异常", e.Exception);
+                AppDomain.CurrentDomain.UnhandledException += (s, e) => LogHelper.WriteLog(LogLevelEnum.Fatal, "非UI线程异常", e.ExceptionObject as Exception);
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+                LoginForm login = new LoginForm();
+                if (login.ShowDialog() == DialogResult.OK)
+                    Application.Run(new MainForm());
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(LogLevelEnum.Fatal, "应用程序的主入口", ex);
+            }
+        }
+    }
+}
