@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SYLERO.CarManager.Common;
 using DevExpress.XtraEditors.Repository;
-using SYLERO.CarManager.Common.Enums;
 using DevExpress.Charts.ViewInfo;
 using System.Reflection;
 using Spire.Pdf.Tables;
@@ -18,8 +17,6 @@ using System.Data.OleDb;
 using SYLERO.CarManager.Common.Helpers;
 using System.Windows.Forms;
 using SYLERO.CarManager.Model;
-using SYLERO.CarManager.Client.Helper;
-using SYLERO.CarProductAndRepair.Client.Helper;
 using SYLERO.CarProductAndRepair.BLL;
 
 namespace SYLERO.CarManager.Client.StorageListForm.InStorage
