@@ -67,9 +67,9 @@ namespace SYLERO.CarProductAndRepair.Model
     public enum ProductProcessRight
     {
         /// <summary>
-        /// 制造管理工程师
+        /// 制造管理工程师（按制造视图显示产品，超级管理员不含此位）
         /// </summary>
-        制造管理工程师 = 5
+        制造管理工程师 = 23
     }
 
     /// <summary>

@@ -289,7 +289,9 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
 
         private Control AddField(string caption, int x, int y, Control control)
         {
-            Controls.Add(ProductionFormHelper.Instance.CreateLabelControl(caption, x, y + 3, 85));
+            var label = ProductionFormHelper.Instance.CreateLabelControl(caption, x, y + 3, 85);
+            label.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            Controls.Add(label);
             control.Location = new System.Drawing.Point(x + 90, y);
             control.Width = 220;
             Controls.Add(control);

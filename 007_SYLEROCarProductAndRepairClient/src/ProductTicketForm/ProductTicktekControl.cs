@@ -173,7 +173,9 @@ namespace SYLERO.CarProductAndRepair.Client.ProductTicketForm
 
         private T AddField<T>(string caption, int x, int y, T control) where T : Control
         {
-            Controls.Add(ProductionFormHelper.Instance.CreateLabelControl(caption, x, y + 3, 70));
+            var label = ProductionFormHelper.Instance.CreateLabelControl(caption, x, y + 3, 70);
+            label.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            Controls.Add(label);
             control.Location = new System.Drawing.Point(x + 75, y);
             control.Width = 250;
             Controls.Add(control);

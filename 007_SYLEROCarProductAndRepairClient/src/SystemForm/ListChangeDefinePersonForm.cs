@@ -66,7 +66,9 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             this.gridControl.Dock = DockStyle.Fill;
             panel.Dock = DockStyle.Bottom;
             panel.Height = 44;
-            panel.Controls.Add(ProductionFormHelper.Instance.CreateLabelControl("新定义人:", 12, 14, 65));
+            var label = ProductionFormHelper.Instance.CreateLabelControl("新定义人:", 12, 14, 65);
+            label.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            panel.Controls.Add(label);
             this.comboBox_staff.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_staff.Location = new System.Drawing.Point(80, 10);
             this.comboBox_staff.Width = 180;

@@ -232,6 +232,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
                     // stays open. The exception is only logged.
                     SplashScreenManager.ShowDefaultWaitForm("正在加载，请稍后...", null);
                     result = _systemBll.AddSystemInfo(syinfo);
+                    if (result.result == 1) syinfo.Id = int.Parse(result.data.ToString());
                     SplashScreenManager.CloseDefaultWaitForm();
                 }
                 else

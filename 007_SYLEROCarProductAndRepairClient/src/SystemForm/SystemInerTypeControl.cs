@@ -318,6 +318,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
         private TextEdit AddField(string caption, int x, int y, TextEdit textEdit)
         {
             var label = ProductionFormHelper.Instance.CreateLabelControl(caption, x, y + 3, 70);
+            label.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             textEdit.Location = new System.Drawing.Point(x + 75, y);
             textEdit.Width = 200;
             panel_top.Controls.Add(label);
@@ -356,7 +357,9 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             this.textEdit_Model = AddField("产品型号:", 10, 38, new TextEdit());
             this.textEdit_Type = AddField("产品类型:", 300, 38, new TextEdit());
             this.textEdit_Type.ReadOnly = true;
-            this.panel_top.Controls.Add(ProductionFormHelper.Instance.CreateLabelControl("厂商名称:", 10, 71, 70));
+            var label_Factory = ProductionFormHelper.Instance.CreateLabelControl("厂商名称:", 10, 71, 70);
+            label_Factory.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            this.panel_top.Controls.Add(label_Factory);
             this.comboBox_Factory.Location = new System.Drawing.Point(85, 68);
             this.comboBox_Factory.Width = 200;
             this.panel_top.Controls.Add(this.comboBox_Factory);

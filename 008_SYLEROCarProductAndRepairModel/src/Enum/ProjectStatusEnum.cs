@@ -74,9 +74,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         提交审批 = Submit,
         /// <summary>
-        /// 待审批
+        /// 审批通过后的正常状态
         /// </summary>
-        正常 = Submit,
+        正常 = Agree,
         /// <summary>
         /// 准备中
         /// </summary>
@@ -142,9 +142,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         打回编辑 = Rebacke,
         /// <summary>
-        /// 打回修改研制
+        /// 产品确认后进入研制（列表显示为已确认）
         /// </summary>
-        打回修改研制 = Rebacke,
+        打回修改研制 = SureChecked,
         /// <summary>
         /// 变更打回
         /// </summary>
