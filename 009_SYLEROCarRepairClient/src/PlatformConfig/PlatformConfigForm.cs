@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using SYLERO.CarProductAndRepair.Model;
+using SYLERO.CarRepair.BLL.CarConfig;
+using SYLERO.CarRepair.Client.Public;
+using SYLERO.CarRepair.Model;
+
+namespace SYLERO.CarRepair.Client.PlatformConfig
+{
+    /// <summary>
+    /// 平台配置：车辆配置列表，选中的配置在右侧编辑（分组、产品系统）
+    /// </summary>
+    public class PlatformConfigForm : XtraForm
+    {
+        private readonly ConfigBLL _configBll = new ConfigBLL();
+        private readonly TextEdit textEdit_keyword = new TextEdit();
+        private readonly ComboBox comboBox_product = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "No" };
+        private readonly GridView gridView;
+        private readonly PlatformConfigControl platformConfigControl = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false };
+
+        public PlatformConfigForm()
+        {
+            CommonControlHelper h = CommonControlHelper.Instance;
+            gridView = h.CreatGridView();
+            var gridControl = h.CreatGridControl(gridView);
+            gridView.Columns.AddRange(new[] { h.CreateGridColumn("车号", "CarNo"), h.CreateGridColumn("名称", "Name"),
+                h.CreateGridColumn("客户", "CustomerName"), h.CreateGridColumn("状态", "StatusStr") });
+            gridView.FocusedRowChanged += (s, e) => ShowConfig(gridView.GetFocusedRow() as PlatformConfigInfo);
+            var splitContainer = new SplitContainerControl { Dock = DockStyle.Fill, SplitterPosition = 420 };
+            splitContainer.Panel1.Controls.Add(gridControl);
+            splitContainer.Panel2.Controls.Add(platformConfigControl);
+            var panel = new Panel { Dock = DockStyle.Top, Height = 34 };
+            textEdit_keyword.SetBounds(8, 6, 160, 22);
+            comboBox_product.SetBounds(460, 6, 160, 22);
+            panel.Controls.AddRange(new Control[] { textEdit_keyword, comboBox_product,
+                Button("查询", 174, (s, e) => RefreshConfigs()), Button("新增", 240, (s, e) => ShowConfig(new PlatformConfigInfo())),
+                Button("保存", 306, button_save_Click), Button("删除", 372, button_delete_Click), Button("添加产品", 626, button_addProduct_Click) });
+            Controls.Add(splitContainer);
+            Controls.Add(panel);
+            Text = "平台配置";
+            Load += (s, e) =>
+            {
+                comboBox_product.DataSource = _configBll.GetAllProductInfoOfCompleted() ?? new List<ProductionSystemInfo>();
+                RefreshConfigs();
+            };
+        }
+
+        private static SimpleButton Button(string text, int x, EventHandler click)
+        {
+            var button = new SimpleButton { Text = text };
+            button.SetBounds(x, 5, 60, 24);
+            button.Click += click;
+            return button;
+        }
+
+        private void RefreshConfigs()
+        {
+            int total;
+            gridView.GridControl.DataSource = _configBll.GetPlatformCarConfigsByPage(1, int.MaxValue, textEdit_keyword.Text, 0, 0, out total);
+        }
+
+        private void ShowConfig(PlatformConfigInfo config)
+        {
+            if (config != null)
+                platformConfigControl.SetInstallPlanInfo(config.Id > 0 ? _configBll.GetPlatformCarConfigById(config.Id) : config, null, false);
+        }
+
+        private void button_save_Click(object sender, EventArgs e)
+        {
+            PlatformConfigInfo config = platformConfigControl.GetInstallPlanInfo();
+            bool ok = config.Id > 0 ? _configBll.ModifyPlatformCarConfig(config) : (config.Id = _configBll.AddPlatformCarConfig(config)) > 0;
+            XtraMessageBox.Show(ok ? "保存成功!" : "保存失败!");
+            RefreshConfigs();
+        }
+
+        private void button_delete_Click(object sender, EventArgs e)
+        {
+            var config = gridView.GetFocusedRow() as PlatformConfigInfo;
+            if (config == null || XtraMessageBox.Show("确认删除选中的配置吗？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            if (!_configBll.DeletePlatformCarConfig(new List<PlatformConfigInfo> { config }))
+                XtraMessageBox.Show("删除失败!");
+            RefreshConfigs();
+        }
+
+        /// <summary>
+        /// 把选中的产品系统加入当前配置
+        /// </summary>
+        private void button_addProduct_Click(object sender, EventArgs e)
+        {
+            var product = comboBox_product.SelectedItem as ProductionSystemInfo;
+            if (product != null && !platformConfigControl.AddProductionSystemInfo(new ProductionSystemControlHelper().SysteamInfoConversionProductionSystemInfo(product), false))
+                XtraMessageBox.Show("该产品已在配置中!");
+        }
+    }
+}
