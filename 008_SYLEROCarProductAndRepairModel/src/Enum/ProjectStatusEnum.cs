@@ -58,6 +58,10 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         气泡 = Add,
         /// <summary>
+        /// 默认或未提交
+        /// </summary>
+        默认或未提交 = Add,
+        /// <summary>
         /// 待审批
         /// </summary>
         待审批 = Submit,
@@ -70,9 +74,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         提交审批 = Submit,
         /// <summary>
-        /// 待审批
+        /// 审批通过后的正常状态
         /// </summary>
-        正常 = Submit,
+        正常 = Agree,
         /// <summary>
         /// 准备中
         /// </summary>
@@ -138,9 +142,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         打回编辑 = Rebacke,
         /// <summary>
-        /// 打回修改研制
+        /// 产品确认后进入研制（列表显示为已确认）
         /// </summary>
-        打回修改研制 = Rebacke,
+        打回修改研制 = SureChecked,
         /// <summary>
         /// 变更打回
         /// </summary>
@@ -153,6 +157,10 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// 生产完成
         /// </summary>
         生产完成 = Completed,
+        /// <summary>
+        /// 已完成
+        /// </summary>
+        已完成 = Completed,
         /// <summary>
         /// 验收完成
         /// </summary>
