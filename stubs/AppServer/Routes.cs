@@ -175,7 +175,10 @@ namespace AppServer
                     {
                         JObject last = null;
                         foreach (JObject item in Items(data))
+                        {
+                            Number(coll, item);
                             last = _db.Insert(coll, item);
+                        }
                         return Ok(reply == "rec" ? last : reply == "true" ? true : reply == "bools" ? new JArray(true) : (JToken)(last == null ? 0 : Store.Int(last, "Id")));
                     }
                 case "merge":
@@ -222,6 +225,18 @@ namespace AppServer
             long skip = Math.Max(0, Store.Int(Param(p, "pageIndex", "pageIdx")) - 1) * (long)size;
             var page = size > 0 ? rows.Skip((int)Math.Min(int.MaxValue, skip)).Take(size) : rows;
             return Ok(new JArray(page), rows.Count);
+        }
+
+        /// <summary>
+        /// The server numbers a new stock order: RK (in), HL (return), CK (out) or JL (borrow),
+        /// the date and a serial.
+        /// </summary>
+        private void Number(string coll, JObject item)
+        {
+            if (coll != "instorage" && coll != "outstorage" || !string.IsNullOrEmpty((string)item["No"]) || _db.Find(coll, Store.Int(item, "Id")) != null)
+                return;
+            string prefix = coll == "instorage" ? (Store.Int(item, "Type") == 1 ? "HL" : "RK") : (Store.Int(item, "Type") == 1 ? "JL" : "CK");
+            item["No"] = prefix + DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
         }
 
         private static string Option(string spec, string name)
@@ -339,7 +354,7 @@ namespace AppServer
         /// is looked for in every text field, a text field matches by "contains" (exactly for
         /// one record), numbers and ids by equality (a lookup by id 0 finds nothing); 0, -1, false, empty and default dates mean
         /// any, and so does a parameter no record field answers to. start/end/min/max dates bound
-        /// the record's date.
+        /// the record's date. Display texts of Data (StrState, TypeStr) are left out.
         /// </summary>
         private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, bool strict, string spec)
         {
@@ -372,7 +387,9 @@ namespace AppServer
                 }
             }
             if (data != null)
-                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue))
+                // StrState, TypeStr and the like are display texts that the models compute from other
+                // fields: they come with every Data object and are no search conditions.
+                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue && !Regex.IsMatch(x.Name, "^Str[A-Z]|Str$")))
                 {
                     string value = prop.Value.ToString();
                     if (!IsAny(value) && !Regex.IsMatch(value, @"^\d{4}-\d\d-\d\dT"))

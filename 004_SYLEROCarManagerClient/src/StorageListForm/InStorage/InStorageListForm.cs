@@ -23,7 +23,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
 
         protected override IList Query(int pageIndex, int pageSize, string keyword, out int total)
         {
-            return _inStorageBLL.QueryInStorages(new StorageQueryParam { pageIndex = pageIndex, pageSize = pageSize, Token = Session.Token, Data = new InStorageInfo { No = keyword } }, out total);
+            return _inStorageBLL.QueryInStorages(new StorageQueryParam { pageIndex = pageIndex, pageSize = pageSize, Token = Session.Token, Data = new InStorageInfo { No = keyword, ApplicatUserId = Session.LoginUser.StaffId } }, out total);
         }
 
         protected override void AddNew()

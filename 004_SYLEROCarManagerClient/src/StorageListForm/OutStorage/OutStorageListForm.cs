@@ -23,7 +23,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 
         protected override IList Query(int pageIndex, int pageSize, string keyword, out int total)
         {
-            return _outStorageBLL.QueryByDatebase(new StorageQueryParam { pageIndex = pageIndex, pageSize = pageSize, Token = Session.Token, Data = new OutStorageInfo { No = keyword } }, out total);
+            return _outStorageBLL.QueryByDatebase(new StorageQueryParam { pageIndex = pageIndex, pageSize = pageSize, Token = Session.Token, Data = new OutStorageInfo { No = keyword, ApplicatUserId = Session.LoginUser.StaffId } }, out total);
         }
 
         protected override void AddNew()
