@@ -22,12 +22,12 @@ namespace SYLERO.CarManager.Common
         /// </summary>
         public const int Position_SuPermin = 0;
         /// <summary>
-        /// 质检员职位
+        /// 保留“审核出库”的职位：库房人员（岗位1），审核出库时分配库位、入库单生效都由岗位1完成
         /// </summary>
-        public const int Position_Quality = 6;
+        public const int Position_Quality = 1;
         /// <summary>
-        /// 库管员职位
+        /// “审核入库”显示为“入库质检”的职位：质检员（岗位6），入库单质检由岗位6完成
         /// </summary>
-        public const int Position_Keeper = 7;
+        public const int Position_Keeper = 6;
     }
 }

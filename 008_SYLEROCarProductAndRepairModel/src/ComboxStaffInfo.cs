@@ -31,9 +31,8 @@ namespace SYLERO.CarProductAndRepair.Model
         /// <returns></returns>
         public override string ToString()
         {
-            // This throws if StaffInfo has not been assigned, so it must be set before the item is
-            // shown in a combo box.
-            return StaffInfo.Name;
+            // A position item (PostionInfo set, no StaffInfo) shows its position.
+            return StaffInfo != null ? StaffInfo.Name : PostionInfo.Position;
         }
     }
 }

@@ -85,6 +85,16 @@ namespace DevExpress.XtraEditors
         public ImageLocation ImageLocation { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
+
+        // Mono leaves out a caption taller than the face less its 4-pixel frame (a 20-pixel button
+        // in a 9-point font): such a caption is drawn here over the whole face.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Text.Length == 0 || Image != null || TextRenderer.MeasureText(Text, Font).Height <= ClientSize.Height - 8) return;
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     public class TextEdit : TextBox

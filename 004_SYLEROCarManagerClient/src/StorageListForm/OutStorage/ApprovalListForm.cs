@@ -53,7 +53,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             this.gridColumn_StrState.FieldName = "StrState";
             this.gridColumn_StrState.VisibleIndex = 2;
             this.gridColumn_ApplicatUserName.Caption = "申请人";
-            this.gridColumn_ApplicatUserName.FieldName = "ApplicatUserName";
+            this.gridColumn_ApplicatUserName.FieldName = "OutPersonName";
             this.gridColumn_ApplicatUserName.VisibleIndex = 3;
             this.gridColumn_ProjectName.Caption = "项目名称";
             this.gridColumn_ProjectName.FieldName = "ProjectName";

@@ -420,8 +420,8 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             this.gridColumn_Postion.Name = "gridColumn_Postion";
             this.gridColumn_Postion.ColumnEdit = this.repositoryItemComboBox2;
             this.gridColumn_Postion.VisibleIndex = 3;
-            this.gridColumn_LevelNum.Caption = "数量";
-            this.gridColumn_LevelNum.FieldName = "Num";
+            this.gridColumn_LevelNum.Caption = "出库数量";
+            this.gridColumn_LevelNum.FieldName = "OutNum";
             this.gridColumn_LevelNum.Name = "gridColumn_LevelNum";
             this.gridColumn_LevelNum.VisibleIndex = 4;
             this.gridColumn_Delete.Caption = "删除";
