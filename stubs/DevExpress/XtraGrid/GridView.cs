@@ -130,6 +130,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             return e.RepositoryItem;
         }
 
+        // The editor that opens on a cell: CustomRowCellEditForEditing may fill or replace it first.
+        internal override RepositoryItem EditorForEditing(int rowHandle, GridColumn column)
+        {
+            var e = new CustomRowCellEditEventArgs(rowHandle, column, EditorFor(rowHandle, column));
+            if (CustomRowCellEditForEditing != null) CustomRowCellEditForEditing(this, e);
+            return e.RepositoryItem;
+        }
+
         internal override void OnGridRowClick(DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
