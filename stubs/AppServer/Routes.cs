@@ -86,6 +86,7 @@ namespace AppServer
             { "user/getnewversioninfo", "one c=version" },
             { "staff/getstaffinfobyname", "many" },
             { "stock/ishaveoutstorageofcontract", "p:no=ContractNo" },
+            { "stock/getreturnorderinfos", "p:borrowid=OutStorageId" },
             { "check/addrecordandcheckinfo", "link=checkrecode" },
             { "check/getrescheckinfos", "res=checkrecode" },
             { "certificateinfo/addrecodandcertificate", "link=certificaterecode" },
@@ -212,6 +213,9 @@ namespace AppServer
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
             List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
+            // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
+            if (coll == "outstorage" && action.Contains("borrow") || coll == "instorage" && action.Contains("return"))
+                rows = rows.Where(r => Store.Int(r, "Type") == 1).ToList();
             if (key == "stock/getallstockhavenums")
                 rows = rows.Where(r => Store.Int(r, "Num") > 0).ToList();
             if (verb == "exists")

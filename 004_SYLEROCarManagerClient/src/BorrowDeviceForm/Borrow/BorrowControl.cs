@@ -111,6 +111,9 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             repositoryItemButtonEdit2.Click += RepositoryItemButtonEdit2_Click;
             repositoryItemComboBox2.SelectedIndexChanged += RepositoryItemComboBox2_SelectedIndexChanged;
             repositoryItemComboBox2.ParseEditValue += RepositoryItemComboBox2_ParseEditValue;
+            gridView.MasterRowGetLevelDefaultView += gridView_MasterRowGetLevelDefaultView;
+            gridView_child.CustomRowCellEditForEditing += gridView_child_CustomRowCellEditForEditing;
+            gridControl.Click += gridControl_Click;
             // The slot combo only allows picking from its list; the user cannot type free text.
             repositoryItemComboBox2.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         }
