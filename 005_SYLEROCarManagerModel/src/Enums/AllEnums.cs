@@ -542,15 +542,15 @@ namespace SYLERO.CarManager.Model.Enums
         /// <summary>
         /// 审核
         /// </summary>
-        Check = Approve,
-        /// <summary>
-        /// 审核
-        /// </summary>
         check = Approve,
         /// <summary>
         /// 打回后重新填写
         /// </summary>
-        RewriteNew = Reback
+        RewriteNew = Reback,
+        /// <summary>
+        /// 审核出库（借料单）：库位可分配，与只读的 Approve 不同
+        /// </summary>
+        Check = Reback + 1
     }
 
     /// <summary>
