@@ -47,7 +47,7 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
 
         private void simpleButton_Pass_Click(object sender, EventArgs e)
         {
-            Approve(StatueType.HaveApproved);
+            Approve(StatueType.Agree);
         }
 
         private void simpleButton_Reback_Click(object sender, EventArgs e)

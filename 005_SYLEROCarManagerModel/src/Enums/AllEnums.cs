@@ -206,9 +206,9 @@ namespace SYLERO.CarManager.Model.Enums
         /// </summary>
         Confirmed = Agree,
         /// <summary>
-        /// 已审批
+        /// 已提交、待审批（采购计划提交后的状态）
         /// </summary>
-        HaveApproved = Agree,
+        HaveApproved = Submit,
         /// <summary>
         /// 订单已审核
         /// </summary>
@@ -266,9 +266,9 @@ namespace SYLERO.CarManager.Model.Enums
         /// </summary>
         UnAgree = Rebacke,
         /// <summary>
-        /// 未批准
+        /// 未提交（采购计划保存的草稿）
         /// </summary>
-        UnApproved = Rebacke,
+        UnApproved = Add,
         /// <summary>
         /// 打回
         /// </summary>
