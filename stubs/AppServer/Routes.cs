@@ -193,6 +193,8 @@ namespace AppServer
                             if (target != null)
                                 done.Add(_db.Merge(coll, target, item));
                         }
+                        if (coll == "instorage")
+                            done.ForEach(Unqualified);
                         if (reply == "rec")
                             return Ok(done.LastOrDefault());
                         if (reply == "list")
@@ -229,6 +231,27 @@ namespace AppServer
             long skip = Math.Max(0, Store.Int(Param(p, "pageIndex", "pageIdx")) - 1) * (long)size;
             var page = size > 0 ? rows.Skip((int)Math.Min(int.MaxValue, skip)).Take(size) : rows;
             return Ok(new JArray(page), rows.Count);
+        }
+
+        /// <summary>
+        /// The items that an in-storage check sends back (BackNum above 0) become unqualified
+        /// records, one per order line.
+        /// </summary>
+        private void Unqualified(JObject order)
+        {
+            foreach (JObject m in (order["Materials"] as JArray ?? new JArray()).OfType<JObject>())
+            {
+                if (Store.Int(m, "BackNum") <= 0 || _db.All("unqualified").Any(u => Store.Int(u, "MaterialId") == Store.Int(m, "Id")))
+                    continue;
+                _db.Insert("unqualified", new JObject
+                {
+                    ["DeviceId"] = m["DeviceId"], ["DeviceName"] = m["DeviceName"], ["DeviceModel"] = m["ModelName"], ["DeviceNo"] = m["DeviceNo"],
+                    ["FactoryId"] = m["FactoryId"], ["FactoryName"] = order["FactoryName"], ["Source"] = 0, ["Status"] = 0,
+                    ["QualityInspectorId"] = order["QualityInspectorId"], ["QualityInspectorName"] = order["QualityInspectorName"],
+                    ["PurechaseName"] = order["PurchaseName"], ["InStorerageId"] = order["Id"], ["MaterialId"] = m["Id"], ["Num"] = m["BackNum"],
+                    ["CreateDateTime"] = DateTime.Now.ToString("s"), ["QualityDateTime"] = DateTime.Now.ToString("s")
+                });
+            }
         }
 
         /// <summary>
