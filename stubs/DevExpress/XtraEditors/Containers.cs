@@ -229,8 +229,31 @@ namespace DevExpress.XtraEditors
         {
             if (!applying && splitterPosition >= 0) splitterPosition = SplitterPosition;
         }
-        public new void BeginInit() { }
-        public new void EndInit() { }
+        // While the designer fills the panels their layout waits, so that controls anchored to the
+        // right or bottom keep their distances to the panel's designed size, not to its first size.
+        public new void BeginInit()
+        {
+            Panel1.SuspendLayout();
+            Panel2.SuspendLayout();
+        }
+        public new void EndInit()
+        {
+            // The panels take their designed sizes first (the container's own layout is still
+            // suspended), then their children's anchors are measured against them.
+            bool side = Orientation == Orientation.Vertical;
+            int total = side ? Width : Height, w = SplitterWidth;
+            int d = splitterPosition < 0 ? SplitterDistance : fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - w : splitterPosition;
+            d = Math.Max(0, Math.Min(d, total - w));
+            Measure(Panel1, side ? new Size(d, Height) : new Size(Width, d));
+            Measure(Panel2, side ? new Size(total - d - w, Height) : new Size(Width, total - d - w));
+        }
+        private static void Measure(SplitGroupPanel panel, Size size)
+        {
+            panel.Dock = DockStyle.None;
+            panel.Size = size;
+            panel.ResumeLayout(false);
+            panel.Dock = DockStyle.Fill;
+        }
     }
 
     public class NavigatorButtonBase
