@@ -2,6 +2,7 @@
 // split container, the scrollable panel, the user control, the data navigator and the range control client,
 // built on Windows Forms.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -124,6 +125,12 @@ namespace DevExpress.XtraEditors
             AppearanceHelper.Bind(this, Appearance);
         }
         public AppearanceObject Appearance { get; private set; }
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (owner.Added != null && (e.Control.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
+                owner.Added.Add(new KeyValuePair<Control, Point>(e.Control, e.Control.Location));
+        }
         public bool ShowCaption { get; set; }
         public new BorderStyles BorderStyle
         {
@@ -229,8 +236,22 @@ namespace DevExpress.XtraEditors
         {
             if (!applying && splitterPosition >= 0) splitterPosition = SplitterPosition;
         }
-        public new void BeginInit() { }
-        public new void EndInit() { }
+        // The designer adds right- or bottom-anchored controls before it sizes the split container, so
+        // between BeginInit and EndInit their designed places are kept and anchored again at the end.
+        internal List<KeyValuePair<Control, Point>> Added;
+        public new void BeginInit() { Added = new List<KeyValuePair<Control, Point>>(); }
+        public new void EndInit()
+        {
+            if (Added == null) return;
+            foreach (var added in Added)
+            {
+                AnchorStyles anchor = added.Key.Anchor;
+                added.Key.Location = added.Value;
+                added.Key.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                added.Key.Anchor = anchor;
+            }
+            Added = null;
+        }
     }
 
     public class NavigatorButtonBase
