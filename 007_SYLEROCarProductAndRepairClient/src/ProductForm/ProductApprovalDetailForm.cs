@@ -33,6 +33,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
         {
             _productionInfo = ProductBLL.GetProductById(model.Id) ?? model;
             productionInfoControl1.SetProductionInfo(_productionInfo, false);
+            productionInfoControl1.Init();
             productionInfoControl1.Enabled = false;
             simpleButton_agree.Visible = isApproveable;
             simpleButton_reject.Visible = isApproveable;

@@ -528,7 +528,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             this.gridColumn_Status.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn_Status.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             this.gridColumn_Status.Caption = "审批状态";
-            this.gridColumn_Status.FieldName = "Status";
+            this.gridColumn_Status.FieldName = "StatusStr";
             this.gridColumn_Status.Name = "gridColumn_Status";
             this.gridColumn_Status.OptionsColumn.AllowEdit = false;
             this.gridColumn_Status.OptionsColumn.AllowMove = false;

@@ -76,6 +76,8 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             comboBox_Ticket.SelectedItem = tickets.FirstOrDefault(t => t.Id == _productionInfo.ProductTicketId);
             if (string.IsNullOrEmpty(_productionInfo.No)) textEdit_No.Text = ProductBLL.GetProductionNo();
             _loading = false;
+            // 按任务单（没有则为全部产品）刷新产品树
+            if (SelectedProductTicket != null) SelectedProductTicket(_productionInfo.ProductTicketId);
         }
 
         /// <summary>
