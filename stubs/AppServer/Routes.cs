@@ -370,7 +370,8 @@ namespace AppServer
                 }
             }
             if (data != null)
-                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue))
+                // Display texts that a model computes from its fields (StatusStr, StrState...) are no conditions.
+                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue && !x.Name.StartsWith("str", Ci) && !x.Name.EndsWith("Str", Ci)))
                 {
                     string value = prop.Value.ToString();
                     if (!IsAny(value) && !Regex.IsMatch(value, @"^\d{4}-\d\d-\d\dT"))

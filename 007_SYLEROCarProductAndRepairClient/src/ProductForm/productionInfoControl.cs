@@ -126,6 +126,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             _productionInfo.LastCheckDate = dateEdit_LastCheck.EditValue == null ? DateTime.Now : dateEdit_LastCheck.DateTime;
             _productionInfo.PlanManufactureDate = dateEdit_PlanManufacture.EditValue == null ? DateTime.Now : dateEdit_PlanManufacture.DateTime;
             if (_productionInfo.CreateTime == DateTime.MinValue) _productionInfo.CreateTime = DateTime.Now;
+            if (_productionInfo.ApplicatDate == DateTime.MinValue) _productionInfo.ApplicatDate = DateTime.Now;
             // 每台产品一条生产记录
             foreach (var system in _productionInfo.ProductionSystemInfos)
             {
