@@ -25,7 +25,7 @@ namespace SYLERO.CarProductAndRepair.Client
             menuStrip.Items.Add("任务单", null, (s, e) => OpenProductTicket());
             menuStrip.Items.Add("生产计划", null, (s, e) => Open(new ProductionProjectForm.ProductionProjectMainForm()));
             menuStrip.Items.Add("生产进度", null, (s, e) => Open(new ScheduleForm.ScheduleMainForm()));
-            menuStrip.Items.Add("发货管理", null, (s, e) => Host("发货管理", new DeliverManager.DeliverManagerControl()));
+            menuStrip.Items.Add("发货管理", null, (s, e) => Open(new DeliverManager.DeliverManagerListForm()));
             MainMenuStrip = menuStrip;
             Controls.Add(menuStrip);
             IsMdiContainer = true;
@@ -42,17 +42,6 @@ namespace SYLERO.CarProductAndRepair.Client
             form.MdiParent = this;
             form.WindowState = FormWindowState.Maximized;
             form.Show();
-        }
-
-        /// <summary>
-        /// 在窗体中打开控件界面
-        /// </summary>
-        private void Host(string text, Control control)
-        {
-            Form form = new Form { Text = text };
-            control.Dock = DockStyle.Fill;
-            form.Controls.Add(control);
-            Open(form);
         }
 
         /// <summary>

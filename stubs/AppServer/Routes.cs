@@ -72,8 +72,6 @@ namespace AppServer
             { "attachment/delete", "r=n" },
             { "purchaseplan/deletepurchaseplandevicestatu", "r=n" },
             { "stock/changeinstoragestaue", "r=list" },
-            { "deliver/applicantiontovoid", "v=merge r=bools" },
-            { "deliver/approvetovoid", "r=bools" },
             { "deliver/adddelivermanagerrepairinfo", "r=bools" },
             { "device/getdeviceinfobymodelandname", "one" },
             { "factory/getfactoryinfobyname", "one" },
@@ -323,6 +321,40 @@ namespace AppServer
                     return Ok(_db.All("repairorder").Select(o => Store.Int(o, "Id")).DefaultIfEmpty(0).Max());
                 case "production/getproductionno":
                     return Ok(DateTime.Now.ToString("yyyyMMdd") + (_db.All("production").Count + 1).ToString("000"));
+                case "deliver/getdelivermanagerinfobyid":
+                    {
+                        // A delivery task with the shipments, sign-offs and repair links stored under its id.
+                        JObject m = _db.Find("delivermanager", Store.Int(Param(p, "id")));
+                        if (m == null)
+                            return Ok(null);
+                        m = (JObject)m.DeepClone();
+                        long id = Store.Int(m, "Id");
+                        m["DeliverInfos"] = new JArray(_db.All("deliver").Where(o => Store.Int(o, "DeliverManagerId") == id));
+                        m["CheckInfos"] = new JArray(_db.All("check").Where(o => Store.Int(o, "DeliverManagerId") == id));
+                        var links = _db.All("delivermanagerrepair").Where(o => Store.Int(o, "DeliverManagerId") == id).ToList();
+                        m["DeliverManagerRepairInfos"] = new JArray(links);
+                        // A product record linked to a repair order carries its RepairId.
+                        foreach (JObject r in (m["ProductionSystemRecodes"] as JArray ?? new JArray()).OfType<JObject>())
+                        {
+                            JObject link = links.LastOrDefault(l => Store.Int(l, "RecordId") == Store.Int(r, "Id"));
+                            if (link != null)
+                                r["RepairId"] = link["RepairId"];
+                        }
+                        return Ok(m);
+                    }
+                case "deliver/applicantiontovoid":
+                case "deliver/approvetovoid":
+                    {
+                        // An application keeps the status it leaves (TempStatues) and waits as TovoidApplication (9);
+                        // an approval sets the status it is given.
+                        JObject m = _db.Find("delivermanager", Store.Int(Param(p, "id")));
+                        if (m == null)
+                            return Reply(0, "发货任务不存在", null, 0);
+                        _db.Merge("delivermanager", m, key.EndsWith("applicantiontovoid")
+                            ? new JObject { ["VoidReason"] = Param(p, "VoidReason"), ["TempStatues"] = Store.Int(m, "Statue"), ["Statue"] = 9 }
+                            : new JObject { ["VoidReback"] = Param(p, "VoidReback"), ["Statue"] = Store.Int(Param(p, "status")) });
+                        return Ok(new JArray(true));
+                    }
                 case "stock/getprojecttasknos":
                     return Ok(new JArray(_db.All("outstorage").Select(o => (string)o["ProductionNo"]).Where(s => !string.IsNullOrEmpty(s)).Distinct()));
             }

@@ -45,8 +45,8 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
 
 		private void button_sure_Click(object sender, EventArgs e)
 		{
-			// Confirm does nothing and the form stays open until one of the two choices is picked.
-			if (!radioButton_Agree.Checked && !radioButton_reback.Checked)
+			// In approval, confirm does nothing and the form stays open until one of the two choices is picked.
+			if (ShowApproe && !radioButton_Agree.Checked && !radioButton_reback.Checked)
 				return;
 
 			DeliverManager.ConclusionMark = richTextBox_reason.Text;

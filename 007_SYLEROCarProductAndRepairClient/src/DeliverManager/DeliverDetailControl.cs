@@ -1185,6 +1185,16 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
             label.Width = (int)size.Width + 2;
             statisticsPanel.Controls.Add(label);
             statisticsPanelHeight += 30;
+            // 申请结题、结题审批按钮：显示操作按钮且在结题中时，显示在标题行
+            if (deliverManager.Statue == DeliverStatus.Concluding && IsShowButton)
+            {
+                var btnApplicat = new Button { Size = new Size(100, 30), Location = new Point(120, 4), Text = @"申请结题", Name = "ApplictatConclusionButton", Anchor = AnchorStyles.None };
+                var btnApprove = new Button { Size = new Size(100, 30), Location = new Point(230, 4), Text = @"结题审批", Name = "ApproveConclusionButton", Anchor = AnchorStyles.None };
+                btnApplicat.Click += Button_Click;
+                btnApprove.Click += Button_Click;
+                statisticsPanel.Controls.Add(btnApplicat);
+                statisticsPanel.Controls.Add(btnApprove);
+            }
             // The conclusion panel has a fixed height of 260. Each note present takes 100 pixels
             // below the 39-pixel title row, so both fit.
             if (!string.IsNullOrEmpty(deliverManager.ConclusionReback))

@@ -41,7 +41,7 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
 					return;
 				}
 
-				if(DeliveBLL.ApplicantionToVoid(_deliverManagerInfo.Id, richTextBox_reason.Text.Trim()))
+				if(!DeliveBLL.ApplicantionToVoid(_deliverManagerInfo.Id, richTextBox_reason.Text.Trim()))
 				{
 					XtraMessageBox.Show("申请失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
