@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL.SystemBlls;
-using SYLERO.CarProductAndRepair.Model;
 
 namespace SYLERO.CarProductAndRepair.Client
 {
@@ -22,7 +21,7 @@ namespace SYLERO.CarProductAndRepair.Client
             menuStrip.Items.Add("平台", null, (s, e) => Open(new PlatformCarForm.PlatformListForm()));
             menuStrip.Items.Add("生产项目提交", null, (s, e) => Open(new ProductForm.ProductCommitMainForm()));
             menuStrip.Items.Add("生产项目审批", null, (s, e) => Open(new ProductForm.ProductApprovalForm()));
-            menuStrip.Items.Add("任务单", null, (s, e) => OpenProductTicket());
+            menuStrip.Items.Add("任务单", null, (s, e) => Open(new ProductTicketForm.ProductTicketListForm()));
             menuStrip.Items.Add("生产计划", null, (s, e) => Open(new ProductionProjectForm.ProductionProjectMainForm()));
             menuStrip.Items.Add("生产进度", null, (s, e) => Open(new ScheduleForm.ScheduleMainForm()));
             menuStrip.Items.Add("发货管理", null, (s, e) => Open(new DeliverManager.DeliverManagerListForm()));
@@ -42,16 +41,6 @@ namespace SYLERO.CarProductAndRepair.Client
             form.MdiParent = this;
             form.WindowState = FormWindowState.Maximized;
             form.Show();
-        }
-
-        /// <summary>
-        /// 新建任务单
-        /// </summary>
-        private void OpenProductTicket()
-        {
-            var form = new ProductTicketForm.ProductTicketDetailForm();
-            form.SetProductTicketInfo(new ProductTicketInfo());
-            Open(form);
         }
 
         /// <summary>
