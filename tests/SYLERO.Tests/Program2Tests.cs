@@ -1,0 +1,278 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using SYLERO.CarManager.BLL.InStorageBLLS;
+using SYLERO.CarManager.Common;
+using SYLERO.CarManager.Model;
+using SYLERO.CarProductAndRepair.BLL.CheckBlls;
+using SYLERO.CarProductAndRepair.BLL.DeliveBlls;
+using SYLERO.CarProductAndRepair.BLL.DocmentBlls;
+using SYLERO.CarProductAndRepair.BLL.PlatformBlls;
+using SYLERO.CarProductAndRepair.BLL.ProductBlls;
+using SYLERO.CarProductAndRepair.BLL.ProductTicketBlls;
+using SYLERO.CarProductAndRepair.BLL.SoftwareBlls;
+using SYLERO.CarProductAndRepair.BLL.SotfwareBlls;
+using SYLERO.CarProductAndRepair.BLL.SystemBlls;
+using SYLERO.CarProductAndRepair.Client;
+using SYLERO.CarProductAndRepair.Client.DeliverManager;
+using SYLERO.CarProductAndRepair.Client.ProductionProjectForm;
+using SYLERO.CarProductAndRepair.Client.SystemForm;
+using SYLERO.CarProductAndRepair.Model;
+using SYLERO.CarProductAndRepair.Model.Enum;
+using Xunit;
+
+namespace SYLERO.Tests
+{
+    /// <summary>
+    /// Program 2 (production): each job through the program's BLLs, and its forms where the job's logic lives in them.
+    /// </summary>
+    [Collection("Server")]
+    public class Program2Tests
+    {
+        private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly ServerFixture fixture;
+
+        public Program2Tests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        private static T Named<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Control form, string buttonName)
+        {
+            Dialogs.Close(() => { Named<Button>(form, buttonName).PerformClick(); return 0; });
+        }
+
+        [Fact]
+        public void LoginWindowLogsInAndRemembersThePassword_WrongPasswordStaysOnTheWindow()
+        {
+            using (var login = new LoginForm())
+            {
+                login.Show();
+                login.Controls.OfType<ComboBox>().Single().Text = ServerFixture.AdminName;
+                var password = login.Controls.OfType<TextBox>().Single();
+                login.Controls.OfType<CheckBox>().Single().Checked = true;
+                var button = login.Controls.OfType<SimpleButton>().Single(b => b.Text == "登录");
+                password.Text = "wrong";
+                Dialogs.Close(() => { button.PerformClick(); return 0; });
+                Assert.Equal(DialogResult.None, login.DialogResult);
+                Assert.Equal("", password.Text);
+                password.Text = ServerFixture.AdminPassword;
+                button.PerformClick();
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            using (var again = new LoginForm())
+            {
+                Assert.Equal(ServerFixture.AdminName, again.Controls.OfType<ComboBox>().Single().Text);
+                Assert.Equal(ServerFixture.AdminPassword, again.Controls.OfType<TextBox>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void ProductIsAddedUnderItsTypeSubmittedApprovedThenConfirmed_AndKeepsHistory()
+        {
+            int typeId = int.Parse(new SystemTypeBLL().AddSystemType(new DeviceType { TypeName = Unique("类型") }).data.ToString());
+            var bll = new SystemBll();
+            var system = new SystemInfo { No = Unique("S"), Name = Unique("产品"), Model = "M-1", TypeId = typeId };
+            system.Id = int.Parse(bll.AddSystemInfo(system).data.ToString());
+            system.Status = ProjectStatusEnum.待审批;
+            Assert.True(bll.ChangSystemStatus(system));
+            Assert.Equal(system.Id, new SystemTypeBLL().GetSystemInfosByTypeId(typeId).Single().Id);
+
+            foreach (var expected in new[] { ProjectStatusEnum.正常, ProjectStatusEnum.打回修改研制 })
+                using (var approve = new SystemApproveForm())
+                {
+                    approve.SetSystemInfo(bll.GetSystemInfoById(system.Id));
+                    approve.Show();
+                    Click(approve, "button_sure");
+                    Assert.Equal(expected, bll.GetSystemInfoById(system.Id).Status);
+                }
+
+            int total;
+            Assert.NotEmpty(bll.GetHistorySystemInfosBySystemId(1, 10, "", system.Id, out total));
+        }
+
+        [Fact]
+        public void SoftwareIsAddedUnderItsTypeReadByIdAndAChangeKeepsTheOldVersion()
+        {
+            int typeId = int.Parse(SoftwareTypeBLL.AddSoftwareType(new DeviceType { TypeName = Unique("软件类型") }).data.ToString());
+            var bll = new SoftwareListFormBLL();
+            string name = Unique("软件");
+            Assert.True(bll.AddNewData(new SoftWareInfo { Name = name, Version = "1.0", TypeId = typeId }));
+            int total;
+            SoftWareInfo added = bll.QueryByKeyword(1, 10, name, typeId, out total).Single();
+            added = bll.QueryById(added.Id);
+            added.Version = "2.0";
+            Assert.True(bll.ModifyData(added));
+            Assert.Equal("2.0", bll.QueryById(added.Id).Version);
+            Assert.Equal("1.0", bll.GetHistorySoftWareInfosBysoftId(1, 10, added.Id, out total).Single().Version);
+        }
+
+        [Fact]
+        public void DocumentIsAddedUnderItsTypeAndFoundByIt()
+        {
+            var bll = new DocumentBll();
+            int typeId = int.Parse(bll.AddDocmentType(new DeviceType { TypeName = Unique("文档类型") }).data.ToString());
+            string name = Unique("文档");
+            Assert.True(bll.AddDocmentInfo(new DocumentInfo { Name = name, TypeId = typeId }));
+            Assert.Equal(name, bll.GetDocmentInfosByPage(1, int.MaxValue, new DocumentInfo { TypeId = typeId }).Single().Name);
+            Assert.Contains(bll.GetAllDocmentTypes(), t => t.Id == typeId);
+        }
+
+        [Fact]
+        public void PlatformIsAddedUnderItsTypeAndChanged()
+        {
+            int typeId = int.Parse(PlatformListFormBLL.AddPlatformType(new DeviceType { TypeName = Unique("平台类型") }).data.ToString());
+            Assert.True(PlatformListFormBLL.AddPlatform(new PlatformCarInfo { No = Unique("P"), Name = Unique("平台"), Model = "A", TypeId = typeId }));
+            PlatformCarInfo added = PlatformListFormBLL.GetPlatformCarInfoByTypeId(typeId).Single();
+            added.Model = "B";
+            Assert.True(PlatformListFormBLL.ModifyPlatform(added));
+            Assert.Equal("B", PlatformListFormBLL.GetPlatformById(added.Id).Model);
+        }
+
+        [Fact]
+        public void ProductionIsCommittedThenApprovedAndListedForTheManager()
+        {
+            string name = Unique("生产项目");
+            ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo { No = ProductBLL.GetProductionNo(), Name = name, ApplicatDate = DateTime.Now });
+            production.Status = ProjectStatusEnum.待审批;
+            Assert.True(ProductBLL.ChangeProductInfomationStatus(production));
+            production.Status = ProjectStatusEnum.正常;
+            Assert.True(ProductBLL.ChangeProductInfomationStatus(production));
+            int total;
+            ProductionInfo listed = ProductBLL.GetProductionsOfManagerByPage(1, 10, name, out total).Single();
+            Assert.Equal(ProjectStatusEnum.正常, listed.Status);
+            Assert.Equal(name, ProductBLL.GetProductById(production.Id).Name);
+        }
+
+        [Fact]
+        public void GanttOfAnApprovedProductionShowsTheApprovalBar()
+        {
+            ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo
+            {
+                Name = Unique("甘特"), Status = ProjectStatusEnum.正常, ApplicatDate = DateTime.Today.AddDays(-3), ApprovalDate = DateTime.Today
+            });
+            using (var form = new ProductionProjectMainForm())
+            {
+                // as a click on the production's row does
+                typeof(ProductionProjectMainForm).GetField("_selectedProduction", Hidden).SetValue(form, production);
+                typeof(ProductionProjectMainForm).GetMethod("InitGantChart", Hidden).Invoke(form, new object[] { production });
+                object project = typeof(ProductionProjectMainForm).GetField("_mProject", Hidden).GetValue(form);
+                var tasks = (IEnumerable)project.GetType().GetProperty("Tasks", Hidden).GetValue(project);
+                Assert.Equal(new[] { production.Name + "计划", "项目任务审批" }, tasks.Cast<GanttChart.Task>().Select(t => t.Name));
+            }
+        }
+
+        [Fact]
+        public void TaskTicketIsSavedFoundByKeywordIssuedAndDeleted()
+        {
+            var bll = new ProductTicketBLL();
+            string no = Unique("RW");
+            var ticket = new ProductTicketInfo { TicketNo = no, ProjectName = "Coastal", Require = "two units" };
+            ticket.Id = int.Parse(bll.AddProductTicketInfo(ticket).data.ToString());
+            int total;
+            Assert.Equal(ticket.Id, bll.GetProductTicketInfoBypage(1, int.MaxValue, no, 0, 0, new List<int>(), out total).Single().Id);
+            ticket.CompletionStatus = 2;
+            Assert.Equal(1, bll.ChangeStatus(ticket).result);
+            Assert.Equal("下发", bll.GetProductTicketInfoById(ticket.Id).CompletionStatusStr);
+            Assert.Equal(1, bll.DeleteProductTicketInfos(new List<ProductTicketInfo> { ticket }).result);
+            Assert.Empty(bll.GetProductTicketInfoBypage(1, int.MaxValue, no, 0, 0, new List<int>(), out total));
+        }
+
+        [Fact]
+        public void ScheduleFindsAProductRecordsChecksAndTheProductionsInStorage()
+        {
+            var checks = new CheckBll();
+            int checkId = checks.AddCheckInfo(new CheckInfo { ChargerName = "Zhang", Customer = "HarborQA" });
+            int recordId = 900000 + new Random().Next(99999);
+            Assert.True(checks.AddRecordAndCheckInfo(new List<ProductionSystemRecode> { new ProductionSystemRecode { Id = recordId } }, checkId));
+            Assert.Equal("HarborQA", checks.GetResCheckInfos(recordId).Single().Customer);
+
+            ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo { Name = Unique("入库") });
+            var inStorageBll = new InStorageBLL();
+            Assert.Equal(1, inStorageBll.SaveInStorage(new InStorageInfo { ProductionId = production.Id, InPersonName = "Zhang" }).result);
+            Assert.Equal("Zhang", inStorageBll.GetInStorageInfoByProductionId(production.Id).Single().InPersonName);
+        }
+
+        [Fact]
+        public void DeliveryTaskDetailHoldsItsShipmentsSignOffsAndRepairLink()
+        {
+            int id = DeliveBLL.AddDeliverManagerInfo(new DeliverManagerInfo
+            {
+                No = Unique("FH"), DeliverType = 1, Statue = DeliverStatus.InStore,
+                ProductionSystemRecodes = new List<ProductionSystemRecode> { new ProductionSystemRecode { Id = 41, SystemName = "Radar" } }
+            });
+            Assert.True(DeliveBLL.AddSendInfomation(new DeliverInfo { DeliverManagerId = id, OrderNo = "SF1" }) > 0);
+            Assert.True(new CheckBll().AddCheckInfo(new CheckInfo { DeliverManagerId = id, ChargerName = "Li" }) > 0);
+            Assert.True(DeliveBLL.AddDeliverManagerRepairInfo(id, 41, 77));
+
+            DeliverManagerInfo detail = DeliveBLL.GetDeliverManagerInfoById(id);
+            Assert.Equal("SF1", detail.DeliverInfos.Single().OrderNo);
+            Assert.Equal("Li", detail.CheckInfos.Single().ChargerName);
+            Assert.Equal(77, detail.DeliverManagerRepairInfos.Single().RepairId);
+            Assert.Equal(77, detail.ProductionSystemRecodes.Single().RepairId);
+        }
+
+        [Fact]
+        public void VoidApplicationNeedsAReasonAndKeepsTheStatusItLeaves_SendBackRestoresIt_ApprovalVoids()
+        {
+            int id = DeliveBLL.AddDeliverManagerInfo(new DeliverManagerInfo { No = Unique("FH"), Statue = DeliverStatus.Checked });
+            using (var apply = new VoidAplicationForm(new DeliverManagerInfo { Id = id }))
+            {
+                apply.Show();
+                Click(apply, "button_sure");
+                Assert.Equal(DeliverStatus.Checked, DeliveBLL.GetDeliverManagerInfoById(id).Statue);
+                Named<RichTextBox>(apply, "richTextBox_reason").Text = "客户取消";
+                Click(apply, "button_sure");
+                Assert.True(apply.IsDisposed);
+            }
+            DeliverManagerInfo applied = DeliveBLL.GetDeliverManagerInfoById(id);
+            Assert.Equal(DeliverStatus.作废申请, applied.Statue);
+            Assert.Equal(DeliverStatus.Checked, applied.TempStatues);
+            Assert.Equal("客户取消", applied.VoidReason);
+
+            Assert.True(DeliveBLL.ApproveTovoid(id, applied.TempStatues, "继续发货"));
+            Assert.Equal(DeliverStatus.Checked, DeliveBLL.GetDeliverManagerInfoById(id).Statue);
+            Assert.True(DeliveBLL.ApplicantionToVoid(id, "再次申请"));
+            Assert.True(DeliveBLL.ApproveTovoid(id, DeliverStatus.已作废, ""));
+            Assert.Equal(DeliverStatus.已作废, DeliveBLL.GetDeliverManagerInfoById(id).Statue);
+        }
+
+        [Fact]
+        public void ConclusionRequestIsConfirmedWithItsRemarks_ApprovalWaitsForAChoice()
+        {
+            var task = new DeliverManagerInfo();
+            using (var request = new ConclusionForm { DeliverManager = task, ShowApproe = false })
+            {
+                request.Show();
+                Named<RichTextBox>(request, "richTextBox_reason").Text = "全部签收";
+                Click(request, "button_sure");
+                Assert.True(request.result);
+                Assert.Equal("全部签收", task.ConclusionMark);
+            }
+            using (var approval = new ConclusionForm { DeliverManager = task, ShowApproe = true })
+            {
+                approval.Show();
+                Click(approval, "button_sure");
+                Assert.False(approval.result);
+                Named<RadioButton>(approval, "radioButton_Agree").Checked = true;
+                Click(approval, "button_sure");
+                Assert.True(approval.result);
+                Assert.True(approval.IsAgree);
+            }
+        }
+    }
+}
