@@ -138,6 +138,7 @@ namespace SYLERO.CarRepair.Client
             var control = new Public.AssginPersonControl { Dock = DockStyle.Fill, PlanTeamInfo = team };
             control.AllStaffInfos = new SYLERO.CarManager.BLL.UserBLLS.StaffListFormBLL().QueryByKeyWord(1, int.MaxValue, string.Empty, out total) ?? new List<StaffInfo>();
             control.TeamMenbers = team.ProjectMenbers;
+            control.Controls.Find("button_OK", true)[0].Visible = true;
             var form = new Form { Text = "人员分配：" + plan.Name };
             form.Controls.Add(control);
             return form;

@@ -133,6 +133,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             this.treeControl_device.IsEdite = false;
             this.treeControl_device.Location = new System.Drawing.Point(3, 3);
             this.treeControl_device.Name = "treeControl_device";
+            this.treeControl_device.ContextMenuStrip = this.contextMenuStrip;
+            this.treeControl_device.SelectionChanged += new SYLERO.CarProductAndRepair.Client.PublicControl.TreeControl.SelectionChangedHandel(this.treeControl_SelectionChanged);
             this.treeControl_device.Size = new System.Drawing.Size(377, 623);
             this.treeControl_device.TabIndex = 14;
             // 
@@ -154,6 +156,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             this.treeControl_System.IsEdite = false;
             this.treeControl_System.Location = new System.Drawing.Point(3, 3);
             this.treeControl_System.Name = "treeControl_System";
+            this.treeControl_System.ContextMenuStrip = this.contextMenuStrip;
+            this.treeControl_System.SelectionChanged += new SYLERO.CarProductAndRepair.Client.PublicControl.TreeControl.SelectionChangedHandel(this.treeControl_SelectionChanged);
             this.treeControl_System.Size = new System.Drawing.Size(377, 623);
             this.treeControl_System.TabIndex = 3;
             // 

@@ -405,15 +405,31 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         }
         #endregion
 
+        /// <summary>
+        /// 选中的设备或产品
+        /// </summary>
+        private void treeControl_SelectionChanged(object obj)
+        {
+            if (obj is DeviceInfo)
+                m_selectedDeviceInfo = (DeviceInfo)obj;
+            if (obj is ProductionSystemInfo)
+                m_selectedSystem = new ProductionSystemControlHelper().SysteamInfoConversionProductionSystemInfo((ProductionSystemInfo)obj);
+        }
+
+        private static TreeControl TreeControlOf(Control control)
+        {
+            while (control != null && !(control is TreeControl))
+                control = control.Parent;
+            return control as TreeControl;
+        }
+
         #region Add
         private void ToolStripMenuItem_add_Click(object sender, EventArgs e)
         {
             var toolStripMenuItem = sender as ToolStripMenuItem;
             var owner = toolStripMenuItem.Owner as ContextMenuStrip;
-            // The tree control is found by walking three parents up from the menu's source
-            // control, so this depends on how deeply TreeControl nests its inner control. If that
-            // nesting changes, the cast yields a different control or null.
-            var treeControl = owner.SourceControl.Parent.Parent.Parent as TreeControl;
+            // The tree control is the nearest TreeControl around the menu's source control.
+            var treeControl = TreeControlOf(owner.SourceControl);
             if (treeControl.Name == treeControl_device.Name)
             {
                 var platformConfigInfo = configBll.GetPlatformCarConfigById(m_plan.PlatformCarConfigId);
@@ -489,7 +505,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         {
             var toolStripMenuItem = sender as ToolStripMenuItem;
             var owner = toolStripMenuItem.Owner as ContextMenuStrip;
-            var treeControl = owner.SourceControl.Parent.Parent.Parent as TreeControl;
+            var treeControl = TreeControlOf(owner.SourceControl);
             // Replace edits the focused grid row in place. No new row is added, so the changes
             // reach the plan only through the task's RepairEquipmentInfos list that the grid is
             // bound to.

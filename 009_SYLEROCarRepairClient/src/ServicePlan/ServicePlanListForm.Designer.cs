@@ -162,14 +162,16 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             this.panel_progress.Height = 34;
             this.panel_progress.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label_Submit, this.label_approve, this.label_AssignPersonnel, this.label_TaskAssign, this.label_TaskRunning, this.label_finish, this.label_aplictKnot, this.label_Knot});
-            this.label_Submit.Text = "提交";
-            this.label_approve.Text = "审批";
-            this.label_AssignPersonnel.Text = "人员分配";
-            this.label_TaskAssign.Text = "任务分配";
-            this.label_TaskRunning.Text = "任务执行";
-            this.label_finish.Text = "完成";
-            this.label_aplictKnot.Text = "申请结题";
-            this.label_Knot.Text = "结题";
+            this.label_Submit.ProgressName = "提交";
+            this.label_approve.ProgressName = "审批";
+            this.label_AssignPersonnel.ProgressName = "人员分配";
+            this.label_TaskAssign.ProgressName = "任务分配";
+            this.label_TaskRunning.ProgressName = "任务执行";
+            this.label_finish.ProgressName = "完成";
+            this.label_aplictKnot.ProgressName = "申请结题";
+            this.label_Knot.ProgressName = "结题";
+            foreach (System.Windows.Forms.Control c in this.panel_progress.Controls)
+                c.Size = new System.Drawing.Size(110, 28);
             // 
             // splitContainerControl1
             // 
@@ -288,11 +290,13 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             this.panel_state.Height = 34;
             this.panel_state.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.submit_state, this.Processing_state, this.processed_state, this.againApprove_state, this.complete_state});
-            this.submit_state.Text = "提交";
-            this.Processing_state.Text = "返修中";
-            this.processed_state.Text = "返修完成";
-            this.againApprove_state.Text = "审批";
-            this.complete_state.Text = "完成";
+            this.submit_state.ProgressName = "提交";
+            this.Processing_state.ProgressName = "返修中";
+            this.processed_state.ProgressName = "返修完成";
+            this.againApprove_state.ProgressName = "审批";
+            this.complete_state.ProgressName = "完成";
+            foreach (System.Windows.Forms.Control c in this.panel_state.Controls)
+                c.Size = new System.Drawing.Size(110, 28);
             this.repairOrdersControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.repairOrdersControl1.Visible = false;
             this.panel6.Dock = System.Windows.Forms.DockStyle.Top;

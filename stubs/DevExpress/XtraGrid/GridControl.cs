@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid
             grid.DragDrop += (s, e) => OnDragDrop(e);
             grid.DragLeave += (s, e) => OnDragLeave(e);
             grid.Enter += (s, e) => focusedView = view;
+            grid.GotFocus += (s, e) => OnGotFocus(e);
         }
 
         private static MouseEventArgs Move(Control grid, MouseEventArgs e)

@@ -31,8 +31,8 @@ namespace SYLERO.CarRepair.Client.RepairService.MyMission
             // 
             this.gridControl_R.ContextMenuStrip = this.contextMenuStrip;
             this.gridView_R.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            h.CreateGridColumn("计划", "PlanName"), h.CreateGridColumn("任务名称", "Name"), h.CreateGridColumn("任务描述", "Describe"),
-            h.CreateGridColumn("分配人", "AssignPersonName"), h.CreateGridColumn("计划开始", "PlanStartDate"), h.CreateGridColumn("计划结束", "PlanEndDate"),
+            h.CreateGridColumn("任务名称", "Name"), h.CreateGridColumn("任务描述", "Describe"),
+            h.CreateGridColumn("负责人", "ChargerName"), h.CreateGridColumn("计划开始", "PlanStartDate"), h.CreateGridColumn("计划结束", "PlanEndDate"),
             h.CreateGridColumn("状态", "StatusStr")});
             this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripMenuItem });
             this.toolStripMenuItem.Text = "导出任务书";

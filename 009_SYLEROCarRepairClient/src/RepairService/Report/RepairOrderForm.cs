@@ -142,7 +142,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             this.button_close.Text = "关闭";
             this.button_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(560, 560);
+            this.ClientSize = new System.Drawing.Size(760, 600);
             this.Controls.Add(this.repairOfApplyControl);
             this.Controls.Add(this.panel_button);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
