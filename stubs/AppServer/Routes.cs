@@ -41,7 +41,7 @@ namespace AppServer
             { "repairplatformcarinfoconfig", ":repairplatformconfig" },
             { "software", "history:softwarehistory" },
             { "softwaretype", "softwareinfos:software" },
-            { "statistics", "instoragehistory:@inhistory outstoragehistory:@outhistory bytime:@devicestatistic goupby:@outhistory repairorderstatic:@repairstatic allorders:contract delivermanager:delivermanager starage:outstorage :@outdevicestatistic" },
+            { "statistics", "repairrecordstatic:@repairrecord repairsoftwarerecordstatic:@repairrecord carstockpile:@stockpile instoragehistory:@inhistory outstoragehistory:@outhistory bytime:@devicestatistic goupby:@outhistory repairorderstatic:@repairstatic allorders:contract delivermanager:delivermanager starage:outstorage :@outdevicestatistic" },
             { "stock", "instoragefile:instoragefile postion:stockposition position:stockposition stockextend:devicestockextend renewinfo:outstoragerenew return:instorage borrow:outstorage instorag:instorage outstor:outstorage outstar:outstorage changeout:outstorage changeisinput:instorage storageorder:@stock stockhave:@stock" },
             { "system", "history:systemhistory" },
             { "systemtype", "softwareinfos:system systemsempl:system" },
@@ -480,9 +480,24 @@ namespace AppServer
                     {
                         ["Id"] = o["Id"], ["SerialNo"] = o["SerialNo"], ["SystemId"] = o["PlatformSystemId"], ["SystemNo"] = o["platformSystemNo"],
                         ["SystemName"] = o["PlatformSystemName"], ["SystemModel"] = o["SysteamModel"], ["ProjectId"] = o["ProjectId"],
-                        ["ProjectName"] = o["ProjectName"], ["num"] = 1, ["SubDateTime"] = o["SubmitDate"], ["Description"] = o["Description"],
+                        ["ProjectName"] = (string)o["ProjectName"] ?? "", ["num"] = 1, ["SubDateTime"] = o["SubmitDate"], ["Description"] = o["Description"],
                         ["SolutionRemark"] = o["SolutionRemark"], ["Date"] = o["SubmitDate"],
                         ["Year"] = DateTime.TryParse((string)o["SubmitDate"] ?? "", out DateTime d) ? d.Year : 0
+                    });
+                case "@repairrecord":
+                    return _db.All("repairorder").Select(o => new JObject
+                    {
+                        ["Id"] = o["Id"], ["Type"] = 0, ["Code"] = o["No"], ["Name"] = o["PlatformSystemName"], ["Specification"] = o["SysteamModel"],
+                        ["Num"] = 1, ["OriginalName"] = o["Description"], ["Remarks"] = o["SolutionRemark"], ["OutTime"] = o["SubmitDate"],
+                        ["ProjectId"] = o["ProjectId"], ["SystemId"] = o["PlatformSystemId"],
+                        ["Year"] = DateTime.TryParse((string)o["SubmitDate"] ?? "", out DateTime d) ? d.Year : 0, ["Month"] = d.Month,
+                        ["StaticReportModelInfo"] = new JArray(new JObject { ["Serno"] = o["SerialNo"], ["DateArr"] = o["SubmitDate"] })
+                    });
+                case "@stockpile":
+                    return Rows("@stock", p).Select(s => new JObject
+                    {
+                        ["Id"] = s["Id"], ["Code"] = s["DeviceNo"], ["Name"] = s["DeviceName"], ["Specification"] = s["ModelName"],
+                        ["Number"] = s["Num"], ["Remarks"] = s["TypeName"]
                     });
             }
             // @stock and @devicestatistic: one row per device, in minus out; the in and out counts within the dates.
