@@ -46,6 +46,8 @@ namespace SYLERO.Tests
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            ServiceInfo service = Session.ServiceInfo;
+            UserInfo user = Session.LoginUser;
             Session.ServiceInfo = new ServiceInfo { TcpIp = "127.0.0.1", Port = (port - 1).ToString() };
             Session.LoginUser = new UserInfo { Id = 42 };
             string received = null;
@@ -63,6 +65,8 @@ namespace SYLERO.Tests
             }
             TcpClientHelper.Instance.DisConneted();
             listener.Stop();
+            Session.ServiceInfo = service;
+            Session.LoginUser = user;
         }
 
         private static string ReadShared(string file)

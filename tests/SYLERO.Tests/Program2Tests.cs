@@ -25,10 +25,6 @@ using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;
 using Xunit;
 
-// HelperTests sets Session.ServiceInfo and Session.LoginUser: run the classes one after another so
-// that it can't change them while a server test runs.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace SYLERO.Tests
 {
     /// <summary>
