@@ -50,7 +50,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
             gridControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             gridControl.SetBounds(12, 225, 560, 200);
             var menu = new ContextMenuStrip();
-            menu.Items.Add("新增设备", null, (s, e) => _equipments.Add(new RepairEquipmentInfo { PlanTaskId = _planTask.Id }));
+            menu.Items.Add("新增设备", null, (s, e) => { _equipments.Add(new RepairEquipmentInfo { PlanTaskId = _planTask.Id }); gridControl.RefreshDataSource(); });
             menu.Items.Add("删除设备", null, ToolStripMenuItem_delete_Click);
             gridControl.ContextMenuStrip = menu;
             Controls.Add(gridControl);
@@ -127,6 +127,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
             if (equipment.Id > 0)
                 DeleteEquipmentInfos.Add(equipment);
             _equipments.Remove(equipment);
+            gridControl.RefreshDataSource();
         }
     }
 }
