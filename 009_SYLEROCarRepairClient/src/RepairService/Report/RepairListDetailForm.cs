@@ -17,9 +17,10 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             Text = "维修处理单";
             richTextBox_solution.Text = _order.SolutionRemark;
             richTextBox_solution.ReadOnly = viewMode == ViewMode.查看;
-            Controls.Add(richTextBox_solution);
             Controls.Add(new Label { Text = "处理结果", Dock = DockStyle.Bottom, Height = 20 });
-            Controls.SetChildIndex(repairOfApplyControl, 0);
+            Controls.Add(richTextBox_solution);
+            panel_button.SendToBack();
+            repairOfApplyControl.BringToFront();
             button_submit.Text = _order.Status == RepairStatus.Solved ? "确认完成" : "提交处理";
         }
 
