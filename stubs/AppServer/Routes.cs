@@ -72,8 +72,6 @@ namespace AppServer
             { "attachment/delete", "r=n" },
             { "purchaseplan/deletepurchaseplandevicestatu", "r=n" },
             { "stock/changeinstoragestaue", "r=list" },
-            { "deliver/applicantiontovoid", "v=merge r=bools" },
-            { "deliver/approvetovoid", "r=bools" },
             { "deliver/adddelivermanagerrepairinfo", "r=bools" },
             { "device/getdeviceinfobymodelandname", "one" },
             { "factory/getfactoryinfobyname", "one" },
@@ -86,6 +84,7 @@ namespace AppServer
             { "user/getnewversioninfo", "one c=version" },
             { "staff/getstaffinfobyname", "many" },
             { "stock/ishaveoutstorageofcontract", "p:no=ContractNo" },
+            { "stock/getreturnorderinfos", "p:borrowid=OutStorageId" },
             { "check/addrecordandcheckinfo", "link=checkrecode" },
             { "check/getrescheckinfos", "res=checkrecode" },
             { "certificateinfo/addrecodandcertificate", "link=certificaterecode" },
@@ -175,7 +174,10 @@ namespace AppServer
                     {
                         JObject last = null;
                         foreach (JObject item in Items(data))
+                        {
+                            Number(coll, item);
                             last = _db.Insert(coll, item);
+                        }
                         return Ok(reply == "rec" ? last : reply == "true" ? true : reply == "bools" ? new JArray(true) : (JToken)(last == null ? 0 : Store.Int(last, "Id")));
                     }
                 case "merge":
@@ -209,6 +211,9 @@ namespace AppServer
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
             List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
+            // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
+            if (coll == "outstorage" && action.Contains("borrow") || coll == "instorage" && action.Contains("return"))
+                rows = rows.Where(r => Store.Int(r, "Type") == 1).ToList();
             if (key == "stock/getallstockhavenums")
                 rows = rows.Where(r => Store.Int(r, "Num") > 0).ToList();
             if (verb == "exists")
@@ -222,6 +227,18 @@ namespace AppServer
             long skip = Math.Max(0, Store.Int(Param(p, "pageIndex", "pageIdx")) - 1) * (long)size;
             var page = size > 0 ? rows.Skip((int)Math.Min(int.MaxValue, skip)).Take(size) : rows;
             return Ok(new JArray(page), rows.Count);
+        }
+
+        /// <summary>
+        /// The server numbers a new stock order: RK (in), HL (return), CK (out) or JL (borrow),
+        /// the date and a serial.
+        /// </summary>
+        private void Number(string coll, JObject item)
+        {
+            if (coll != "instorage" && coll != "outstorage" || !string.IsNullOrEmpty((string)item["No"]) || _db.Find(coll, Store.Int(item, "Id")) != null)
+                return;
+            string prefix = coll == "instorage" ? (Store.Int(item, "Type") == 1 ? "HL" : "RK") : (Store.Int(item, "Type") == 1 ? "JL" : "CK");
+            item["No"] = prefix + DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
         }
 
         private static string Option(string spec, string name)
@@ -323,6 +340,40 @@ namespace AppServer
                     return Ok(_db.All("repairorder").Select(o => Store.Int(o, "Id")).DefaultIfEmpty(0).Max());
                 case "production/getproductionno":
                     return Ok(DateTime.Now.ToString("yyyyMMdd") + (_db.All("production").Count + 1).ToString("000"));
+                case "deliver/getdelivermanagerinfobyid":
+                    {
+                        // A delivery task with the shipments, sign-offs and repair links stored under its id.
+                        JObject m = _db.Find("delivermanager", Store.Int(Param(p, "id")));
+                        if (m == null)
+                            return Ok(null);
+                        m = (JObject)m.DeepClone();
+                        long id = Store.Int(m, "Id");
+                        m["DeliverInfos"] = new JArray(_db.All("deliver").Where(o => Store.Int(o, "DeliverManagerId") == id));
+                        m["CheckInfos"] = new JArray(_db.All("check").Where(o => Store.Int(o, "DeliverManagerId") == id));
+                        var links = _db.All("delivermanagerrepair").Where(o => Store.Int(o, "DeliverManagerId") == id).ToList();
+                        m["DeliverManagerRepairInfos"] = new JArray(links);
+                        // A product record linked to a repair order carries its RepairId.
+                        foreach (JObject r in (m["ProductionSystemRecodes"] as JArray ?? new JArray()).OfType<JObject>())
+                        {
+                            JObject link = links.LastOrDefault(l => Store.Int(l, "RecordId") == Store.Int(r, "Id"));
+                            if (link != null)
+                                r["RepairId"] = link["RepairId"];
+                        }
+                        return Ok(m);
+                    }
+                case "deliver/applicantiontovoid":
+                case "deliver/approvetovoid":
+                    {
+                        // An application keeps the status it leaves (TempStatues) and waits as TovoidApplication (9);
+                        // an approval sets the status it is given.
+                        JObject m = _db.Find("delivermanager", Store.Int(Param(p, "id")));
+                        if (m == null)
+                            return Reply(0, "发货任务不存在", null, 0);
+                        _db.Merge("delivermanager", m, key.EndsWith("applicantiontovoid")
+                            ? new JObject { ["VoidReason"] = Param(p, "VoidReason"), ["TempStatues"] = Store.Int(m, "Statue"), ["Statue"] = 9 }
+                            : new JObject { ["VoidReback"] = Param(p, "VoidReback"), ["Statue"] = Store.Int(Param(p, "status")) });
+                        return Ok(new JArray(true));
+                    }
                 case "stock/getprojecttasknos":
                     return Ok(new JArray(_db.All("outstorage").Select(o => (string)o["ProductionNo"]).Where(s => !string.IsNullOrEmpty(s)).Distinct()));
             }
@@ -337,9 +388,9 @@ namespace AppServer
         /// <summary>
         /// The records of a collection that match the parameters and the fields of Data: a keyword
         /// is looked for in every text field, a text field matches by "contains" (exactly for
-        /// one record), numbers and ids by equality; 0, -1, false, empty and default dates mean
+        /// one record), numbers and ids by equality (a lookup by id 0 finds nothing); 0, -1, false, empty and default dates mean
         /// any, and so does a parameter no record field answers to. start/end/min/max dates bound
-        /// the record's date.
+        /// the record's date. Display texts of Data (StrState, TypeStr) are left out.
         /// </summary>
         private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, bool strict, string spec)
         {
@@ -352,6 +403,8 @@ namespace AppServer
             {
                 string name = kv.Key.ToLowerInvariant(), value = kv.Value;
                 DateTime date;
+                if (firstId && name.EndsWith("id") && !Reserved.Contains(name) && IsAny(value))
+                    return new List<JObject>();
                 if (Reserved.Contains(name) || IsAny(value))
                     continue;
                 if ((name.StartsWith("start") || name.StartsWith("min")) && DateTime.TryParse(value, out date))
@@ -370,7 +423,9 @@ namespace AppServer
                 }
             }
             if (data != null)
-                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue))
+                // StrState, TypeStr and the like are display texts that the models compute from other
+                // fields: they come with every Data object and are no search conditions.
+                foreach (JProperty prop in data.Properties().Where(x => x.Value is JValue && !Regex.IsMatch(x.Name, "^Str[A-Z]|Str$")))
                 {
                     string value = prop.Value.ToString();
                     if (!IsAny(value) && !Regex.IsMatch(value, @"^\d{4}-\d\d-\d\dT"))

@@ -23,7 +23,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 
         protected override IList Query(int pageIndex, int pageSize, string keyword, out int total)
         {
-            return _outStorageBLL.QueryByDatebase(new StorageQueryParam { pageIndex = pageIndex, pageSize = pageSize, Token = Session.Token, Data = new OutStorageInfo { No = keyword } }, out total);
+            return _outStorageBLL.QueryByDatebase(new StorageQueryParam { pageIndex = pageIndex, pageSize = pageSize, Token = Session.Token, Data = new OutStorageInfo { No = keyword, ApplicatUserId = Session.LoginUser.StaffId } }, out total);
         }
 
         protected override void AddNew()
@@ -61,7 +61,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             this.gridColumn_StrState.FieldName = "StrState";
             this.gridColumn_StrState.VisibleIndex = 2;
             this.gridColumn_ApplicatUserName.Caption = "申请人";
-            this.gridColumn_ApplicatUserName.FieldName = "ApplicatUserName";
+            this.gridColumn_ApplicatUserName.FieldName = "OutPersonName";
             this.gridColumn_ApplicatUserName.VisibleIndex = 3;
             this.gridColumn_ProjectName.Caption = "项目名称";
             this.gridColumn_ProjectName.FieldName = "ProjectName";
