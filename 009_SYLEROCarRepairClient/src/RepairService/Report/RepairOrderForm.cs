@@ -133,11 +133,14 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             this.panel_button.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel_button.Height = 40;
             this.panel_button.Controls.AddRange(new System.Windows.Forms.Control[] { this.button_save, this.button_submit, this.button_close });
+            this.button_save.Name = "button_save";
             this.button_save.SetBounds(200, 8, 75, 24);
             this.button_save.Text = "保存";
             this.button_save.Click += new System.EventHandler(this.button_save_Click);
+            this.button_submit.Name = "button_submit";
             this.button_submit.SetBounds(285, 8, 75, 24);
             this.button_submit.Click += new System.EventHandler(this.button_submit_Click);
+            this.button_close.Name = "button_close";
             this.button_close.SetBounds(370, 8, 75, 24);
             this.button_close.Text = "关闭";
             this.button_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;

@@ -1,0 +1,382 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SYLERO.CarManager.Common;
+using SYLERO.CarManager.Model;
+using SYLERO.CarProductAndRepair.Model;
+using SYLERO.CarProductAndRepair.Model.Enum;
+using SYLERO.CarRepair.BLL.AssginPerson;
+using SYLERO.CarRepair.BLL.CarConfig;
+using SYLERO.CarRepair.BLL.Deliver;
+using SYLERO.CarRepair.BLL.Problem;
+using SYLERO.CarRepair.BLL.ReprotRepair;
+using SYLERO.CarRepair.BLL.ServicePlan;
+using SYLERO.CarRepair.BLL.StaticRepair;
+using SYLERO.CarRepair.BLL.YearlyInspection;
+using SYLERO.CarRepair.Client;
+using SYLERO.CarRepair.Client.RepairService;
+using SYLERO.CarRepair.Client.RepairService.MyMission;
+using SYLERO.CarRepair.Client.RepairService.Report;
+using SYLERO.CarRepair.Client.RepairService.Task;
+using SYLERO.CarRepair.Client.ServicePlan;
+using SYLERO.CarRepair.Client.ServicePlan.YearlyInspection;
+using SYLERO.CarRepair.Client.StaticOfRepair;
+using SYLERO.CarRepair.Model;
+using SYLERO.CarRepair.Model.Eunm;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace SYLERO.Tests
+{
+    /// <summary>
+    /// Program 3 (repair and service): each job through the program's forms where its logic lives in them, else its BLLs.
+    /// </summary>
+    [Collection("Server")]
+    public class Program3Tests
+    {
+        private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly ServerFixture fixture;
+        private readonly ServicePlanBLL planBll = new ServicePlanBLL();
+        private readonly PlansBLLS plansBll = new PlansBLLS();
+
+        public Program3Tests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        private static T Named<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Control form, string buttonName)
+        {
+            Dialogs.Close(() => { Named<Button>(form, buttonName).PerformClick(); return 0; });
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Hidden).Invoke(target, args);
+        }
+
+        private static object Field(object target, string field)
+        {
+            return target.GetType().GetField(field, Hidden).GetValue(target);
+        }
+
+        /// <summary>
+        /// A passed car configuration with one system and one device group.
+        /// </summary>
+        private PlatformConfigInfo PassedConfig()
+        {
+            var bll = new ConfigBLL();
+            var config = new PlatformConfigInfo
+            {
+                CarNo = Unique("车"), Name = Unique("平台"),
+                PlatformConfigGorupInfos = new List<PlatformConfigGorup> { new PlatformConfigGorup { Name = Unique("机组"), Type = PlatGroupType.Device } },
+                PlatformSystemInfos = new List<PlatformSystemInfo> { new PlatformSystemInfo { No = Unique("S"), SystemInfo = new SystemInfo { Name = Unique("产品"), No = "SYS", Model = "M1" } } }
+            };
+            config.Id = bll.AddPlatformCarConfig(config);
+            config.Status = ProjectStatusEnum.正常;
+            Assert.True(bll.ChangeStatus(config));
+            return bll.GetPlatformCarConfigById(config.Id);
+        }
+
+        /// <summary>
+        /// A plan of the type with one group holding one task.
+        /// </summary>
+        private PlanInfo Plan(PlanType type, PlanStatus status = PlanStatus.Add)
+        {
+            var plan = new PlanInfo
+            {
+                No = Unique("JH"), Name = Unique("计划"), Type = type, Status = status, PlanStartTime = DateTime.Today, PlanEndTime = DateTime.Today.AddDays(5),
+                PlanGroupInfos = new List<PlanGroupInfo>
+                {
+                    new PlanGroupInfo { Name = Unique("组"), PlanTaskInfos = new List<PlanTaskInfo> { new PlanTaskInfo { Name = Unique("任务"), Describe = "更换部件" } } }
+                }
+            };
+            return planBll.GetPlanInfoById(planBll.AddPlanInfo(plan).Id);
+        }
+
+        [Fact]
+        public void LoginWindowLogsInAndRemembers_MainWindowOpensEachScreen()
+        {
+            using (var login = new LoginForm())
+            {
+                login.Show();
+                login.Controls.OfType<ComboBox>().Single().Text = ServerFixture.AdminName;
+                var password = login.Controls.OfType<TextBox>().Single();
+                login.Controls.OfType<CheckBox>().Single().Checked = true;
+                var button = login.Controls.OfType<Button>().Single(b => b.Text == "登录");
+                password.Text = "wrong";
+                Dialogs.Close(() => { button.PerformClick(); return 0; });
+                Assert.Equal(DialogResult.None, login.DialogResult);
+                password.Text = ServerFixture.AdminPassword;
+                button.PerformClick();
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            using (var again = new LoginForm())
+                Assert.Equal(ServerFixture.AdminPassword, again.Controls.OfType<TextBox>().Single().Text);
+
+            using (var main = new MainForm())
+            {
+                main.Show();
+                ToolStripItemCollection menu = main.MainMenuStrip.Items;
+                Assert.Equal(new[] { "平台配置", "维修报告", "我的任务", "任务类型", "发货", "服务计划", "年检", "维修统计", "问题" },
+                    menu.Cast<ToolStripItem>().Select(i => i.Text));
+                var opened = new List<Type>();
+                foreach (ToolStripItem item in new[] { menu[0], menu[1], menu[2], menu[7], menu[8],
+                    ((ToolStripMenuItem)menu[5]).DropDownItems[0], ((ToolStripMenuItem)menu[6]).DropDownItems[2] })
+                {
+                    Dialogs.Close(() => { item.PerformClick(); return 0; });
+                    opened.Add(main.ActiveMdiChild.GetType());
+                }
+                Assert.Equal(new[] { "PlatformConfigForm", "RepairListForm", "MyTaskMainForm", "StaticRepairForm", "ProblemMainForm",
+                    "ServicePlanListForm", "YearLyInspectionListForm" }, opened.Select(t => t.Name));
+            }
+        }
+
+        [Fact]
+        public void PlatformConfigKeepsItsSystemAndDeviceGroup_AndIsOfferedForRepairOrdersOncePassed()
+        {
+            PlatformConfigInfo config = PassedConfig();
+            Assert.Single(config.PlatformConfigGorupInfos);
+            Assert.Single(config.PlatformSystemInfos);
+            int total;
+            Assert.Contains(new ConfigBLL().GetPassedCarConfig(1, int.MaxValue, "", 0, 0, out total), c => c.Id == config.Id);
+            config.Bogie = "转向架B";
+            Assert.True(new ConfigBLL().ModifyPlatformCarConfig(config));
+            Assert.Equal("转向架B", new ConfigBLL().GetPlatformCarConfigById(config.Id).Bogie);
+        }
+
+        [Fact]
+        public void RepairOrderIsAppliedFromItsFormSubmittedAndListed_DeviceLocationOffersTheCarsGroups()
+        {
+            PlatformConfigInfo config = PassedConfig();
+            string customer = Unique("客户");
+            Assert.Equal(1, new SYLERO.CarManager.BLL.CutomerBLLS.CustomerFormBLL().AddCustomerfInfo(new CustomerInfo { Name = customer, Contacts = "赵六" }).result);
+            string name = Unique("返修");
+            using (var form = new RepairOrderForm(new RepairOrderInfo { Name = name, PlatCarConfigId = config.Id, Description = "不上电" }, ViewMode.新增))
+            {
+                form.Show();
+                Named<ComboBox>(form, "comboBox_carNo").SelectedItem =
+                    Named<ComboBox>(form, "comboBox_carNo").Items.Cast<PlatformConfigInfo>().Single(c => c.Id == config.Id);
+                var customers = Named<ComboBox>(form, "comboBox_customer");
+                customers.SelectedItem = customers.Items.Cast<CustomerInfo>().Single(c => c.Name == customer);
+                Click(form, "button_submit");
+                Assert.False(form.IsCancel);
+            }
+            int total;
+            RepairOrderInfo order = ReportRepairBLLS.Instance.Query(name, RepairStatus.None, -1, 1, int.MaxValue, 0, out total).Single();
+            Assert.Equal(RepairStatus.Submit, order.Status);
+            Assert.Equal(config.CarNo, order.CarNo);
+            Assert.Equal(customer, order.CustomerName);
+
+            using (var location = new SetDeviceLocationForm(config))
+            {
+                var nodes = (IEnumerable<SYLERO.CarManager.Model.TreeNode>)Field(location, "e_nodes");
+                Assert.Contains(nodes, n => n.Name == config.PlatformConfigGorupInfos[0].Name);
+            }
+        }
+
+        [Fact]
+        public void TaskIsAssignedToATeamMemberFromTheTaskForm_AndListedAndExportedInMyTasks()
+        {
+            PlanInfo plan = Plan(PlanType.安装计划, PlanStatus.Agreed);
+            StaffInfo me = Session.LoginUser.StaffInfo;
+            Assert.True(plansBll.Add(new PlanTeamInfo { PlanId = plan.Id, Name = plan.Name,
+                ProjectMenbers = new List<ProjectMenber> { new ProjectMenber { StaffId = me.Id, StaffName = me.Name, IsCharger = true } } }));
+            PlanTaskInfo task = plan.PlanGroupInfos[0].PlanTaskInfos[0];
+            using (var form = new TaskTypeMainForm(plan, task, true))
+            {
+                form.Show();
+                Assert.Equal("分配", Named<Button>(form, "button_submit").Text);
+                Click(form, "button_submit");
+                Assert.True(form.IsDisposed);
+            }
+            Assert.Equal(ProductStatusEnum.Senter, plansBll.QueryPlanTaskById(task.Id).Status);
+
+            using (var myTasks = new MyTaskMainForm())
+            {
+                Call(myTasks, "MyTaskMainForm_Activated", null, EventArgs.Empty);
+                var rows = (IEnumerable<PlanTaskInfo>)((DevExpress.XtraGrid.GridControl)Field(myTasks, "gridControl_R")).DataSource;
+                Assert.Contains(rows, t => t.Id == task.Id);
+
+                myTasks.GetType().GetField("m_selected_planInfo", Hidden).SetValue(myTasks, plan);
+                string file = Path.Combine(fixture.Root, "任务书.xls");
+                var excel = new Excel.Application();
+                excel.Workbooks.Add(true);
+                Call(myTasks, "Excel_InstallPlan", excel, (Excel.Worksheet)excel.ActiveSheet, null, 8, 1, file);
+                Assert.True(new FileInfo(file).Length > 0);
+            }
+        }
+
+        [Fact]
+        public void DeliveryOfARepairOrderIsSavedFromItsForm()
+        {
+            int orderId = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = "返修", Status = RepairStatus.Finished });
+            string courierNo = Unique("SF");
+            using (var form = new DeliveryForm("FX1", "SN1", orderId, ViewMode.新增))
+            {
+                form.Show();
+                Named<Control>(form, "ReceivePerson_textEdit").Text = "王五";
+                Named<Control>(form, "Express_comboBoxEdit").Text = "顺丰";
+                Named<Control>(form, "ExpressNum_textEdit").Text = courierNo;
+                Named<RadioButton>(form, "radioButton1").Checked = true;
+                Click(form, "ok_simpleButton");
+            }
+            RepairDeliveryInfo delivery = new DeliverBLL().GetResRepairDeliveryInfoByRepairId(orderId).Single();
+            Assert.Equal(courierNo, delivery.CourierNo);
+            Assert.Equal("王五", delivery.Receiver);
+            Assert.Equal(1, delivery.Type);
+        }
+
+        [Fact]
+        public void PlanTypeIsChosen_ChangeKeepsTheOldVersion_TeamIsAssigned_ChangedEquipmentIsSaved()
+        {
+            using (var typeForm = new PlanTypeForm())
+            {
+                typeForm.Show();
+                Named<RadioButton>(typeForm, "radioButton_Maintenance").Checked = true;
+                Click(typeForm, "button_sure");
+                Assert.Equal(PlanType.检修计划, typeForm.PlanType);
+            }
+
+            PlanInfo plan = Plan(PlanType.检修计划);
+            string oldName = plan.Name;
+            plan.Name = Unique("变更");
+            Assert.True(planBll.ModifyPlanInfo(plan));
+            Assert.Equal(oldName, planBll.GetNearrestHistoryPlanInfoById(plan.Id).Name);
+
+            StaffInfo me = Session.LoginUser.StaffInfo;
+            using (var main = new MainForm())
+            using (var assign = (Form)Call(main, "AssignPersonForm", plan))
+            {
+                assign.Show();
+                var control = assign.Controls.OfType<SYLERO.CarRepair.Client.Public.AssginPersonControl>().Single();
+                control.TeamMenbers = new List<ProjectMenber> { new ProjectMenber { StaffId = me.Id, StaffName = "组长", IsCharger = true } };
+                Click(assign, "button_OK");
+            }
+            Assert.Equal("组长", plansBll.QueryPlanTemByPlanId(plan.Id).ProjectMenbers.Single().StaffName);
+
+            var equipment = new RepairEquipmentInfo { PlanTaskId = plan.PlanGroupInfos[0].PlanTaskInfos[0].Id, NewName = "新电源", Operation = OperationType.新增 };
+            Assert.True(plansBll.SavePlanChangeEquipMent(equipment));
+            Assert.Contains("新电源", File.ReadAllText(Path.Combine(fixture.Root, "data", "repairequipment.json")));
+        }
+
+        [Fact]
+        public void YearlyTemplateIsSavedAndRead_SubmittedPlanIsApprovedOrSentBackWithAReason()
+        {
+            var templates = new YearlyInspcetionBLL();
+            string name = Unique("年检模板");
+            int id = templates.Save(new YearlySpectionOfTemplateInfo { No = Unique("MB"), Name = name,
+                YearlyInspectionGroupInfos = new List<YearlyInspectionGroupInfo> { new YearlyInspectionGroupInfo { Name = "电气" } } });
+            Assert.Equal("电气", templates.Query(id).YearlyInspectionGroupInfos.Single().Name);
+            int total;
+            Assert.Contains(templates.Query(1, int.MaxValue, 0, name, out total), t => t.Id == id);
+
+            foreach (bool agree in new[] { false, true })
+            {
+                PlanInfo plan = Plan(PlanType.年检, PlanStatus.Submit);
+                using (var approve = new YearlyInspectionApproveForm())
+                {
+                    approve.SetPlanInfo(plan);
+                    approve.Show();
+                    Named<RadioButton>(approve, agree ? "radioButton_Agree" : "radioButton_reback").Checked = true;
+                    if (!agree)
+                    {
+                        Click(approve, "button_sure");
+                        Assert.Equal(PlanStatus.Submit, planBll.GetPlanInfoById(plan.Id).Status);
+                        Named<RichTextBox>(approve, "richTextBox_reason").Text = "缺少检查项";
+                    }
+                    Click(approve, "button_sure");
+                }
+                PlanInfo after = planBll.GetPlanInfoById(plan.Id);
+                Assert.Equal(agree ? PlanStatus.Agreed : PlanStatus.Reback, after.Status);
+                if (!agree)
+                    Assert.Equal("缺少检查项", after.RebackReason);
+            }
+        }
+
+        [Fact]
+        public void RepairStatisticsCountTheProjectsOrdersInTheFormsGridAndRecordReport()
+        {
+            int projectId = 800000 + new Random().Next(99999);
+            string projectName = Unique("项目");
+            var nos = new[] { Unique("FX"), Unique("FX") };
+            foreach (string no in nos)
+                ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = no, ProjectId = projectId, ProjectName = projectName, SubmitDate = DateTime.Now });
+            using (var form = new StaticRepairForm())
+            {
+                Call(form, "RefreshProject", DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), projectId);
+                var rows = (IEnumerable<StaticRepairInfo>)((DevExpress.XtraGrid.GridControl)Field(form, "gridControl_Project")).DataSource;
+                Assert.Equal(2, rows.Where(r => r.ProjectName == projectName).Sum(r => r.num));
+            }
+            List<StaticReportModel> report = new StaticRepairBll().RepairRecordStatic(DateTime.Now.Year.ToString(), DateTime.Now.Month.ToString(), projectId, null, new List<int>());
+            Assert.Equal(nos.OrderBy(n => n), report.Select(r => r.Code).Where(nos.Contains).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ProblemIsAddedFoundChangedAndItsOpinionsKept()
+        {
+            var bll = new ProblemBLLS();
+            string title = Unique("问题");
+            int id = bll.AddProblem(new DispatchInfo { Title = title, Type = DispatchType.Repair });
+            int total;
+            DispatchInfo problem = bll.GetProblem(1, int.MaxValue, title, out total).Single();
+            Assert.Equal(id, problem.Id);
+            problem.SolveOpinion = "更换板卡";
+            Assert.True(bll.ModifyProblemInfo(problem));
+            Assert.True(bll.AddMessage(new DispatchOpinionInfo { DispatchInfoId = id, OpinionContent = "已到现场" }));
+            Assert.Equal("已到现场", bll.GetMessage(id).Single().OpinionContent);
+        }
+
+        /// <summary>
+        /// Runs the call and answers its windows until the form is closed (the transfers run on worker tasks).
+        /// </summary>
+        private static void UntilClosed(Form form, Action call)
+        {
+            Dialogs.Close(() =>
+            {
+                call();
+                for (int i = 0; i < 300 && !form.IsDisposed; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                return 0;
+            });
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void FileIsUploadedByTheUploadWindowIntoItsFolderAndDownloadedByTheDownloadWindow()
+        {
+            string local = Path.Combine(fixture.Root, "问题附件.txt");
+            File.WriteAllText(local, "现场照片说明");
+            string folder = Unique("标题");
+            var upload = new SYLERO.CarRepair.Client.Public.UploadForm("/Problem", "测试员/" + folder);
+            upload.Show();
+            UntilClosed(upload, () => upload.Upload(local));
+            string ftpPath = SYLERO.CarRepair.Client.Public.UploadForm.s_path;
+            Assert.Equal(Session.FTPHostInfo.Directory + "/Upload/Problem/测试员/" + folder + "/问题附件.txt", ftpPath);
+            Assert.True(File.Exists(Path.Combine(fixture.Files, "Upload", "Problem", "测试员", folder, "问题附件.txt")));
+
+            string saveDir = Path.Combine(fixture.Root, Unique("下载"));
+            Directory.CreateDirectory(saveDir);
+            var download = new SYLERO.CarRepair.Client.Public.DownLoadForm(new FileInfo(local).Length, ftpPath, new System.Drawing.Bitmap(16, 16));
+            download.Show();
+            MethodInfo run = typeof(SYLERO.CarRepair.Client.Public.DownLoadForm).GetMethod("DownLoad", Hidden, null, new[] { typeof(string), typeof(string) }, null);
+            UntilClosed(download, () => run.Invoke(download, new object[] { saveDir, ftpPath }));
+            Assert.Equal("现场照片说明", File.ReadAllText(Path.Combine(saveDir, "问题附件.txt")));
+        }
+    }
+}
