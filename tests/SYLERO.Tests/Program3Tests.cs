@@ -378,5 +378,74 @@ namespace SYLERO.Tests
             UntilClosed(download, () => run.Invoke(download, new object[] { saveDir, ftpPath }));
             Assert.Equal("现场照片说明", File.ReadAllText(Path.Combine(saveDir, "问题附件.txt")));
         }
+
+        [Fact]
+        public void IncompleteInputIsRefusedAndNothingSaved_RepairOrderWithoutCustomer_TeamWithoutLeader_DeliveryWithoutType_ApprovalWithoutChoice()
+        {
+            PlatformConfigInfo config = PassedConfig();
+            string name = Unique("返修");
+            using (var form = new RepairOrderForm(new RepairOrderInfo { Name = name, PlatCarConfigId = config.Id }, ViewMode.新增))
+            {
+                form.Show();
+                Named<ComboBox>(form, "comboBox_customer").SelectedIndex = -1;
+                Click(form, "button_submit");
+                Assert.True(form.Visible);
+            }
+            int total;
+            Assert.Empty(ReportRepairBLLS.Instance.Query(name, RepairStatus.None, -1, 1, int.MaxValue, 0, out total));
+
+            PlanInfo plan = Plan(PlanType.检修计划, PlanStatus.Submit);
+            using (var main = new MainForm())
+            using (var assign = (Form)Call(main, "AssignPersonForm", plan))
+            {
+                assign.Show();
+                assign.Controls.OfType<SYLERO.CarRepair.Client.Public.AssginPersonControl>().Single().TeamMenbers =
+                    new List<ProjectMenber> { new ProjectMenber { StaffId = 5, StaffName = "组员" } };
+                Click(assign, "button_OK");
+            }
+            Assert.Null(plansBll.QueryPlanTemByPlanId(plan.Id));
+
+            int orderId = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX") });
+            using (var delivery = new DeliveryForm("FX2", "SN2", orderId, ViewMode.新增))
+            {
+                delivery.Show();
+                Click(delivery, "ok_simpleButton");
+                Assert.True(delivery.Visible);
+            }
+            Assert.Empty(new DeliverBLL().GetResRepairDeliveryInfoByRepairId(orderId) ?? new List<RepairDeliveryInfo>());
+
+            using (var approve = new YearlyInspectionApproveForm())
+            {
+                approve.SetPlanInfo(plan);
+                approve.Show();
+                Click(approve, "button_sure");
+                Assert.True(approve.Visible);
+            }
+            Assert.Equal(PlanStatus.Submit, planBll.GetPlanInfoById(plan.Id).Status);
+        }
+
+        [Fact]
+        public void TaskFormActionsFollowTheTasksStatus_ManagerConfirmsASubmittedTask_CompletedTaskIsOnlyShown()
+        {
+            PlanInfo plan = Plan(PlanType.安装计划, PlanStatus.Running);
+            PlanTaskInfo task = plan.PlanGroupInfos[0].PlanTaskInfos[0];
+            task.Status = ProductStatusEnum.Confirmed;
+            Assert.True(plansBll.ChangeStatus(task));
+            using (var form = new TaskTypeMainForm(plan, plansBll.QueryPlanTaskById(task.Id), true))
+            {
+                form.Show();
+                Assert.Equal("确认完成", Named<Button>(form, "button_submit").Text);
+                Assert.Equal("打回修改", Named<Button>(form, "button_save").Text);
+                Click(form, "button_submit");
+            }
+            PlanTaskInfo completed = plansBll.QueryPlanTaskById(task.Id);
+            Assert.Equal(ProductStatusEnum.Completed, completed.Status);
+            using (var form = new TaskTypeMainForm(plan, completed, false))
+            {
+                form.Show();
+                Assert.False(Named<Button>(form, "button_submit").Visible);
+                Assert.False(Named<Button>(form, "button_save").Visible);
+            }
+        }
     }
 }
