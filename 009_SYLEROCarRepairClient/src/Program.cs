@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using SYLERO.CarManager.Common.Helpers;
 
@@ -20,7 +19,8 @@ namespace SYLERO.CarRepair.Client
                 AppDomain.CurrentDomain.UnhandledException += (s, e) => LogHelper.WriteLog(LogLevelEnum.Fatal, "非UI线程异常", e.ExceptionObject as Exception);
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                LoginForm login = new LoginForm();
+                // The login window is the production program's, with this program's caption.
+                var login = new CarProductAndRepair.Client.LoginForm { Text = "维修服务系统登录" };
                 if (login.ShowDialog() == DialogResult.OK)
                     Application.Run(new MainForm());
             }

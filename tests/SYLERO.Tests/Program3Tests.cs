@@ -107,25 +107,8 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void LoginWindowLogsInAndRemembers_MainWindowOpensEachScreen()
+        public void MainWindowOpensEachScreen()
         {
-            using (var login = new LoginForm())
-            {
-                login.Show();
-                login.Controls.OfType<ComboBox>().Single().Text = ServerFixture.AdminName;
-                var password = login.Controls.OfType<TextBox>().Single();
-                login.Controls.OfType<CheckBox>().Single().Checked = true;
-                var button = login.Controls.OfType<Button>().Single(b => b.Text == "登录");
-                password.Text = "wrong";
-                Dialogs.Close(() => { button.PerformClick(); return 0; });
-                Assert.Equal(DialogResult.None, login.DialogResult);
-                password.Text = ServerFixture.AdminPassword;
-                button.PerformClick();
-                Assert.Equal(DialogResult.OK, login.DialogResult);
-            }
-            using (var again = new LoginForm())
-                Assert.Equal(ServerFixture.AdminPassword, again.Controls.OfType<TextBox>().Single().Text);
-
             using (var main = new MainForm())
             {
                 main.Show();
