@@ -76,6 +76,8 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             comboBox_Ticket.SelectedItem = tickets.FirstOrDefault(t => t.Id == _productionInfo.ProductTicketId);
             if (string.IsNullOrEmpty(_productionInfo.No)) textEdit_No.Text = ProductBLL.GetProductionNo();
             _loading = false;
+            // 按任务单（没有则为全部产品）刷新产品树
+            if (SelectedProductTicket != null) SelectedProductTicket(_productionInfo.ProductTicketId);
         }
 
         /// <summary>
@@ -124,6 +126,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             _productionInfo.LastCheckDate = dateEdit_LastCheck.EditValue == null ? DateTime.Now : dateEdit_LastCheck.DateTime;
             _productionInfo.PlanManufactureDate = dateEdit_PlanManufacture.EditValue == null ? DateTime.Now : dateEdit_PlanManufacture.DateTime;
             if (_productionInfo.CreateTime == DateTime.MinValue) _productionInfo.CreateTime = DateTime.Now;
+            if (_productionInfo.ApplicatDate == DateTime.MinValue) _productionInfo.ApplicatDate = DateTime.Now;
             // 每台产品一条生产记录
             foreach (var system in _productionInfo.ProductionSystemInfos)
             {

@@ -2,6 +2,7 @@
 // split container, the scrollable panel, the user control, the data navigator and the range control client,
 // built on Windows Forms.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -124,6 +125,12 @@ namespace DevExpress.XtraEditors
             AppearanceHelper.Bind(this, Appearance);
         }
         public AppearanceObject Appearance { get; private set; }
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (owner.Added != null && (e.Control.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
+                owner.Added.Add(new KeyValuePair<Control, Point>(e.Control, e.Control.Location));
+        }
         public bool ShowCaption { get; set; }
         public new BorderStyles BorderStyle
         {
@@ -229,30 +236,21 @@ namespace DevExpress.XtraEditors
         {
             if (!applying && splitterPosition >= 0) splitterPosition = SplitterPosition;
         }
-        // While the designer fills the panels their layout waits, so that controls anchored to the
-        // right or bottom keep their distances to the panel's designed size, not to its first size.
-        public new void BeginInit()
-        {
-            Panel1.SuspendLayout();
-            Panel2.SuspendLayout();
-        }
+        // The designer adds right- or bottom-anchored controls before it sizes the split container, so
+        // between BeginInit and EndInit their designed places are kept and anchored again at the end.
+        internal List<KeyValuePair<Control, Point>> Added;
+        public new void BeginInit() { Added = new List<KeyValuePair<Control, Point>>(); }
         public new void EndInit()
         {
-            // The panels take their designed sizes first (the container's own layout is still
-            // suspended), then their children's anchors are measured against them.
-            bool side = Orientation == Orientation.Vertical;
-            int total = side ? Width : Height, w = SplitterWidth;
-            int d = splitterPosition < 0 ? SplitterDistance : fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - w : splitterPosition;
-            d = Math.Max(0, Math.Min(d, total - w));
-            Measure(Panel1, side ? new Size(d, Height) : new Size(Width, d));
-            Measure(Panel2, side ? new Size(total - d - w, Height) : new Size(Width, total - d - w));
-        }
-        private static void Measure(SplitGroupPanel panel, Size size)
-        {
-            panel.Dock = DockStyle.None;
-            panel.Size = size;
-            panel.ResumeLayout(false);
-            panel.Dock = DockStyle.Fill;
+            if (Added == null) return;
+            foreach (var added in Added)
+            {
+                AnchorStyles anchor = added.Key.Anchor;
+                added.Key.Location = added.Value;
+                added.Key.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                added.Key.Anchor = anchor;
+            }
+            Added = null;
         }
     }
 
