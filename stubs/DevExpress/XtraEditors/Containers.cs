@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -243,13 +244,29 @@ namespace DevExpress.XtraEditors
         public new void EndInit()
         {
             if (Added == null) return;
-            foreach (var added in Added)
+            // The designer may also set a control's anchor after adding it: every right- or
+            // bottom-anchored control of the panels keeps the place it has now, its designed one.
+            var anchored = Panel1.Controls.Cast<Control>().Concat(Panel2.Controls.Cast<Control>())
+                .Where(c => (c.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
+                .Select(c => new KeyValuePair<Control, Point>(c, Added.Where(a => a.Key == c).Select(a => a.Value).DefaultIfEmpty(c.Location).First()))
+                .ToList();
+            // The container's own layout is still suspended, so its panels don't have their designed
+            // sizes yet: they take them while the controls are anchored again.
+            bool side = Orientation == Orientation.Vertical;
+            int total = side ? Width : Height, w = SplitterWidth;
+            int d = splitterPosition < 0 ? SplitterDistance : fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - w : splitterPosition;
+            d = Math.Max(0, Math.Min(d, total - w));
+            Panel1.Dock = Panel2.Dock = DockStyle.None;
+            Panel1.Size = side ? new Size(d, Height) : new Size(Width, d);
+            Panel2.Size = side ? new Size(Math.Max(0, total - d - w), Height) : new Size(Width, Math.Max(0, total - d - w));
+            foreach (var added in anchored)
             {
                 AnchorStyles anchor = added.Key.Anchor;
                 added.Key.Location = added.Value;
                 added.Key.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                 added.Key.Anchor = anchor;
             }
+            Panel1.Dock = Panel2.Dock = DockStyle.Fill;
             Added = null;
         }
     }
