@@ -697,7 +697,6 @@ namespace SYLERO.CarManager.Client.DeviceForm
 
         private void treeList1_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)        
         {
-            treeList1.FocusedNode = null;
             DevExpress.XtraTreeList.TreeList treeList = sender as DevExpress.XtraTreeList.TreeList;
             TreeNode treeNode = treeList.GetDataRecordByNode(treeList.FocusedNode) as TreeNode;
             if (treeNode == null) return;

@@ -91,7 +91,7 @@ namespace DevExpress.XtraTreeList
         }
 
         // Makes the nodes anew from the bound list; the focus stays on the same record, else goes to the
-        // first node, and FocusedNodeChanged is raised only when the focused record changes.
+        // first node, and FocusedNodeChanged and AfterFocusNode are raised only when the focused record changes.
         public void RefreshDataSource()
         {
             var old = focused;
@@ -123,8 +123,9 @@ namespace DevExpress.XtraTreeList
             var target = made.FirstOrDefault(n => old != null && n.Record == old.Record) ?? (Nodes.Count > 0 ? Nodes[0] : null);
             focused = target;
             SelectedNode = target == null ? null : target.View;
-            if ((old == null ? null : old.Record) != (target == null ? null : target.Record) && FocusedNodeChanged != null)
-                FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, target));
+            if ((old == null ? null : old.Record) == (target == null ? null : target.Record)) return;
+            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, target));
+            if (AfterFocusNode != null) AfterFocusNode(this, new NodeEventArgs(target));
         }
 
         private static bool IsUnder(TreeListNode node, TreeListNode ancestor)
