@@ -1,5 +1,3 @@
-extern alias p1;
-
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +24,7 @@ using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
 using Xunit;
-using Client = p1::SYLERO.CarManager.Client;
+using Client = global::SYLERO.CarManager.Client;
 
 namespace SYLERO.Tests
 {
@@ -410,7 +408,7 @@ namespace SYLERO.Tests
         [Fact]
         public void SystemsListOpensFromProgramOne()
         {
-            using (var form = new p1::SYLERO.CarProductAndRepair.Client.SystemForm.SystemListForm())
+            using (var form = new global::SYLERO.CarProductAndRepair.Client.SystemForm.SystemListForm())
             {
                 Assert.Equal("SystemListForm", form.Name);
             }
