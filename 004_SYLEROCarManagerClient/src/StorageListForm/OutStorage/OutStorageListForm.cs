@@ -14,7 +14,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
     /// </summary>
     public class OutStorageListForm : ListForm
     {
-        private OutStorageBLL _outStorageBLL = new OutStorageBLL();
+        protected OutStorageBLL _outStorageBLL = new OutStorageBLL();
 
         public OutStorageListForm()
         {
