@@ -69,47 +69,17 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm
             this.simpleButton_Return.Text = "还料";
             this.simpleButton_Return.Click += new System.EventHandler(this.simpleButton_Return_Click);
             this.panelControl_Top.Controls.Add(this.simpleButton_Return);
-            this.gridColumn_No = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_StrState = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApplicatUserName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ProjectName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApplicatDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_RebackDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Remark = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_No.Caption = "借料单号";
-            this.gridColumn_No.FieldName = "No";
-            this.gridColumn_No.VisibleIndex = 0;
-            this.gridColumn_StrState.Caption = "状态";
-            this.gridColumn_StrState.FieldName = "StrState";
-            this.gridColumn_StrState.VisibleIndex = 1;
-            this.gridColumn_ApplicatUserName.Caption = "借料人";
-            this.gridColumn_ApplicatUserName.FieldName = "ApplicatUserName";
-            this.gridColumn_ApplicatUserName.VisibleIndex = 2;
-            this.gridColumn_ProjectName.Caption = "项目名称";
-            this.gridColumn_ProjectName.FieldName = "ProjectName";
-            this.gridColumn_ProjectName.VisibleIndex = 3;
-            this.gridColumn_ApplicatDate.Caption = "申请日期";
-            this.gridColumn_ApplicatDate.FieldName = "ApplicatDate";
-            this.gridColumn_ApplicatDate.VisibleIndex = 4;
-            this.gridColumn_RebackDate.Caption = "归还日期";
-            this.gridColumn_RebackDate.FieldName = "RebackDate";
-            this.gridColumn_RebackDate.VisibleIndex = 5;
-            this.gridColumn_Remark.Caption = "借用理由";
-            this.gridColumn_Remark.FieldName = "Remark";
-            this.gridColumn_Remark.VisibleIndex = 6;
-            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_No, this.gridColumn_StrState, this.gridColumn_ApplicatUserName, this.gridColumn_ProjectName, this.gridColumn_ApplicatDate, this.gridColumn_RebackDate, this.gridColumn_Remark});
+            AddColumn("No", "借料单号");
+            AddColumn("StrState", "状态");
+            AddColumn("ApplicatUserName", "借料人");
+            AddColumn("ProjectName", "项目名称");
+            AddColumn("ApplicatDate", "申请日期");
+            AddColumn("RebackDate", "归还日期");
+            AddColumn("Remark", "借用理由");
             this.Name = "BorrowDeviceListForm";
             this.Text = "借还料信息";
         }
 
         private DevExpress.XtraEditors.SimpleButton simpleButton_Return;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_No;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_StrState;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApplicatUserName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ProjectName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApplicatDate;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_RebackDate;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Remark;
     }
 }

@@ -44,26 +44,11 @@ namespace SYLERO.CarManager.Client.DeviceForm
 
         private void InitializeComponent()
         {
-            this.gridColumn_Id = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_TypeName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ParentId = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Id.Caption = "类型编号";
-            this.gridColumn_Id.FieldName = "Id";
-            this.gridColumn_Id.VisibleIndex = 0;
-            this.gridColumn_TypeName.Caption = "类型名称";
-            this.gridColumn_TypeName.FieldName = "TypeName";
-            this.gridColumn_TypeName.VisibleIndex = 1;
-            this.gridColumn_ParentId.Caption = "上级类型编号";
-            this.gridColumn_ParentId.FieldName = "ParentId";
-            this.gridColumn_ParentId.VisibleIndex = 2;
-            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_Id, this.gridColumn_TypeName, this.gridColumn_ParentId});
+            AddColumn("Id", "类型编号");
+            AddColumn("TypeName", "类型名称");
+            AddColumn("ParentId", "上级类型编号");
             this.Name = "DeviceTypeForm";
             this.Text = "物料类型管理";
         }
-
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Id;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_TypeName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ParentId;
     }
 }

@@ -55,46 +55,15 @@ namespace SYLERO.CarManager.Client.InvalidOperationForm
         {
             this.simpleButton_Add.Visible = false;
             this.simpleButton_Edit.Text = "审批";
-            this.gridColumn_No = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_AplicationName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_AplicationDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Reason = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Status = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApprovalPersonName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApprovalDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_No.Caption = "单号";
-            this.gridColumn_No.FieldName = "No";
-            this.gridColumn_No.VisibleIndex = 0;
-            this.gridColumn_AplicationName.Caption = "申请人";
-            this.gridColumn_AplicationName.FieldName = "AplicationName";
-            this.gridColumn_AplicationName.VisibleIndex = 1;
-            this.gridColumn_AplicationDate.Caption = "申请日期";
-            this.gridColumn_AplicationDate.FieldName = "AplicationDate";
-            this.gridColumn_AplicationDate.VisibleIndex = 2;
-            this.gridColumn_Reason.Caption = "作废理由";
-            this.gridColumn_Reason.FieldName = "Reason";
-            this.gridColumn_Reason.VisibleIndex = 3;
-            this.gridColumn_Status.Caption = "状态";
-            this.gridColumn_Status.FieldName = "Status";
-            this.gridColumn_Status.VisibleIndex = 4;
-            this.gridColumn_ApprovalPersonName.Caption = "审批人";
-            this.gridColumn_ApprovalPersonName.FieldName = "ApprovalPersonName";
-            this.gridColumn_ApprovalPersonName.VisibleIndex = 5;
-            this.gridColumn_ApprovalDate.Caption = "审批日期";
-            this.gridColumn_ApprovalDate.FieldName = "ApprovalDate";
-            this.gridColumn_ApprovalDate.VisibleIndex = 6;
-            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_No, this.gridColumn_AplicationName, this.gridColumn_AplicationDate, this.gridColumn_Reason, this.gridColumn_Status, this.gridColumn_ApprovalPersonName, this.gridColumn_ApprovalDate});
+            AddColumn("No", "单号");
+            AddColumn("AplicationName", "申请人");
+            AddColumn("AplicationDate", "申请日期");
+            AddColumn("Reason", "作废理由");
+            AddColumn("Status", "状态");
+            AddColumn("ApprovalPersonName", "审批人");
+            AddColumn("ApprovalDate", "审批日期");
             this.Name = "InvalidOperationListForm";
             this.Text = "作废审批";
         }
-
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_No;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_AplicationName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_AplicationDate;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Reason;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Status;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApprovalPersonName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApprovalDate;
     }
 }

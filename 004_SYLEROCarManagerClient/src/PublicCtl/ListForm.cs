@@ -62,6 +62,14 @@ namespace SYLERO.CarManager.Client.PublicCtl
         }
 
         /// <summary>
+        /// 在表格末尾添加一列
+        /// </summary>
+        protected void AddColumn(string fieldName, string caption)
+        {
+            gridView.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Caption = caption, FieldName = fieldName, VisibleIndex = gridView.Columns.Count });
+        }
+
+        /// <summary>
         /// 刷新列表
         /// </summary>
         public void RefreshGrid()

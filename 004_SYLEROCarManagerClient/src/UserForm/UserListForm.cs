@@ -43,36 +43,13 @@ namespace SYLERO.CarManager.Client.UserForm
 
         private void InitializeComponent()
         {
-            this.gridColumn_UserName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_PersonName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_MobilePhone = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Phone = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Email = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_UserName.Caption = "用户名";
-            this.gridColumn_UserName.FieldName = "UserName";
-            this.gridColumn_UserName.VisibleIndex = 0;
-            this.gridColumn_PersonName.Caption = "姓名";
-            this.gridColumn_PersonName.FieldName = "PersonName";
-            this.gridColumn_PersonName.VisibleIndex = 1;
-            this.gridColumn_MobilePhone.Caption = "手机";
-            this.gridColumn_MobilePhone.FieldName = "MobilePhone";
-            this.gridColumn_MobilePhone.VisibleIndex = 2;
-            this.gridColumn_Phone.Caption = "电话";
-            this.gridColumn_Phone.FieldName = "Phone";
-            this.gridColumn_Phone.VisibleIndex = 3;
-            this.gridColumn_Email.Caption = "邮箱";
-            this.gridColumn_Email.FieldName = "Email";
-            this.gridColumn_Email.VisibleIndex = 4;
-            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_UserName, this.gridColumn_PersonName, this.gridColumn_MobilePhone, this.gridColumn_Phone, this.gridColumn_Email});
+            AddColumn("UserName", "用户名");
+            AddColumn("PersonName", "姓名");
+            AddColumn("MobilePhone", "手机");
+            AddColumn("Phone", "电话");
+            AddColumn("Email", "邮箱");
             this.Name = "UserListForm";
             this.Text = "账号管理";
         }
-
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_UserName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_PersonName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_MobilePhone;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Phone;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Email;
     }
 }

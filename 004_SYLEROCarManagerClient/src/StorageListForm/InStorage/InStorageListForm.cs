@@ -44,46 +44,15 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
 
         private void InitializeComponent()
         {
-            this.gridColumn_No = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_TypeStr = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_StrState = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_InPersonName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_PurchaseName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ContractNo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApplicatDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_No.Caption = "入库单号";
-            this.gridColumn_No.FieldName = "No";
-            this.gridColumn_No.VisibleIndex = 0;
-            this.gridColumn_TypeStr.Caption = "类型";
-            this.gridColumn_TypeStr.FieldName = "TypeStr";
-            this.gridColumn_TypeStr.VisibleIndex = 1;
-            this.gridColumn_StrState.Caption = "状态";
-            this.gridColumn_StrState.FieldName = "StrState";
-            this.gridColumn_StrState.VisibleIndex = 2;
-            this.gridColumn_InPersonName.Caption = "入库员";
-            this.gridColumn_InPersonName.FieldName = "InPersonName";
-            this.gridColumn_InPersonName.VisibleIndex = 3;
-            this.gridColumn_PurchaseName.Caption = "采购员";
-            this.gridColumn_PurchaseName.FieldName = "PurchaseName";
-            this.gridColumn_PurchaseName.VisibleIndex = 4;
-            this.gridColumn_ContractNo.Caption = "合同号";
-            this.gridColumn_ContractNo.FieldName = "ContractNo";
-            this.gridColumn_ContractNo.VisibleIndex = 5;
-            this.gridColumn_ApplicatDate.Caption = "申请日期";
-            this.gridColumn_ApplicatDate.FieldName = "ApplicatDate";
-            this.gridColumn_ApplicatDate.VisibleIndex = 6;
-            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_No, this.gridColumn_TypeStr, this.gridColumn_StrState, this.gridColumn_InPersonName, this.gridColumn_PurchaseName, this.gridColumn_ContractNo, this.gridColumn_ApplicatDate});
+            AddColumn("No", "入库单号");
+            AddColumn("TypeStr", "类型");
+            AddColumn("StrState", "状态");
+            AddColumn("InPersonName", "入库员");
+            AddColumn("PurchaseName", "采购员");
+            AddColumn("ContractNo", "合同号");
+            AddColumn("ApplicatDate", "申请日期");
             this.Name = "InStorageListForm";
             this.Text = "我的入库单";
         }
-
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_No;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_TypeStr;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_StrState;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_InPersonName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_PurchaseName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ContractNo;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApplicatDate;
     }
 }

@@ -44,46 +44,15 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 
         private void InitializeComponent()
         {
-            this.gridColumn_No = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_TypeStr = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_StrState = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApplicatUserName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ProjectName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ContractNo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_ApplicatDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_No.Caption = "出库单号";
-            this.gridColumn_No.FieldName = "No";
-            this.gridColumn_No.VisibleIndex = 0;
-            this.gridColumn_TypeStr.Caption = "类型";
-            this.gridColumn_TypeStr.FieldName = "TypeStr";
-            this.gridColumn_TypeStr.VisibleIndex = 1;
-            this.gridColumn_StrState.Caption = "状态";
-            this.gridColumn_StrState.FieldName = "StrState";
-            this.gridColumn_StrState.VisibleIndex = 2;
-            this.gridColumn_ApplicatUserName.Caption = "申请人";
-            this.gridColumn_ApplicatUserName.FieldName = "OutPersonName";
-            this.gridColumn_ApplicatUserName.VisibleIndex = 3;
-            this.gridColumn_ProjectName.Caption = "项目名称";
-            this.gridColumn_ProjectName.FieldName = "ProjectName";
-            this.gridColumn_ProjectName.VisibleIndex = 4;
-            this.gridColumn_ContractNo.Caption = "合同号";
-            this.gridColumn_ContractNo.FieldName = "ContractNo";
-            this.gridColumn_ContractNo.VisibleIndex = 5;
-            this.gridColumn_ApplicatDate.Caption = "申请日期";
-            this.gridColumn_ApplicatDate.FieldName = "ApplicatDate";
-            this.gridColumn_ApplicatDate.VisibleIndex = 6;
-            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_No, this.gridColumn_TypeStr, this.gridColumn_StrState, this.gridColumn_ApplicatUserName, this.gridColumn_ProjectName, this.gridColumn_ContractNo, this.gridColumn_ApplicatDate});
+            AddColumn("No", "出库单号");
+            AddColumn("TypeStr", "类型");
+            AddColumn("StrState", "状态");
+            AddColumn("OutPersonName", "申请人");
+            AddColumn("ProjectName", "项目名称");
+            AddColumn("ContractNo", "合同号");
+            AddColumn("ApplicatDate", "申请日期");
             this.Name = "OutStorageListForm";
             this.Text = "我的出库单";
         }
-
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_No;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_TypeStr;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_StrState;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApplicatUserName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ProjectName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ContractNo;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ApplicatDate;
     }
 }
