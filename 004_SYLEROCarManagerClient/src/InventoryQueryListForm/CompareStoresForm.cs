@@ -152,8 +152,6 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 // should not be replaced while an export runs.
                 Task.Factory.StartNew(() =>
                 {
-                // Excel is created late-bound from its CLSID, so no particular Office install is
-                // bound at compile time.
                 Microsoft.Office.Interop.Excel.Application excelapp =
                     new Microsoft.Office.Interop.Excel.Application();
                 if (excelapp == null)

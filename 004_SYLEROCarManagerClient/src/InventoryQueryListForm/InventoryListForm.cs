@@ -236,8 +236,6 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 System.Reflection.Missing miss = System.Reflection.Missing.Value;
-                // Excel is created by CLSID through COM, so no compile-time reference to a
-                // particular Excel version is needed.
                 Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
 
                 if (excel == null)

@@ -33,8 +33,6 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
            try
            {
                object Missing = System.Reflection.Missing.Value;
-               // The object is created from a fixed COM class id rather than by type, so it binds
-               // to whatever Excel is registered on the machine.
                var excelapp = new Excel.Application();
                if (excelapp == null)
                {

@@ -36,8 +36,6 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             int colCount = 0;
             //创建Excel对象
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
-            // The cast above throws rather than yielding null when the CLSID is not registered, so
-            // this check only covers a null instance.
             if (xlApp == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -26,7 +26,6 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
         private Microsoft.Office.Interop.Excel.Application GetBoorwExportExcel()
         {
             int Colnum = 0;
-            // Excel is created through COM by its class id.
             Microsoft.Office.Interop.Excel.Application myxls = new Microsoft.Office.Interop.Excel.Application();
             // When no instance is obtained, the user is warned and the method returns null.
             if (myxls == null) //无法创建Excel对象可能您的电脑没有安装Excel
