@@ -22,7 +22,7 @@ namespace SYLERO.CarManager.BLL.MaterialStorageBLLS
                 total = result.total;
                 // This uses ||, so a null payload returns an empty list here instead of throwing,
                 // unlike the outbound query.
-                if (result.data == null || result.result != CustomResultStatus.Success) return new List<InStorageInfo>();
+                if (result.data == null || result.result != (int)ResultType.Success) return new List<InStorageInfo>();
                 var ls = JsonConvert.DeserializeObject<List<InStorageInfo>>(result.data.ToString());
                 if (ls == null) return new List<InStorageInfo>();
                 return ls;
@@ -49,7 +49,7 @@ namespace SYLERO.CarManager.BLL.MaterialStorageBLLS
                     Token = Session.Token,
                 };
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/ChangeInStorageStaue", data);
-                if (result.result != CustomResultStatus.Success)
+                if (result.result != (int)ResultType.Success)
                 {
                     MessageBox.Show(result.msg);
                     return false;
@@ -74,7 +74,7 @@ namespace SYLERO.CarManager.BLL.MaterialStorageBLLS
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/ChangeInStorageStaue", data);
                 // Success also requires a non-null payload; otherwise the server message is shown
                 // in a dialog on the UI thread.
-                if (result.data == null || result.result != CustomResultStatus.Success)
+                if (result.data == null || result.result != (int)ResultType.Success)
                 {
                     MessageBox.Show(result.msg);
                     return false;

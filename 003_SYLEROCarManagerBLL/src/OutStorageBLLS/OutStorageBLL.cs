@@ -26,7 +26,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 // Uses && so an early return needs both a null payload and a non-success result; a
                 // success with null data, or a failure that still carries data, falls through to
                 // deserialization.
-                if (result.data == null && result.result != CustomResultStatus.Success) return new List<OutStorageInfo>();
+                if (result.data == null && result.result != (int)ResultType.Success) return new List<OutStorageInfo>();
                 // A null payload throws here, which the catch below turns into an empty list with
                 // total reset to 0.
                 var ls = JsonConvert.DeserializeObject<List<OutStorageInfo>>(result.data.ToString());
@@ -84,7 +84,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                     Token = Session.Token,
                 };
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/AddOutStorageOrder", data);
-                if (result.result != CustomResultStatus.Success)
+                if (result.result != (int)ResultType.Success)
                 {
                     // A non-success result is reported as null, the same as an exception, so the
                     // server message is dropped.
@@ -118,7 +118,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                     UserId = Session.LoginUser.Id
                 };
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/ModifyOutStorageOrder", data);
-                if (result.result != CustomResultStatus.Success)
+                if (result.result != (int)ResultType.Success)
                 {
                     // Shows the server message in a dialog, so this method must run on the UI
                     // thread.
@@ -157,7 +157,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 // Submit and withdraw post to the same status-change endpoint; the target status
                 // must already be set on the orders by the caller.
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/ChangeOutStorageStaue", data);
-                if (result.result != CustomResultStatus.Success)
+                if (result.result != (int)ResultType.Success)
                 {
                     return false;
                 }
@@ -187,7 +187,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                     Token = Session.Token,
                 };
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/ChangeOutStorageStaue", data);
-                if (result.result != CustomResultStatus.Success)
+                if (result.result != (int)ResultType.Success)
                 {
                     return false;
                 }
@@ -207,7 +207,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Here || is used, so either a null payload or a non-success result yields an
                 // empty order instead of throwing.
-                if (result.data == null || result.result != CustomResultStatus.Success)
+                if (result.data == null || result.result != (int)ResultType.Success)
                 {
                     // An empty OutStorageInfo, never null, signals not found or failure; callers
                     // should check its fields such as the id.
@@ -230,7 +230,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             {
                 string url = string.Format("Stock/GetOutStorageOrderByNo?no={0}&token={1}", no, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.data == null || result.result != CustomResultStatus.Success)
+                if (result.data == null || result.result != (int)ResultType.Success)
                 {
                     return new OutStorageInfo();
                 }
@@ -280,7 +280,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 total = result.total;
-                if (result.data == null && result.result != CustomResultStatus.Success)
+                if (result.data == null && result.result != (int)ResultType.Success)
                 {
                     return new List<OutStorageInfo>();
                 }
@@ -305,7 +305,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 string url = string.Format("Stock/SetNotifyDays?days={0}&token={1}", days,Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Returns true only when the server reports success.
-                return result.result == CustomResultStatus.Success ? true : false;
+                return result.result == (int)ResultType.Success ? true : false;
             }
             catch (Exception ex)
             {
@@ -321,7 +321,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 string url = string.Format("Stock/GetNotifyDays?token={0}", Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Zero stands for both failure and an unparsable value.
-                if (result.result != CustomResultStatus.Success) return 0;
+                if (result.result != (int)ResultType.Success) return 0;
                 var num = 0;
                 // A null data payload on success throws, which the catch below turns into 0.
                 return int.TryParse(result.data.ToString(), out num) ? num : 0;
@@ -343,7 +343,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                     Token = Session.Token,
                 };
                 CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/SubmitOutStorageRenewInfo", data);
-                if (result.result != CustomResultStatus.Success)
+                if (result.result != (int)ResultType.Success)
                 {
                     // An empty string means failure; on success the server's data is returned as
                     // text.
@@ -363,7 +363,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             {
                 string url = string.Format("Stock/GetOutStorageRenewInfoByOutStorageId?outStorageId={0}&token={1}", outStaorageId,Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.data == null && result.result != CustomResultStatus.Success)
+                if (result.data == null && result.result != (int)ResultType.Success)
                 {
                     return new List<DeviceOutStorageRenewInfo>();
                 }
@@ -463,7 +463,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             {
                 string url = string.Format("Stock/IsHaveOutStorageOfContract?no={0}&token={1}", no, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.data == null && result.result != CustomResultStatus.Success)
+                if (result.data == null && result.result != (int)ResultType.Success)
                 {
                     return false;
                 }
