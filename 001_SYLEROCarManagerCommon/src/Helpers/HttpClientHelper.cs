@@ -1,6 +1,5 @@
 using System;
 using System.Net.Http;
-using SYLERO.CarManager.Common;
 using System.Text;
 using Newtonsoft.Json;
 
