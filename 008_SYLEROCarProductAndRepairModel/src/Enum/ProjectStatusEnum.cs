@@ -90,10 +90,6 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         WaitingApproval = Submit,
         /// <summary>
-        /// 等待审批
-        /// </summary>
-        WaitingForApproval = Submit,
-        /// <summary>
         /// 审批通过
         /// </summary>
         审批通过 = Agree,
