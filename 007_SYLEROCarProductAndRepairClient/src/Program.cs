@@ -12,6 +12,14 @@ namespace SYLERO.CarProductAndRepair.Client
         [STAThread]
         static void Main()
         {
+            Run("生产管理系统登录", () => new MainForm());
+        }
+
+        /// <summary>
+        /// 登录（登录窗体标题为loginCaption）成功后打开mainForm创建的主窗体；维修服务系统也由此启动
+        /// </summary>
+        internal static void Run(string loginCaption, Func<Form> mainForm)
+        {
             try
             {
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
@@ -19,9 +27,9 @@ namespace SYLERO.CarProductAndRepair.Client
                 AppDomain.CurrentDomain.UnhandledException += (s, e) => LogHelper.WriteLog(LogLevelEnum.Fatal, "非UI线程异常", e.ExceptionObject as Exception);
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                LoginForm login = new LoginForm();
+                LoginForm login = new LoginForm { Text = loginCaption };
                 if (login.ShowDialog() == DialogResult.OK)
-                    Application.Run(new MainForm());
+                    Application.Run(mainForm());
             }
             catch (Exception ex)
             {
