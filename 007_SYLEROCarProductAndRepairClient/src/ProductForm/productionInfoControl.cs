@@ -31,7 +31,6 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
         public FileInfo SelectedFileInfo { get; set; }
 
         private ProductionInfo _productionInfo = new ProductionInfo();
-        private bool _isPiliang;
         private bool _loading;
         private TextEdit textEdit_No;
         private TextEdit textEdit_Name;
@@ -86,7 +85,6 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
         public void SetProductionInfo(ProductionInfo model, bool isPiliang)
         {
             _productionInfo = model;
-            _isPiliang = isPiliang;
             textEdit_No.Text = model.No;
             textEdit_Name.Text = model.Name;
             textEdit_OrderNo.Text = model.OrderNo;
@@ -283,13 +281,6 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             grid.RefreshDataSource();
         }
 
-        private void button_orderFile_Click(object sender, EventArgs e)
-        {
-            var dialog = new OpenFileDialog();
-            if (dialog.ShowDialog() != DialogResult.OK) return;
-            SelectedFileInfo = new FileInfo(dialog.FileName);
-        }
-
         private Control AddField(string caption, int x, int y, Control control)
         {
             var label = ProductionFormHelper.Instance.CreateLabelControl(caption, x, y + 3, 85);
@@ -308,7 +299,6 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             this.gridControl_docment = new DevExpress.XtraGrid.GridControl();
             this.gridView_docment = ProductionFormHelper.Instance.CreatGridView();
             this.contextMenuStrip_delete = new ContextMenuStrip();
-            var button_orderFile = new SimpleButton();
             this.SuspendLayout();
             this.textEdit_No = (TextEdit)AddField("生产项目编号:", 10, 10, new TextEdit());
             this.textEdit_Name = (TextEdit)AddField("生产项目名称:", 340, 10, new TextEdit());
@@ -320,11 +310,6 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             this.comboBox_Ticket = (ComboBox)AddField("任务单:", 340, 106, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             this.comboBox_Ticket.SelectedIndexChanged += new EventHandler(this.comboBox_Ticket_SelectedIndexChanged);
             this.textEdit_OrderNo = (TextEdit)AddField("订单号:", 10, 138, new TextEdit());
-            button_orderFile.Location = new System.Drawing.Point(340, 136);
-            button_orderFile.Size = new System.Drawing.Size(90, 25);
-            button_orderFile.Text = "订单文件...";
-            button_orderFile.Click += new EventHandler(this.button_orderFile_Click);
-            this.Controls.Add(button_orderFile);
             this.textEdit_Platform = (TextEdit)AddField("平台车:", 10, 170, new TextEdit { ReadOnly = true });
             this.textEdit_Platform.Width = 550;
             var colNumber = ProductionFormHelper.Instance.CreateGridColumn("数量", "Number", 60);

@@ -41,7 +41,6 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
         /// </summary>
         private ProductionInfo _model;
         private bool _rebackVisible;
-        private long downloadProcess;
 
         /// <summary>
         /// 点击返回按钮
@@ -361,15 +360,10 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 XtraMessageBox.Show("FTP上文件不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (!FTPClientHelper.Instance.FTPDownloadFile(Path.Combine(dlg.SelectedPath, file.FileName), uri, FTPDownloadProcess))
+            if (!FTPClientHelper.Instance.FTPDownloadFile(Path.Combine(dlg.SelectedPath, file.FileName), uri, null))
                 XtraMessageBox.Show("文件下载失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             else
                 XtraMessageBox.Show("下载完成！", "提示", MessageBoxButtons.OK);
-        }
-
-        private void FTPDownloadProcess(long value)
-        {
-            downloadProcess = value;
         }
 
         /// <summary>
