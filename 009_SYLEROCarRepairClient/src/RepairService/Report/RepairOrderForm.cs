@@ -15,13 +15,11 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
     public class RepairOrderForm : XtraForm
     {
         protected RepairOrderInfo _order;
-        protected ViewMode _viewMode;
 
         public RepairOrderForm(RepairOrderInfo order, ViewMode viewMode)
         {
             InitializeComponent();
             _order = order ?? new RepairOrderInfo();
-            _viewMode = viewMode;
             repairOfApplyControl.Data = _order;
             repairOfApplyControl.ViewMode = viewMode;
             repairOfApplyControl.SetContentText(_order);
