@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Word (Application, Documents, Document, Tables, Table, Cell, Rows, Row,
 // Range, Font): Word is a host program, so here a document is an NPOI XWPF document (.docx) kept in memory;
-// Open reads a real file and SaveAs writes one. Visible, Quit and printing are kept and ignored.
+// Open reads a real file. Visible, Quit and printing are kept and ignored.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,12 +41,6 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public Tables Tables { get { return new Tables(Doc); } }
-
-        public void SaveAs(object FileName)
-        {
-            using (var stream = new FileStream(Convert.ToString(FileName), FileMode.Create, FileAccess.Write))
-                Doc.Write(stream);
-        }
 
         /// <summary>No printer here: does nothing.</summary>
         public void PrintOut()
@@ -104,15 +98,14 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>1-based.</summary>
         public Row this[int Index] { get { return new Row(_table.GetRow(Index - 1)); } }
 
-        /// <summary>Inserts an empty copy of the given row (a Row or a row's Range) before it, or of the last row at the end.</summary>
-        public Row Add(object BeforeRow = null)
+        /// <summary>Inserts an empty copy of the given row (a row's Range) before it.</summary>
+        public Row Add(object BeforeRow)
         {
-            XWPFTableRow before = BeforeRow is Row ? ((Row)BeforeRow).TableRow : BeforeRow is Range ? ((Range)BeforeRow).TableRow : null;
-            XWPFTableRow source = before ?? _table.GetRow(_table.NumberOfRows - 1);
-            var row = new XWPFTableRow(source.GetCTRow().Copy(), _table);
+            XWPFTableRow before = ((Range)BeforeRow).TableRow;
+            var row = new XWPFTableRow(before.GetCTRow().Copy(), _table);
             foreach (XWPFTableCell cell in row.GetTableCells())
                 Range.SetText(cell, "");
-            _table.AddRow(row, before == null ? _table.NumberOfRows : _table.Rows.IndexOf(before));
+            _table.AddRow(row, _table.Rows.IndexOf(before));
             return new Row(row);
         }
     }
