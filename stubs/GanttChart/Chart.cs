@@ -1,6 +1,6 @@
 // Stand-in for the GanttChart control (ProjectManager, Task, TaskFormat, Chart, TimeScaleDisplay): the project
 // keeps its tasks with start and duration in days from its Start date, and the chart draws each task as a
-// plain horizontal bar with its name. Relations are kept; drag and drop is kept and ignored.
+// plain horizontal bar with its name. Relations and drag and drop are ignored.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -42,7 +42,6 @@ namespace GanttChart
     public class ProjectManager
     {
         private readonly List<Task> _tasks = new List<Task>();
-        private readonly List<Task[]> _relations = new List<Task[]>();
 
         public DateTime Start { get; set; } = DateTime.Today;
         internal IEnumerable<Task> Tasks { get { return _tasks; } }
@@ -68,15 +67,14 @@ namespace GanttChart
             member.Group = group;
         }
 
+        /// <summary>Relations are not drawn: does nothing.</summary>
         public void Relate(Task before, Task after)
         {
-            _relations.Add(new[] { before, after });
         }
 
         public void Clear()
         {
             _tasks.Clear();
-            _relations.Clear();
         }
     }
 
