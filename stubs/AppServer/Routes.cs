@@ -417,7 +417,6 @@ namespace AppServer
         /// </summary>
         private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, bool strict, string spec)
         {
-            IEnumerable<JObject> rows = coll[0] == '@' ? Rows(coll, p) : _db.All(coll);
             bool history = coll.EndsWith("history") && !byId;
             bool firstId = byId;
             DateTime from = DateTime.MinValue, to = DateTime.MaxValue;
@@ -454,6 +453,7 @@ namespace AppServer
                     if (!IsAny(value) && !Regex.IsMatch(value, @"^\d{4}-\d\d-\d\dT"))
                         conds.Add(new KeyValuePair<string, string>(history && prop.Name == "Id" ? "HistoryOf" : prop.Name, value));
                 }
+            IEnumerable<JObject> rows = coll[0] == '@' ? Rows(coll, from, to) : _db.All(coll);
             return rows.Where(r => conds.All(c => Keywords.Contains(c.Key.ToLowerInvariant())
                     ? r.Properties().Any(x => x.Value.Type == JTokenType.String && ((string)x.Value).IndexOf(c.Value, Ci) >= 0)
                     : Match(r, c.Key, c.Value, one, strict))
@@ -532,9 +532,10 @@ namespace AppServer
         }
 
         /// <summary>
-        /// Rows computed from the stored in- and out-storage orders and repair orders.
+        /// Rows computed from the stored in- and out-storage orders and repair orders; from and to
+        /// bound the in and out counts of @stock and @devicestatistic.
         /// </summary>
-        private IEnumerable<JObject> Rows(string coll, Dictionary<string, string> p)
+        private IEnumerable<JObject> Rows(string coll, DateTime from, DateTime to)
         {
             var ins = Lines("instorage", "Materials");
             var outs = Lines("outstorage", "OutMaterials");
@@ -572,20 +573,13 @@ namespace AppServer
                         ["StaticReportModelInfo"] = new JArray(new JObject { ["Serno"] = o["SerialNo"], ["DateArr"] = o["SubmitDate"] })
                     });
                 case "@stockpile":
-                    return Rows("@stock", p).Select(s => new JObject
+                    return Rows("@stock", from, to).Select(s => new JObject
                     {
                         ["Id"] = s["Id"], ["Code"] = s["DeviceNo"], ["Name"] = s["DeviceName"], ["Specification"] = s["ModelName"],
                         ["Number"] = s["Num"], ["Remarks"] = s["TypeName"]
                     });
             }
             // @stock and @devicestatistic: one row per device, in minus out; the in and out counts within the dates.
-            DateTime from = DateTime.MinValue, to = DateTime.MaxValue, date;
-            foreach (var kv in p)
-                if (DateTime.TryParse(kv.Value, out date) && !IsAny(kv.Value))
-                {
-                    if (kv.Key.StartsWith("start", Ci)) from = date;
-                    if (kv.Key.StartsWith("end", Ci)) to = date;
-                }
             var rows = new Dictionary<long, JObject>();
             foreach (var l in ins.Select(x => new { x, sign = 1 }).Concat(outs.Select(x => new { x, sign = -1 })))
             {
