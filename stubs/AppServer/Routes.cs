@@ -261,7 +261,15 @@ namespace AppServer
             if (coll != "instorage" && coll != "outstorage" || !string.IsNullOrEmpty((string)item["No"]) || _db.Find(coll, Store.Int(item, "Id")) != null)
                 return;
             string prefix = coll == "instorage" ? (Store.Int(item, "Type") == 1 ? "HL" : "RK") : (Store.Int(item, "Type") == 1 ? "JL" : "CK");
-            item["No"] = prefix + DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
+            item["No"] = prefix + NextNo(coll);
+        }
+
+        /// <summary>
+        /// The date and the serial that the next record of a collection takes.
+        /// </summary>
+        private string NextNo(string coll)
+        {
+            return DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
         }
 
         private static string Option(string spec, string name)
@@ -362,7 +370,7 @@ namespace AppServer
                 case "repairorder/ordermaxid":
                     return Ok(_db.All("repairorder").Select(o => Store.Int(o, "Id")).DefaultIfEmpty(0).Max());
                 case "production/getproductionno":
-                    return Ok(DateTime.Now.ToString("yyyyMMdd") + (_db.All("production").Count + 1).ToString("000"));
+                    return Ok(NextNo("production"));
                 case "deliver/getdelivermanagerinfobyid":
                     {
                         // A delivery task with the shipments, sign-offs and repair links stored under its id.
