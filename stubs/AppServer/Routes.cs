@@ -96,7 +96,7 @@ namespace AppServer
         private static readonly string[] Inserts = { "add", "save", "submit", "insert", "create", "aplication", "apllicate", "applicantion", "reported" };
         private static readonly string[] Merges = { "modify", "modyfy", "chang", "set", "update", "edit", "sure", "approve", "progress", "concluding", "cancelconcluding", "assign", "assgin", "shield", "recorver", "rebak", "singe", "teammenbersure", "solve" };
         private static readonly string[] Deletes = { "delete", "delte", "remove", "realdelete" };
-        private static readonly string[] Reserved = { "token", "pageindex", "pagesize", "pageidx", "pagesz", "userid", "data", "stordatequertype" };
+        private static readonly string[] Reserved = { "token", "pageindex", "pagesize", "pageidx", "pagesz", "userid", "data" };
         private static readonly string[] Keywords = { "keyword", "key", "keword", "keywords" };
         private static readonly string[] DateFields = { "Date", "CreatDate", "CreateTime", "CreatTime", "CreateDateTime", "ApplicatDate", "ApplicationDate", "SubmitDate", "DateTime", "UpTime", "OperaTime" };
 
@@ -203,7 +203,7 @@ namespace AppServer
                     }
                 case "delete":
                     {
-                        var ids = data is JArray ? data.Select(Id).ToList() : new List<long> { data == null ? Store.Int(FromQuery(q), "Id") : Id(data) };
+                        var ids = data is JArray ? data.Select(Id).ToList() : new List<long> { Id(data) };
                         int n = ids.Count(id => _db.Delete(coll, id));
                         return Ok(reply == "n" ? n : (JToken)true);
                     }

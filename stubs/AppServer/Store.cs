@@ -42,7 +42,7 @@ namespace AppServer
             "plan", "platformcarconfig", "production", "productionrecode", "system", "software", "docment", "yearlyspection"
         };
 
-        public static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
+        private static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
 
         private static readonly JsonMergeSettings MergeSettings = new JsonMergeSettings
         {
