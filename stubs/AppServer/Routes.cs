@@ -96,7 +96,7 @@ namespace AppServer
         private static readonly string[] Inserts = { "add", "save", "submit", "insert", "create", "aplication", "apllicate", "applicantion", "reported" };
         private static readonly string[] Merges = { "modify", "modyfy", "chang", "set", "update", "edit", "sure", "approve", "progress", "concluding", "cancelconcluding", "assign", "assgin", "shield", "recorver", "rebak", "singe", "teammenbersure", "solve" };
         private static readonly string[] Deletes = { "delete", "delte", "remove", "realdelete" };
-        private static readonly string[] Reserved = { "token", "pageindex", "pagesize", "pageidx", "pagesz", "userid", "data", "stordatequertype" };
+        private static readonly string[] Reserved = { "token", "pageindex", "pagesize", "pageidx", "pagesz", "userid", "data" };
         private static readonly string[] Keywords = { "keyword", "key", "keword", "keywords" };
         private static readonly string[] DateFields = { "Date", "CreatDate", "CreateTime", "CreatTime", "CreateDateTime", "ApplicatDate", "ApplicationDate", "SubmitDate", "DateTime", "UpTime", "OperaTime" };
 
@@ -203,7 +203,7 @@ namespace AppServer
                     }
                 case "delete":
                     {
-                        var ids = data is JArray ? data.Select(Id).ToList() : new List<long> { data == null ? Store.Int(FromQuery(q), "Id") : Id(data) };
+                        var ids = data is JArray ? data.Select(Id).ToList() : new List<long> { Id(data) };
                         int n = ids.Count(id => _db.Delete(coll, id));
                         return Ok(reply == "n" ? n : (JToken)true);
                     }
@@ -261,7 +261,15 @@ namespace AppServer
             if (coll != "instorage" && coll != "outstorage" || !string.IsNullOrEmpty((string)item["No"]) || _db.Find(coll, Store.Int(item, "Id")) != null)
                 return;
             string prefix = coll == "instorage" ? (Store.Int(item, "Type") == 1 ? "HL" : "RK") : (Store.Int(item, "Type") == 1 ? "JL" : "CK");
-            item["No"] = prefix + DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
+            item["No"] = prefix + NextNo(coll);
+        }
+
+        /// <summary>
+        /// The date and the serial that the next record of a collection takes.
+        /// </summary>
+        private string NextNo(string coll)
+        {
+            return DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
         }
 
         private static string Option(string spec, string name)
@@ -362,7 +370,7 @@ namespace AppServer
                 case "repairorder/ordermaxid":
                     return Ok(_db.All("repairorder").Select(o => Store.Int(o, "Id")).DefaultIfEmpty(0).Max());
                 case "production/getproductionno":
-                    return Ok(DateTime.Now.ToString("yyyyMMdd") + (_db.All("production").Count + 1).ToString("000"));
+                    return Ok(NextNo("production"));
                 case "deliver/getdelivermanagerinfobyid":
                     {
                         // A delivery task with the shipments, sign-offs and repair links stored under its id.
@@ -417,7 +425,6 @@ namespace AppServer
         /// </summary>
         private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, bool strict, string spec)
         {
-            IEnumerable<JObject> rows = coll[0] == '@' ? Rows(coll, p) : _db.All(coll);
             bool history = coll.EndsWith("history") && !byId;
             bool firstId = byId;
             DateTime from = DateTime.MinValue, to = DateTime.MaxValue;
@@ -454,6 +461,7 @@ namespace AppServer
                     if (!IsAny(value) && !Regex.IsMatch(value, @"^\d{4}-\d\d-\d\dT"))
                         conds.Add(new KeyValuePair<string, string>(history && prop.Name == "Id" ? "HistoryOf" : prop.Name, value));
                 }
+            IEnumerable<JObject> rows = coll[0] == '@' ? Rows(coll, from, to) : _db.All(coll);
             return rows.Where(r => conds.All(c => Keywords.Contains(c.Key.ToLowerInvariant())
                     ? r.Properties().Any(x => x.Value.Type == JTokenType.String && ((string)x.Value).IndexOf(c.Value, Ci) >= 0)
                     : Match(r, c.Key, c.Value, one, strict))
@@ -532,9 +540,10 @@ namespace AppServer
         }
 
         /// <summary>
-        /// Rows computed from the stored in- and out-storage orders and repair orders.
+        /// Rows computed from the stored in- and out-storage orders and repair orders; from and to
+        /// bound the in and out counts of @stock and @devicestatistic.
         /// </summary>
-        private IEnumerable<JObject> Rows(string coll, Dictionary<string, string> p)
+        private IEnumerable<JObject> Rows(string coll, DateTime from, DateTime to)
         {
             var ins = Lines("instorage", "Materials");
             var outs = Lines("outstorage", "OutMaterials");
@@ -572,20 +581,13 @@ namespace AppServer
                         ["StaticReportModelInfo"] = new JArray(new JObject { ["Serno"] = o["SerialNo"], ["DateArr"] = o["SubmitDate"] })
                     });
                 case "@stockpile":
-                    return Rows("@stock", p).Select(s => new JObject
+                    return Rows("@stock", from, to).Select(s => new JObject
                     {
                         ["Id"] = s["Id"], ["Code"] = s["DeviceNo"], ["Name"] = s["DeviceName"], ["Specification"] = s["ModelName"],
                         ["Number"] = s["Num"], ["Remarks"] = s["TypeName"]
                     });
             }
             // @stock and @devicestatistic: one row per device, in minus out; the in and out counts within the dates.
-            DateTime from = DateTime.MinValue, to = DateTime.MaxValue, date;
-            foreach (var kv in p)
-                if (DateTime.TryParse(kv.Value, out date) && !IsAny(kv.Value))
-                {
-                    if (kv.Key.StartsWith("start", Ci)) from = date;
-                    if (kv.Key.StartsWith("end", Ci)) to = date;
-                }
             var rows = new Dictionary<long, JObject>();
             foreach (var l in ins.Select(x => new { x, sign = 1 }).Concat(outs.Select(x => new { x, sign = -1 })))
             {
