@@ -267,4 +267,26 @@ namespace SYLERO.CarManager.Common.Helpers
         /// </summary>
         public const int LibYard = 2;
     }
+
+    /// <summary>
+    /// 服务返回结果代码（CustomResult.result）
+    /// </summary>
+    public enum ResultCodes : int
+    {
+        /// <summary>
+        /// 成功
+        /// </summary>
+        Success = 1
+    }
+
+    /// <summary>
+    /// 服务返回结果代码（CustomResult.result）
+    /// </summary>
+    public enum CheckStudentEnum : int
+    {
+        /// <summary>
+        /// 成功
+        /// </summary>
+        Success = 1
+    }
 }

@@ -18,7 +18,7 @@ namespace SYLERO.CarProductAndRepair.BLL.FactoryBlls
                        pageIndex, pageSize, keyWorld, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
                 total = results.total; 
-                if (results.data == null && results.result != CustomResultStatus.Success)
+                if (results.data == null && results.result != (int)ResultCodes.Success)
                 {
                     return new List<FactoryInfo>();
                 }

@@ -62,7 +62,7 @@ namespace SYLERO.CarProductAndRepair.BLL.LoginBlls
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("User/Login", queryRole);
                 if (results == null)
                     return -1;
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int) ResultCodes.Success)
                 {
                       return -1;
                 }

@@ -25,7 +25,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("Manufacture/AssignTasks",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -52,7 +52,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("Manufacture/ChangeTasksStatus",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -81,7 +81,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("Manufacture/ReportedProblem",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -107,7 +107,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("Manufacture/SolveProblem",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -135,7 +135,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
                     "Manufacture/GetDispatchInfosbySubmintId?staffId={0}&produtionId={1}&taskId={2}&token={3}",
                  staffid,produtionId, taskId, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return new List<DispatchInfo>();
                 }
@@ -160,7 +160,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
             {
                 var commandstr = string.Format("/Manufacture/GetStaffsBySystemId?systemId={0}&token={1}", systemId, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return new List<StaffInfo>();
                 }
@@ -186,7 +186,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
             {
                 var commandstr = string.Format("/Manufacture/GetStaffsOfProductionSystemCharger?systemId={0}&token={1}", systemId, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return new List<StaffInfo>();
                 }
@@ -221,7 +221,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
                     "/Manufacture/GetDispatchInfos?pageIndex={0}&pageSize={1}&productionId={2}&taskId={3}&staffId={4}&status={5}&token={6}",
                     pageIndex, pageSize, productionId, taskId, staffid, status, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     total = 0;
                     return new List<DispatchInfo>();
@@ -248,7 +248,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
             {
                 var commandstr = string.Format("/Manufacture/GetDispatchingInfosbySolverId?staffId={0}&token={1}", staffId, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return new List<DispatchInfo>();
                 }
@@ -272,7 +272,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
             {
                 var commandstr = string.Format("/Manufacture/GetDispatchingInfosbySupervisor?token={0}", Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return new List<DispatchInfo>();
                 }
@@ -300,7 +300,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
                     "/Manufacture/GetMemorandumInfos?productionId={0}&token={1}",
                     productionId, Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return new List<MemorandumInfo>();
                 }
@@ -327,7 +327,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("Memorandum/AddMemorandumInfo",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -354,7 +354,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("Memorandum/DeleteMemorandumInfo",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int) ResultCodes.Success)
                 {
                     return false;
                 }
@@ -378,7 +378,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ManufactureBlls
 
                 CustomResult results = HttpClientHelper.Instance.PostHttpResponseMessage("/Manufacture/DeleteProblems",
                     queryRole);
-                if (results.result != CustomResultStatus.Success)
+                if (results.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
