@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.LookAndFeel and DevExpress.Skins (DevExpress WinForms is not served here): look-and-feel
+// Stand-in for DevExpress.LookAndFeel (DevExpress WinForms is not served here): look-and-feel
 // settings are kept and ignored; controls draw in the Windows Forms style.
 namespace DevExpress.LookAndFeel
 {

@@ -35,7 +35,6 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; private set; }
         public OptionsColumnFilter OptionsFilter { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
-        public UnboundColumnType UnboundType { get; set; }
         public bool ShowUnboundExpressionMenu { get; set; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }

@@ -87,15 +87,15 @@ namespace DevExpress.XtraGrid
         }
 
         // Hooks a view's grid so that what the user does on it reaches this control's events.
-        internal void Hook(Control grid, BaseView view)
+        internal void Hook(ViewGrid grid, BaseView view)
         {
             grid.AllowDrop = AllowDrop;
             grid.ContextMenuStrip = ContextMenuStrip;
-            grid.MouseDown += (s, e) => { focusedView = view; OnMouseDown(Move(grid, e)); };
-            grid.MouseUp += (s, e) => OnMouseUp(Move(grid, e));
-            grid.MouseMove += (s, e) => OnMouseMove(Move(grid, e));
-            grid.MouseClick += (s, e) => OnMouseClick(Move(grid, e));
-            grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Move(grid, e));
+            grid.MouseDown += (s, e) => { focusedView = view; OnMouseDown(grid.ToControl(e)); };
+            grid.MouseUp += (s, e) => OnMouseUp(grid.ToControl(e));
+            grid.MouseMove += (s, e) => OnMouseMove(grid.ToControl(e));
+            grid.MouseClick += (s, e) => OnMouseClick(grid.ToControl(e));
+            grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(grid.ToControl(e));
             grid.Click += (s, e) => OnClick(e);
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.KeyDown += (s, e) => OnKeyDown(e);
@@ -107,11 +107,6 @@ namespace DevExpress.XtraGrid
             grid.DragLeave += (s, e) => OnDragLeave(e);
             grid.Enter += (s, e) => focusedView = view;
             grid.GotFocus += (s, e) => OnGotFocus(e);
-        }
-
-        private static MouseEventArgs Move(Control grid, MouseEventArgs e)
-        {
-            return new MouseEventArgs(e.Button, e.Clicks, e.X + grid.Left, e.Y + grid.Top, e.Delta);
         }
 
         protected override void OnContextMenuStripChanged(EventArgs e)
@@ -126,8 +121,8 @@ namespace DevExpress.XtraGrid
             set { base.AllowDrop = value; foreach (Control c in Controls) c.AllowDrop = value; }
         }
 
-        // The view that a master view shows for its row: the MasterRowGetLevelDefaultView answer, else
-        // the first level's template.
+        // The first level's template: the view a master row's detail shows unless MasterRowGetLevelDefaultView
+        // names another.
         internal BaseView LevelTemplate()
         {
             return LevelTree.Nodes.Count > 0 ? LevelTree.Nodes[0].LevelTemplate : null;
@@ -172,9 +167,7 @@ namespace DevExpress.XtraGrid
     // Kept only so that designer lines setting the grid's look compile.
     public class GridLookAndFeel
     {
-        public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
-        public bool UseWindowsXPTheme { get; set; }
         public object Style { get; set; }
     }
 
@@ -186,7 +179,6 @@ namespace DevExpress.XtraGrid
             get { return grid; }
             set { grid = value; if (value != null) { value.Dock = DockStyle.Fill; Panel1.Controls.Add(value); } Panel2Collapsed = true; }
         }
-        public void Initialize() { }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -37,7 +37,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
@@ -194,7 +193,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowHandle = rowHandle;
         }
         public int RowHandle { get; private set; }
-        public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
@@ -205,7 +203,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Column = column;
         }
         public GridColumn Column { get; private set; }
-        public object CellValue { get { return Column.View.GetRowCellValue(RowHandle, Column); } }
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
@@ -213,9 +210,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool IsRowIndicator { get; set; }
         public string DisplayText { get; set; }
-        public int ImageIndex { get; set; }
-        public Rectangle Bounds { get; set; }
-        public AppearanceObject Appearance { get; set; }
     }
 
     public class RowIndicatorCustomDrawEventArgs : CustomDrawEventArgs
@@ -224,37 +218,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             : base(graphics, bounds, new AppearanceObject())
         {
             RowHandle = rowHandle;
-            Info = new IndicatorObjectInfoArgs { IsRowIndicator = rowHandle >= 0, Bounds = bounds, ImageIndex = -1, Appearance = Appearance };
+            Info = new IndicatorObjectInfoArgs { IsRowIndicator = rowHandle >= 0 };
         }
         public int RowHandle { get; private set; }
         public IndicatorObjectInfoArgs Info { get; private set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
-    public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
-    {
-        public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, string displayText)
-            : base(graphics, bounds, new AppearanceObject())
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            DisplayText = displayText;
-        }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public string DisplayText { get; set; }
-        public object CellValue { get { return Column.View.GetRowCellValue(RowHandle, Column); } }
-    }
-    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
-
     public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs
     {
-        public ColumnHeaderCustomDrawEventArgs(Graphics graphics, Rectangle bounds, GridColumn column)
-            : base(graphics, bounds, new AppearanceObject())
-        {
-            Column = column;
-        }
-        public GridColumn Column { get; private set; }
+        public ColumnHeaderCustomDrawEventArgs(Graphics graphics, Rectangle bounds) : base(graphics, bounds, new AppearanceObject()) { }
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
@@ -267,7 +240,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -278,7 +250,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Column = column;
         }
         public GridColumn Column { get; private set; }
-        public object CellValue { get { return Column.View.GetRowCellValue(RowHandle, Column); } }
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
@@ -323,7 +294,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
         public Point HitPoint { get; internal set; }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
     }
 }
 
@@ -333,13 +303,5 @@ namespace DevExpress.XtraGrid.Views.Card
     public class CardView : ColumnView
     {
         public object FocusedCardTopFieldIndex { get; set; }
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    // A layout view shows its rows as grid rows here.
-    public class LayoutView : ColumnView
-    {
     }
 }
