@@ -53,29 +53,12 @@ namespace DevExpress.XtraEditors
 
     public class GroupControl : GroupBox, ISupportInitialize
     {
-        public GroupControl()
-        {
-            Appearance = new AppearanceObject();
-            AppearanceHelper.Bind(this, Appearance);
-            AppearanceCaption = new AppearanceObject();
-            LookAndFeel = new UserLookAndFeel();
-            ShowCaption = true;
-        }
-        public AppearanceObject Appearance { get; private set; }
-        public AppearanceObject AppearanceCaption { get; private set; }
-        public UserLookAndFeel LookAndFeel { get; private set; }
-        public bool ShowCaption { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class XtraUserControl : UserControl
     {
-        public XtraUserControl()
-        {
-            LookAndFeel = new UserLookAndFeel();
-        }
-        public UserLookAndFeel LookAndFeel { get; private set; }
     }
 
     public class XtraScrollEventArgs : ScrollEventArgs
@@ -122,10 +105,7 @@ namespace DevExpress.XtraEditors
             this.owner = owner;
             this.first = first;
             Dock = DockStyle.Fill;
-            Appearance = new AppearanceObject();
-            AppearanceHelper.Bind(this, Appearance);
         }
-        public AppearanceObject Appearance { get; private set; }
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
@@ -165,12 +145,10 @@ namespace DevExpress.XtraEditors
             base.Panel1.Controls.Add(Panel1);
             base.Panel2.Controls.Add(Panel2);
             base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            LookAndFeel = new UserLookAndFeel();
             SplitterMoved += OnUserMovedSplitter;
         }
         public new SplitGroupPanel Panel1 { get; private set; }
         public new SplitGroupPanel Panel2 { get; private set; }
-        public UserLookAndFeel LookAndFeel { get; private set; }
         public bool Horizontal
         {
             get { return horizontal; }
@@ -302,7 +280,6 @@ namespace DevExpress.XtraEditors
     // imageIndex names the standard picture: 0 first, 1 previous page, 2 previous, 3 next, 4 next page, 5 last.
     public class NavigatorCustomButton : NavigatorButton
     {
-        public NavigatorCustomButton() { }
         public NavigatorCustomButton(int index, int imageIndex, bool enabled, bool visible, string hint, object tag)
         {
             ImageIndex = imageIndex;
@@ -379,7 +356,6 @@ namespace DevExpress.XtraEditors
     {
         public NavigatorButtonClickEventArgs(NavigatorButtonBase button) { Button = button; }
         public NavigatorButtonBase Button { get; private set; }
-        public bool Handled { get; set; }
     }
     public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
 

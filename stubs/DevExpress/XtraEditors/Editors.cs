@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraEditors (DevExpress WinForms is not served here): the editors, each built on
-// the nearest Windows Forms control. Text and EditValue are real, their change events fire on the user's
-// action, and an editor made for a grid cell (RepositoryItem.CreateEditor) raises its settings' events.
+// the nearest Windows Forms control. Text and EditValue are real; a combo box made for a grid cell shares the
+// column's settings (ColumnEdit) and raises their events.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -67,8 +67,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 borderStyle = value;
-                base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default
-                    ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+                base.BorderStyle = BorderHelper.ToBorderStyle(value);
             }
         }
     }
@@ -79,12 +78,10 @@ namespace DevExpress.XtraEditors
         {
             Appearance = new AppearanceObject();
             AppearanceHelper.Bind(this, Appearance);
-            LookAndFeel = new LookAndFeel.UserLookAndFeel();
         }
         public AppearanceObject Appearance { get; private set; }
         public ImageLocation ImageLocation { get; set; }
         public BorderStyles ButtonStyle { get; set; }
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
 
         // Mono leaves out a caption taller than the face less its 4-pixel frame (a 20-pixel button
         // in a 9-point font): such a caption is drawn here over the whole face.
@@ -100,13 +97,11 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties;
-        public TextEdit() : this(null) { }
-        // An editor for a grid cell shares the column's settings, so their events reach the column's handlers.
-        public TextEdit(RepositoryItemTextEdit properties)
+        public TextEdit()
         {
-            this.properties = properties ?? CreateProperties();
-            this.properties.PropertiesChanged += delegate { ApplyProperties(); };
-            AppearanceHelper.Bind(this, this.properties.Appearance);
+            properties = CreateProperties();
+            properties.PropertiesChanged += delegate { ApplyProperties(); };
+            AppearanceHelper.Bind(this, properties.Appearance);
             ApplyProperties();
         }
         protected virtual RepositoryItemTextEdit CreateProperties()
@@ -114,8 +109,7 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemTextEdit();
         }
         public RepositoryItemTextEdit Properties { get { return properties; } }
-        public event EventHandler EditValueChanged;
-        public virtual object EditValue
+        public object EditValue
         {
             get { return Text; }
             set { Text = value == null ? "" : Convert.ToString(value); }
@@ -125,28 +119,12 @@ namespace DevExpress.XtraEditors
             get { return properties.ReadOnly; }
             set { properties.ReadOnly = value; }
         }
-        protected virtual void ApplyProperties()
+        private void ApplyProperties()
         {
             base.ReadOnly = properties.ReadOnly;
             MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
             PasswordChar = properties.PasswordChar;
             AppearanceHelper.Apply(this, properties.Appearance);
-        }
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (EditValueChanged != null) EditValueChanged(this, e);
-            properties.RaiseEditValueChanged(this, e);
-        }
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            properties.RaiseClick(this, e);
-        }
-        protected override void OnKeyUp(KeyEventArgs e)
-        {
-            base.OnKeyUp(e);
-            properties.RaiseKeyUp(this, e);
         }
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
@@ -158,54 +136,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // The editor that a grid's button cell gives its handlers as sender (see ColumnView.InPlaceEditor).
     public class ButtonEdit : TextEdit
     {
-        public ButtonEdit() : this(null) { }
-        public ButtonEdit(RepositoryItemButtonEdit properties) : base(properties) { }
-        protected override RepositoryItemTextEdit CreateProperties()
-        {
-            return new RepositoryItemButtonEdit();
-        }
-        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
-        public event ButtonPressedEventHandler ButtonClick
-        {
-            add { Properties.ButtonClick += value; }
-            remove { Properties.ButtonClick -= value; }
-        }
-        protected override void ApplyProperties()
-        {
-            base.ApplyProperties();
-            var p = Properties;
-            if (p.TextEditStyle != TextEditStyles.Standard) base.ReadOnly = true;
-            Controls.Clear();
-            foreach (var editorButton in p.Buttons)
-            {
-                if (!editorButton.Visible) continue;
-                var button = new SmallButton { Text = editorButton.Glyph, Image = editorButton.Image, Enabled = editorButton.Enabled, Tag = editorButton };
-                button.Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right;
-                button.Width = editorButton.Width > 0 ? editorButton.Width
-                    : Math.Max(20, TextRenderer.MeasureText(button.Text, Font).Width + 10);
-                button.Click += OnEditorButtonClick;
-                Controls.Add(button);
-            }
-        }
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            base.OnHandleCreated(e);
-            ApplyProperties(); // shows button captions set after the editor was made
-        }
-        // A press on a button is a press on the editor too, as in one drawn control.
-        private void OnEditorButtonClick(object sender, EventArgs e)
-        {
-            Properties.RaiseButtonClick(this, new ButtonPressedEventArgs((EditorButton)((Control)sender).Tag));
-            OnClick(e);
-        }
     }
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : this(null) { }
-        public MemoEdit(RepositoryItemMemoEdit properties) : base(properties)
+        public MemoEdit()
         {
             Multiline = true;
             AcceptsReturn = true;
@@ -231,7 +169,6 @@ namespace DevExpress.XtraEditors
             LoadItems();
         }
         public RepositoryItemComboBox Properties { get { return properties; } }
-        public event EventHandler EditValueChanged;
         public object EditValue
         {
             get { return SelectedIndex >= 0 ? SelectedItem : (Text.Length == 0 ? null : Text); }
@@ -277,17 +214,6 @@ namespace DevExpress.XtraEditors
             base.OnKeyUp(e);
             properties.RaiseKeyUp(this, e);
         }
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            properties.RaiseClick(this, e);
-        }
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (EditValueChanged != null) EditValueChanged(this, e);
-            properties.RaiseEditValueChanged(this, e);
-        }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
@@ -305,17 +231,15 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItemDateEdit properties;
         private bool empty;
-        public DateEdit() : this(null) { }
-        public DateEdit(RepositoryItemDateEdit properties)
+        public DateEdit()
         {
-            this.properties = properties ?? new RepositoryItemDateEdit();
-            this.properties.PropertiesChanged += delegate { Enabled = !this.properties.ReadOnly; };
-            AppearanceHelper.Bind(this, this.properties.Appearance);
+            properties = new RepositoryItemDateEdit();
+            properties.PropertiesChanged += delegate { Enabled = !properties.ReadOnly; };
+            AppearanceHelper.Bind(this, properties.Appearance);
             Format = DateTimePickerFormat.Short;
             SetEmpty(true);
         }
         public RepositoryItemDateEdit Properties { get { return properties; } }
-        public event EventHandler EditValueChanged;
         public bool ReadOnly
         {
             get { return properties.ReadOnly; }
@@ -342,10 +266,8 @@ namespace DevExpress.XtraEditors
                     SetEmpty(true);
                     return;
                 }
-                bool same = !empty && date == Value;
                 SetEmpty(false);
-                if (same) OnEditValueChanged(EventArgs.Empty);
-                else Value = date;
+                Value = date;
             }
         }
         public override string Text
@@ -359,27 +281,14 @@ namespace DevExpress.XtraEditors
         }
         private void SetEmpty(bool value)
         {
-            bool changed = empty != value;
             empty = value;
             CustomFormat = " ";
             Format = value ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
-            if (changed && value) OnEditValueChanged(EventArgs.Empty);
         }
         protected override void OnValueChanged(EventArgs e)
         {
             if (empty) SetEmpty(false);
             base.OnValueChanged(e);
-            OnEditValueChanged(e);
-        }
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            properties.RaiseClick(this, e);
-        }
-        protected virtual void OnEditValueChanged(EventArgs e)
-        {
-            if (EditValueChanged != null) EditValueChanged(this, e);
-            properties.RaiseEditValueChanged(this, e);
         }
     }
 
@@ -389,37 +298,6 @@ namespace DevExpress.XtraEditors
         {
             get { return Value; }
             set { Value = Math.Min(Maximum, Math.Max(Minimum, value)); }
-        }
-    }
-
-    public class SpinEdit : NumericUpDown
-    {
-        private readonly RepositoryItemSpinEdit properties;
-        public SpinEdit() : this(null) { }
-        public SpinEdit(RepositoryItemSpinEdit properties)
-        {
-            this.properties = properties ?? new RepositoryItemSpinEdit();
-            Minimum = decimal.MinValue;
-            Maximum = decimal.MaxValue;
-            if (this.properties.MinValue != 0 || this.properties.MaxValue != 0)
-            {
-                Minimum = this.properties.MinValue;
-                Maximum = this.properties.MaxValue;
-            }
-            DecimalPlaces = this.properties.IsFloatValue ? 2 : 0;
-        }
-        public RepositoryItemSpinEdit Properties { get { return properties; } }
-        public event EventHandler EditValueChanged;
-        public object EditValue
-        {
-            get { return Value; }
-            set { Value = value == null ? 0 : Math.Min(Maximum, Math.Max(Minimum, Convert.ToDecimal(value))); }
-        }
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            if (EditValueChanged != null) EditValueChanged(this, e);
-            properties.RaiseEditValueChanged(this, e);
         }
     }
 

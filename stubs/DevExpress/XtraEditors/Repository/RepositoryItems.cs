@@ -1,10 +1,9 @@
 // Stand-in for DevExpress.XtraEditors.Repository (DevExpress WinForms is not served here): the settings of
-// each editor kind. A standalone editor reads them (Properties); a grid cell editor built from a
-// ColumnEdit raises their events through the public Raise… methods.
+// each editor kind. A standalone editor reads them (Properties); a grid raises their events for its cells
+// through the Raise… methods.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
-using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -13,10 +12,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        public override Control CreateEditor()
-        {
-            return new TextEdit(this);
-        }
         private int maxLength;
         private char passwordChar;
         public RepositoryItemTextEdit()
@@ -45,31 +40,17 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public override Control CreateEditor()
-        {
-            return new ButtonEdit(this);
-        }
-        private TextEditStyles textEditStyle;
         public RepositoryItemButtonEdit()
         {
             Buttons = new EditorButtonCollection();
-            Buttons.Default = CreateDefaultButton();
+            Buttons.Default = new EditorButton();
             Buttons.Add(Buttons.Default);
-            Buttons.Changed += delegate { OnPropertiesChanged(); };
-        }
-        protected virtual EditorButton CreateDefaultButton()
-        {
-            return new EditorButton();
         }
         public event ButtonPressedEventHandler ButtonClick;
         public EditorButtonCollection Buttons { get; private set; }
         public BorderStyles BorderStyle { get; set; }
-        public TextEditStyles TextEditStyle
-        {
-            get { return textEditStyle; }
-            set { textEditStyle = value; OnPropertiesChanged(); }
-        }
-        public void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
+        public TextEditStyles TextEditStyle { get; set; }
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
             if (ButtonClick != null) ButtonClick(sender, e);
         }
@@ -81,55 +62,31 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
-        public override Control CreateEditor()
-        {
-            return new DateEdit(this);
-        }
         public RepositoryItemDateEdit()
         {
             CalendarTimeProperties = new RepositoryItemTimeEdit();
             AppearanceDropDown = new AppearanceObject();
-            MinValue = DateTime.MinValue;
-            MaxValue = DateTime.MaxValue;
-        }
-        protected override EditorButton CreateDefaultButton()
-        {
-            return new EditorButton(ButtonPredefines.Combo);
         }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; private set; }
         public AppearanceObject AppearanceDropDown { get; private set; }
         public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public override Control CreateEditor()
-        {
-            return new MemoEdit(this);
-        }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        public override Control CreateEditor()
-        {
-            return new SpinEdit(this);
-        }
-        public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public bool IsFloatValue { get; set; }
     }
 
     public class RepositoryItemImageEdit : RepositoryItemButtonEdit
     {
-        public override Control CreateEditor()
-        {
-            return null; // the cell shows its image and takes no typing
-        }
     }
 
-    // The items of a combo box; a standalone ComboBoxEdit shows them in its drop-down list.
+    // The items of a combo box; a ComboBoxEdit shows them in its drop-down list.
     public class ComboBoxItemCollection : Collection<object>
     {
         public event EventHandler Changed;
@@ -166,29 +123,21 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public override Control CreateEditor()
-        {
-            return new ComboBoxEdit(this);
-        }
         public RepositoryItemComboBox()
         {
             Items = new ComboBoxItemCollection();
             AutoComplete = true;
-        }
-        protected override EditorButton CreateDefaultButton()
-        {
-            return new EditorButton(ButtonPredefines.Combo);
         }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         public ComboBoxItemCollection Items { get; private set; }
         public bool AutoComplete { get; set; }
         public bool UseCtrlScroll { get; set; }
-        public void RaiseSelectedIndexChanged(object sender, EventArgs e)
+        internal void RaiseSelectedIndexChanged(object sender, EventArgs e)
         {
             if (SelectedIndexChanged != null) SelectedIndexChanged(sender, e);
         }
-        public void RaiseSelectedValueChanged(object sender, EventArgs e)
+        internal void RaiseSelectedValueChanged(object sender, EventArgs e)
         {
             if (SelectedValueChanged != null) SelectedValueChanged(sender, e);
         }
@@ -196,11 +145,5 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
-        public RepositoryItemRadioGroup()
-        {
-            Items = new RadioGroupItemCollection();
-        }
-        public RadioGroupItemCollection Items { get; private set; }
-        public int Columns { get; set; }
     }
 }
