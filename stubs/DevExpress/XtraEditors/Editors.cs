@@ -163,10 +163,19 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit(RepositoryItemComboBox properties)
         {
             this.properties = properties ?? new RepositoryItemComboBox();
-            this.properties.Items.Changed += delegate { LoadItems(); };
-            this.properties.PropertiesChanged += delegate { Enabled = !this.properties.ReadOnly; };
+            this.properties.Items.Changed += OnItemsChanged;
+            this.properties.PropertiesChanged += OnPropertiesChanged;
             AppearanceHelper.Bind(this, this.properties.Appearance);
             LoadItems();
+        }
+        private void OnItemsChanged(object sender, EventArgs e) { LoadItems(); }
+        private void OnPropertiesChanged(object sender, EventArgs e) { Enabled = !properties.ReadOnly; }
+        // A grid cell's editor shares the column's settings, which outlive it: once disposed it stops following them.
+        protected override void Dispose(bool disposing)
+        {
+            properties.Items.Changed -= OnItemsChanged;
+            properties.PropertiesChanged -= OnPropertiesChanged;
+            base.Dispose(disposing);
         }
         public RepositoryItemComboBox Properties { get { return properties; } }
         public object EditValue
