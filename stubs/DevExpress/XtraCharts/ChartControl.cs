@@ -12,11 +12,12 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, StackedBar, Point, Line, StepLine, Spline, Area, Pie, Doughnut, Pie3D }
-    public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
+    public enum ViewType { Bar, Line, Pie }
+    public enum ScaleType { Auto, Qualitative, Numerical }
 
     public class ChartControl : Control, ISupportInitialize
     {
@@ -31,7 +32,6 @@ namespace DevExpress.XtraCharts
             Series = new SeriesCollection(this);
             SeriesTemplate = new Series();
             Legend = new Legend();
-            Titles = new ChartTitleCollection();
             BorderOptions = new BorderOptions();
             BackColor = Color.White;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
@@ -40,7 +40,6 @@ namespace DevExpress.XtraCharts
         public SeriesCollection Series { get; private set; }
         public Series SeriesTemplate { get; private set; }
         public Legend Legend { get; private set; }
-        public ChartTitleCollection Titles { get; private set; }
         public BorderOptions BorderOptions { get; private set; }
         public Diagram Diagram { get; set; }
         public string AppearanceNameSerializable { get; set; }
@@ -59,13 +58,7 @@ namespace DevExpress.XtraCharts
             var g = e.Graphics;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             var area = new Rectangle(8, 8, Math.Max(1, Width - 16), Math.Max(1, Height - 16));
-            foreach (var title in Titles.Where(t => !string.IsNullOrEmpty(t.Text)))
-            {
-                var size = g.MeasureString(title.Text, Font);
-                g.DrawString(title.Text, Font, Brushes.Black, area.Left + (area.Width - size.Width) / 2, area.Top);
-                area = new Rectangle(area.Left, area.Top + (int)size.Height + 4, area.Width, Math.Max(1, area.Height - (int)size.Height - 4));
-            }
-            var shown = Series.Where(s => s.Visible).ToList();
+            var shown = Series.ToList();
             if (shown.Count == 0) return;
             bool pie = shown[0].View is PieSeriesView;
             var entries = pie
@@ -191,12 +184,10 @@ namespace DevExpress.XtraCharts
         public Series(string name, ViewType viewType)
         {
             Name = name;
-            View = viewType == ViewType.Pie || viewType == ViewType.Doughnut || viewType == ViewType.Pie3D ? new PieSeriesView()
-                : viewType == ViewType.Line || viewType == ViewType.Spline || viewType == ViewType.StepLine || viewType == ViewType.Point ? new LineSeriesView()
-                : (SeriesViewBase)new SideBySideBarSeriesView();
+            View = viewType == ViewType.Pie ? new PieSeriesView()
+                : viewType == ViewType.Line ? new LineSeriesView() : (SeriesViewBase)new SideBySideBarSeriesView();
             Points = new SeriesPointCollection();
             ValueDataMembers = new DataMemberCollection();
-            Visible = true;
         }
 
         public string Name { get; set; }
@@ -209,7 +200,6 @@ namespace DevExpress.XtraCharts
         public ScaleType ValueScaleType { get; set; }
         public DefaultBoolean LabelsVisibility { get; set; }
         public string LegendTextPattern { get; set; }
-        public bool Visible { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -223,21 +213,12 @@ namespace DevExpress.XtraCharts
             var points = new List<SeriesPoint>();
             foreach (var item in items)
             {
-                var value = Read(item, ValueDataMembers.Count > 0 ? ValueDataMembers[0] : null);
+                var value = ColumnView.FieldValue(item, ValueDataMembers.Count > 0 ? ValueDataMembers[0] : null);
                 double number;
                 if (value == null || !double.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out number)) continue;
-                points.Add(new SeriesPoint(Read(item, ArgumentDataMember), number));
+                points.Add(new SeriesPoint(ColumnView.FieldValue(item, ArgumentDataMember), number));
             }
             return points;
-        }
-
-        private static object Read(object item, string member)
-        {
-            if (item == null || string.IsNullOrEmpty(member)) return null;
-            var row = item as System.Data.DataRowView;
-            if (row != null) return row.Row.Table.Columns.Contains(member) ? row[member] : null;
-            var property = TypeDescriptor.GetProperties(item).Find(member, true);
-            return property == null ? null : property.GetValue(item);
         }
 
         // A legend line from LegendTextPattern: {A} argument, {V} value, {VP} share of the total, {S} series name.
@@ -278,11 +259,10 @@ namespace DevExpress.XtraCharts
         public SeriesPoint(object argument, params object[] values)
         {
             Argument = argument;
-            Values = values.Select(v => Convert.ToDouble(v, CultureInfo.InvariantCulture)).ToArray();
+            Value = values.Length > 0 ? Convert.ToDouble(values[0], CultureInfo.InvariantCulture) : 0;
         }
-        public object Argument { get; private set; }
-        public double[] Values { get; private set; }
-        internal double Value { get { return Values.Length > 0 ? Values[0] : 0; } }
+        internal object Argument { get; private set; }
+        internal double Value { get; private set; }
         internal string ArgumentText
         {
             get { return Argument is DateTime ? ((DateTime)Argument).ToString("d") : Convert.ToString(Argument); }
@@ -299,11 +279,7 @@ namespace DevExpress.XtraCharts
         public void EndInit() { }
     }
 
-    public class BarSeriesView : SeriesViewBase
-    {
-    }
-
-    public class SideBySideBarSeriesView : BarSeriesView
+    public class SideBySideBarSeriesView : SeriesViewBase
     {
     }
 
@@ -318,15 +294,6 @@ namespace DevExpress.XtraCharts
     public class Legend
     {
         public DefaultBoolean Visibility { get; set; }
-    }
-
-    public class ChartTitle
-    {
-        public string Text { get; set; }
-    }
-
-    public class ChartTitleCollection : List<ChartTitle>
-    {
     }
 
     public class BorderOptions

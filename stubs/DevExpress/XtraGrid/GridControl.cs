@@ -27,7 +27,6 @@ namespace DevExpress.XtraGrid
             LookAndFeel = new GridLookAndFeel();
         }
 
-        public event EventHandler DataSourceChanged;
         public event EventHandler Load;
 
         public ViewCollection ViewCollection { get; private set; }
@@ -44,7 +43,6 @@ namespace DevExpress.XtraGrid
                 dataSource = value;
                 var view = mainView as ColumnView;
                 if (view != null) view.SetList(ColumnView.ToList(value));
-                if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty);
             }
         }
 

@@ -153,8 +153,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var column = Shown[e.ColumnIndex];
             var appearance = new AppearanceObject();
             appearance.Assign(column.AppearanceCell);
-            appearance.ForeColor = column.AppearanceCell.ForeColor;
-            appearance.BackColor = column.AppearanceCell.BackColor;
             if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(e.RowIndex, appearance));
             if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
@@ -284,7 +282,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, RowCell, RowIndicator, Column, ColumnButton, EmptyRow, GroupPanel, Row, RowDetail, MasterTabPageHeader }
+    public enum GridHitTest { None, RowCell, RowIndicator, Column, EmptyRow }
 
     public class GridHitInfo
     {

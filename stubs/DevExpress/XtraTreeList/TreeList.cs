@@ -11,13 +11,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public enum TreeListState { Regular, Editing, NodeDragging, ColumnDragging, Design }
-    public enum HitInfoType { None, Empty, Cell, Button, StateImage, SelectImage, NodeCheckBox, Column, RowIndent, Row }
+    public enum TreeListState { Regular }
+    public enum HitInfoType { None, Empty, Cell, Button, StateImage, SelectImage, NodeCheckBox, RowIndent }
 
     public class TreeList : TreeView, ISupportInitialize
     {
@@ -61,7 +62,6 @@ namespace DevExpress.XtraTreeList
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
         public event CustomDrawNodeImagesEventHandler CustomDrawNodeImages;
-        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
 
         public object DataSource
         {
@@ -106,13 +106,13 @@ namespace DevExpress.XtraTreeList
             {
                 var node = new TreeListNode(this, list[i]) { Id = i };
                 made.Add(node);
-                object key = Field(list[i], keyFieldName);
+                object key = ColumnView.FieldValue(list[i], keyFieldName);
                 if (key != null && !byKey.ContainsKey(key)) byKey[key] = node;
             }
             nextId = list.Count;
             foreach (var node in made)
             {
-                object parentKey = Field(node.Record, parentFieldName);
+                object parentKey = ColumnView.FieldValue(node.Record, parentFieldName);
                 TreeListNode parent;
                 if (parentKey != null && byKey.TryGetValue(parentKey, out parent) && parent != node && !IsUnder(parent, node))
                     parent.Nodes.Attach(node);
@@ -124,7 +124,7 @@ namespace DevExpress.XtraTreeList
             focused = target;
             SelectedNode = target == null ? null : target.View;
             if ((old == null ? null : old.Record) == (target == null ? null : target.Record)) return;
-            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, target));
+            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(target));
             if (AfterFocusNode != null) AfterFocusNode(this, new NodeEventArgs(target));
         }
 
@@ -134,18 +134,9 @@ namespace DevExpress.XtraTreeList
             return false;
         }
 
-        internal static object Field(object record, string field)
-        {
-            if (record == null || string.IsNullOrEmpty(field)) return null;
-            var row = record as DataRowView;
-            if (row != null) return row.Row.Table.Columns.Contains(field) && !(row[field] is DBNull) ? row[field] : null;
-            var property = TypeDescriptor.GetProperties(record).Find(field, true);
-            return property == null ? null : property.GetValue(record);
-        }
-
         internal int NextId() { return nextId++; }
 
-        public void ClearNodes()
+        private void ClearNodes()
         {
             Nodes.Clear();
             SetFocus(null);
@@ -165,7 +156,7 @@ namespace DevExpress.XtraTreeList
             focused = node;
             if (node != null && node.View.TreeView != null) node.View.EnsureVisible();
             if (SelectedNode != (node == null ? null : node.View)) SelectedNode = node == null ? null : node.View;
-            if (old != node && FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
+            if (old != node && FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(node));
             if (old != node && AfterFocusNode != null) AfterFocusNode(this, new NodeEventArgs(node));
         }
 
@@ -177,8 +168,6 @@ namespace DevExpress.XtraTreeList
         }
 
         public void MoveFirst() { SetFocus(Nodes.Count > 0 ? Nodes[0] : null); }
-        public new void ExpandAll() { foreach (var node in AllNodes()) node.Expanded = true; }
-        public new void CollapseAll() { foreach (var node in AllNodes()) node.Expanded = false; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -199,19 +188,13 @@ namespace DevExpress.XtraTreeList
             return all;
         }
 
-        internal List<TreeListNode> AllNodes()
+        private List<TreeListNode> AllNodes()
         {
             var all = new List<TreeListNode>();
             Action<TreeListNodes> walk = null;
             walk = nodes => { foreach (TreeListNode n in nodes) { all.Add(n); walk(n.Nodes); } };
             walk(Nodes);
             return all;
-        }
-
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value)
-        {
-            return AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), value)
-                || (value != null && Equals(Convert.ToString(n.GetValue(fieldName)), value.ToString())));
         }
 
         public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
@@ -233,7 +216,6 @@ namespace DevExpress.XtraTreeList
             var hit = HitTest(point);
             if (hit.Node == null) { info.HitInfoType = HitInfoType.Empty; return info; }
             info.Node = hit.Node.Tag as TreeListNode;
-            info.Column = Columns.Shown.FirstOrDefault();
             switch (hit.Location)
             {
                 case TreeViewHitTestLocations.PlusMinus: info.HitInfoType = HitInfoType.Button; break;
@@ -250,10 +232,7 @@ namespace DevExpress.XtraTreeList
             base.OnBeforeCheck(e);
             var node = e.Node.Tag as TreeListNode;
             if (checking || node == null || e.Action == TreeViewAction.Unknown || BeforeCheckNode == null) return;
-            var state = node.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
-            var args = new CheckNodeEventArgs(node, node.CheckState, state);
-            BeforeCheckNode(this, args);
-            e.Cancel = !args.CanCheck;
+            BeforeCheckNode(this, new CheckNodeEventArgs(node));
         }
 
         protected override void OnAfterCheck(TreeViewEventArgs e)
@@ -284,14 +263,6 @@ namespace DevExpress.XtraTreeList
                 CustomDrawNodeImages(this, e);
                 node.View.ImageIndex = e.SelectImageIndex;
                 node.View.SelectedImageIndex = e.SelectImageIndex;
-            }
-            if (NodeCellStyle != null && column != null)
-            {
-                var e = new GetCustomNodeCellStyleEventArgs(node, column, new AppearanceObject());
-                NodeCellStyle(this, e);
-                if (!e.Appearance.ForeColor.IsEmpty) node.View.ForeColor = e.Appearance.ForeColor;
-                if (!e.Appearance.BackColor.IsEmpty) node.View.BackColor = e.Appearance.BackColor;
-                if (e.Appearance.Options.UseFont) node.View.NodeFont = e.Appearance.Font;
             }
         }
 
@@ -332,7 +303,6 @@ namespace DevExpress.XtraTreeList
     {
         public HitInfoType HitInfoType { get; internal set; }
         public TreeListNode Node { get; internal set; }
-        public TreeListColumn Column { get; internal set; }
     }
 
     public class NodeEventArgs : EventArgs
@@ -344,22 +314,13 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : NodeEventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-        public TreeListNode OldNode { get; private set; }
+        public FocusedNodeChangedEventArgs(TreeListNode node) : base(node) { }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
     public class CheckNodeEventArgs : NodeEventArgs
     {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node)
-        {
-            PrevState = prevState;
-            State = state;
-            CanCheck = true;
-        }
-        public CheckState PrevState { get; private set; }
-        public CheckState State { get; set; }
-        public bool CanCheck { get; set; }
+        public CheckNodeEventArgs(TreeListNode node) : base(node) { }
     }
     public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
 
@@ -370,21 +331,9 @@ namespace DevExpress.XtraTreeList
             SelectImageIndex = -1;
         }
         public int SelectImageIndex { get; set; }
-        public bool Handled { get; set; }
     }
     public delegate void CustomDrawNodeImagesEventHandler(object sender, CustomDrawNodeImagesEventArgs e);
 
-    public class GetCustomNodeCellStyleEventArgs : NodeEventArgs
-    {
-        public GetCustomNodeCellStyleEventArgs(TreeListNode node, TreeListColumn column, AppearanceObject appearance) : base(node)
-        {
-            Column = column;
-            Appearance = appearance;
-        }
-        public TreeListColumn Column { get; private set; }
-        public AppearanceObject Appearance { get; private set; }
-    }
-    public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -398,18 +347,13 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn()
         {
             OptionsColumn = new TreeListOptionsColumn();
-            AppearanceCell = new AppearanceObject();
-            AppearanceHeader = new AppearanceObject();
             Width = 75;
         }
-        public TreeList TreeList { get; internal set; }
+        internal TreeList TreeList { get; set; }
         public string Name { get; set; }
         public int Width { get; set; }
         public int MinWidth { get; set; }
-        public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; private set; }
-        public AppearanceObject AppearanceCell { get; private set; }
-        public AppearanceObject AppearanceHeader { get; private set; }
         public string Caption
         {
             get { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
@@ -448,10 +392,8 @@ namespace DevExpress.XtraTreeList.Columns
     {
         private readonly TreeList tree;
         internal TreeListColumnCollection(TreeList tree) { this.tree = tree; }
-        public TreeListColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
         public TreeListColumn ColumnByFieldName(string fieldName) { return Find(c => c.FieldName == fieldName); }
         internal IEnumerable<TreeListColumn> Shown { get { return this.Where(c => c.Visible).OrderBy(c => c.VisibleIndex); } }
-        public new void Add(TreeListColumn column) { base.Add(column); column.TreeList = tree; tree.RepaintAll(); }
         public new void AddRange(IEnumerable<TreeListColumn> columns)
         {
             foreach (var c in columns) { base.Add(c); c.TreeList = tree; }
@@ -479,13 +421,10 @@ namespace DevExpress.XtraTreeList.Nodes
         internal object Record { get; private set; }
         public object Data { get { return Record; } set { Record = value; } }
         internal TreeListNodes Owner { get; set; }
-        public TreeList TreeList { get; private set; }
+        internal TreeList TreeList { get; private set; }
         public TreeListNodes Nodes { get; private set; }
         public TreeListNode ParentNode { get; internal set; }
         public int Id { get; internal set; }
-        public object Tag { get; set; }
-        public int SelectImageIndex { get; set; }
-        public TreeListNode FirstNode { get { return Nodes.Count > 0 ? Nodes[0] : null; } }
         public TreeListNode LastNode { get { return Nodes.Count > 0 ? Nodes[Nodes.Count - 1] : null; } }
 
         public bool Expanded
@@ -513,11 +452,10 @@ namespace DevExpress.XtraTreeList.Nodes
             if (column == null) return null;
             object value;
             if (unbound.TryGetValue(column, out value)) return value;
-            return TreeList.Field(Record, column.FieldName);
+            return ColumnView.FieldValue(Record, column.FieldName);
         }
 
         public object GetValue(string fieldName) { return GetValue(TreeList.Columns.ColumnByFieldName(fieldName) ?? new TreeListColumn { FieldName = fieldName }); }
-        public object GetValue(int columnIndex) { return GetValue(TreeList.Columns[columnIndex]); }
 
         // Writes the value to the record's field where it has one, else keeps it on the node.
         public void SetValue(TreeListColumn column, object value)
@@ -526,13 +464,11 @@ namespace DevExpress.XtraTreeList.Nodes
             var row = Record as DataRowView;
             var property = Record == null || row != null ? null : TypeDescriptor.GetProperties(Record).Find(column.FieldName, true);
             if (row != null && row.Row.Table.Columns.Contains(column.FieldName)) row.Row[column.FieldName] = value ?? DBNull.Value;
-            else if (property != null && !property.IsReadOnly) property.SetValue(Record, DevExpress.XtraGrid.Views.Base.ColumnView.Convert(value, property.PropertyType));
+            else if (property != null && !property.IsReadOnly) property.SetValue(Record, ColumnView.Convert(value, property.PropertyType));
             else unbound[column] = value;
             TreeList.Paint(this);
         }
 
-        public void SetValue(string fieldName, object value) { SetValue(TreeList.Columns.ColumnByFieldName(fieldName) ?? new TreeListColumn { FieldName = fieldName }, value); }
-        public void SetValue(int columnIndex, object value) { SetValue(TreeList.Columns[columnIndex], value); }
 
         internal void Show()
         {
@@ -555,8 +491,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int Count { get { return items.Count; } }
         public TreeListNode this[int index] { get { return items[index]; } }
-        public int IndexOf(TreeListNode node) { return items.IndexOf(node); }
-        public bool Contains(TreeListNode node) { return items.Contains(node); }
 
         private System.Windows.Forms.TreeNodeCollection ViewNodes
         {
@@ -598,7 +532,7 @@ namespace DevExpress.XtraTreeList.Nodes
                 tree.FocusedNode = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as TreeListNode;
         }
 
-        public void Clear()
+        internal void Clear()
         {
             items.Clear();
             ViewNodes.Clear();
@@ -614,7 +548,7 @@ namespace DevExpress.XtraTreeList.Localization
     public enum TreeListStringId
     {
         MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnBestFit, MenuColumnBestFitAllColumns,
-        MenuColumnColumnCustomization, MenuFooterSum, MenuFooterNone
+        MenuColumnColumnCustomization
     }
 
     // The tree list here has no column menu; a localizer set as Active is kept.
