@@ -2,7 +2,7 @@
 // settings are kept and ignored; controls draw in the Windows Forms style.
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Flat, UltraFlat, Skin }
 
     public class UserLookAndFeel
     {

@@ -7,10 +7,9 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum VertAlignment { Default, Center }
+    public enum Trimming { Default, Character }
+    public enum FormatType { None, Numeric }
 
     public class AppearanceOptions
     {
@@ -18,7 +17,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
     }
 
@@ -26,7 +24,6 @@ namespace DevExpress.Utils
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
     }
 
@@ -43,7 +40,7 @@ namespace DevExpress.Utils
         public TextOptions TextOptions { get; private set; }
         public Font Font
         {
-            get { return font ?? Control.DefaultFont; }
+            get { return font ?? System.Windows.Forms.Control.DefaultFont; }
             set { font = value; Options.UseFont = value != null; OnChanged(); }
         }
         private Color foreColor, backColor;
@@ -58,31 +55,20 @@ namespace DevExpress.Utils
             get { return backColor; }
             set { backColor = value; OnChanged(); }
         }
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
         public Image Image
         {
             get { return image; }
             set { image = value; OnChanged(); }
         }
-        public void Assign(AppearanceObject source)
+        internal void Assign(AppearanceObject source)
         {
             font = source.font; ForeColor = source.ForeColor; BackColor = source.BackColor;
             TextOptions.HAlignment = source.TextOptions.HAlignment;
             OnChanged();
         }
-        public void Reset()
-        {
-            font = null; ForeColor = Color.Empty; BackColor = Color.Empty;
-            OnChanged();
-        }
         protected void OnChanged()
         {
             if (Changed != null) Changed(this, EventArgs.Empty);
-        }
-        private static class Control
-        {
-            public static readonly Font DefaultFont = System.Windows.Forms.Control.DefaultFont;
         }
     }
 
@@ -93,14 +79,5 @@ namespace DevExpress.Utils
     public class FormatInfo
     {
         public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
-        public string GetDisplayText(object value)
-        {
-            if (value == null) return string.Empty;
-            var formattable = value as IFormattable;
-            if (formattable != null && !string.IsNullOrEmpty(FormatString))
-                return formattable.ToString(FormatString, null);
-            return value.ToString();
-        }
     }
 }

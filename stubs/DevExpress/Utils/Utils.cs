@@ -5,7 +5,6 @@ namespace DevExpress.Utils
 {
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
+        public KeyShortcut(Keys key) { }
     }
 }

@@ -5,42 +5,23 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    [Flags]
-    public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-
-    public class BarItemLink
-    {
-        internal BarItemLink(BarItem item) { Item = item; }
-        public BarItem Item { get; private set; }
-    }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom }
+    public enum BarCanDockStyle { Bottom }
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
-        {
-            Item = item;
-            Link = link;
-        }
-        public BarItem Item { get; private set; }
-        public BarItemLink Link { get; private set; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup)
-        {
-            Item = item;
-            BeginGroup = beginGroup;
-        }
-        public BarItem Item { get; private set; }
-        public bool BeginGroup { get; set; }
+        public LinkPersistInfo(BarItem item) { Item = item; }
+        internal BarItem Item { get; private set; }
     }
 
     public class LinksInfo : Collection<LinkPersistInfo>
@@ -49,16 +30,10 @@ namespace DevExpress.XtraBars
         {
             foreach (var link in links) Add(link);
         }
-        // The Windows Forms items showing these links, a separator before each one that begins a group.
+        // The Windows Forms items showing these links.
         internal ToolStripItem[] CreateToolStripItems()
         {
-            var items = new List<ToolStripItem>();
-            foreach (var link in this)
-            {
-                if (link.BeginGroup && items.Count > 0) items.Add(new ToolStripSeparator());
-                items.Add(link.Item.CreateToolStripItem());
-            }
-            return items.ToArray();
+            return this.Select(link => link.Item.CreateToolStripItem()).ToArray();
         }
     }
 
@@ -78,9 +53,9 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public string Name { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public void PerformClick()
+        private void PerformClick()
         {
-            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this, new BarItemLink(this)));
+            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs());
         }
         protected virtual ToolStripItem NewToolStripItem()
         {
@@ -182,14 +157,11 @@ namespace DevExpress.XtraBars
     // At EndInit the bars are built into the dock controls (or onto the form) on their side.
     public class BarManager : Component, ISupportInitialize
     {
-        public BarManager()
+        public BarManager(IContainer container)
         {
             Bars = new Bars();
             Items = new BarItems();
             DockControls = new BarDockControls();
-        }
-        public BarManager(IContainer container) : this()
-        {
             container.Add(this);
         }
         public Bars Bars { get; private set; }

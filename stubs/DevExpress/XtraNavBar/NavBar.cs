@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraNavBar (DevExpress WinForms is not served here): a navigation bar drawn as an
-// accordion. Each group has a header button; the active group shows its control container, or its item
-// links as link labels whose click fires LinkClicked.
+// accordion. Each group has a header button; the active group shows its control container (the code's
+// groups all are control containers, so their item links are kept and not shown).
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -11,54 +11,26 @@ using DevExpress.XtraNavBar.ViewInfo;
 
 namespace DevExpress.XtraNavBar
 {
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
-    public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane, Skin }
-
-    public class NavBarLinkEventArgs : EventArgs
-    {
-        public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
-        public NavBarItemLink Link { get; private set; }
-    }
-    public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
+    public enum NavBarGroupStyle { Default, ControlContainer }
+    public enum NavBarViewKind { Default, NavigationPane }
 
     public class NavBarItem : Component
     {
         public NavBarItem() { Caption = ""; }
         public string Caption { get; set; }
         public string Name { get; set; }
-        public event NavBarLinkEventHandler LinkClicked;
-        internal void RaiseLinkClicked(NavBarItemLink link)
-        {
-            if (LinkClicked != null) LinkClicked(this, new NavBarLinkEventArgs(link));
-        }
     }
 
     public class NavBarItemLink
     {
-        public NavBarItemLink(NavBarItem item) { Item = item; }
-        public NavBarItem Item { get; private set; }
-        public string Caption { get { return Item.Caption; } }
-        public NavBarGroup Group { get; internal set; }
+        public NavBarItemLink(NavBarItem item) { }
     }
 
     public class NavLinkCollection : Collection<NavBarItemLink>
     {
-        private readonly NavBarGroup group;
-        internal NavLinkCollection(NavBarGroup group) { this.group = group; }
         public void AddRange(NavBarItemLink[] links)
         {
             foreach (var link in links) Add(link);
-        }
-        protected override void InsertItem(int index, NavBarItemLink item)
-        {
-            item.Group = group;
-            base.InsertItem(index, item);
-            group.LoadLinks();
-        }
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            group.LoadLinks();
         }
     }
 
@@ -76,20 +48,13 @@ namespace DevExpress.XtraNavBar
     {
         private string caption = "";
         private NavBarGroupControlContainer controlContainer;
-        private NavBarGroupStyle groupStyle;
         public NavBarGroup()
         {
-            ItemLinks = new NavLinkCollection(this);
+            ItemLinks = new NavLinkCollection();
             Header = new Button { Text = caption, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft };
-            LinksPanel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, Visible = false };
         }
         internal NavBarControl Owner { get; set; }
         internal Button Header { get; private set; }
-        internal FlowLayoutPanel LinksPanel { get; private set; }
-        internal Control Content
-        {
-            get { return groupStyle == NavBarGroupStyle.ControlContainer && controlContainer != null ? (Control)controlContainer : LinksPanel; }
-        }
         public string Caption
         {
             get { return caption; }
@@ -102,32 +67,9 @@ namespace DevExpress.XtraNavBar
         public NavBarGroupControlContainer ControlContainer
         {
             get { return controlContainer; }
-            set { controlContainer = value; UpdateOwner(); }
+            set { controlContainer = value; if (Owner != null) Owner.PerformLayout(); }
         }
-        public NavBarGroupStyle GroupStyle
-        {
-            get { return groupStyle; }
-            set { groupStyle = value; UpdateOwner(); }
-        }
-        internal void LoadLinks()
-        {
-            LinksPanel.Controls.Clear();
-            foreach (var link in ItemLinks)
-            {
-                var itemLink = link;
-                var label = new LinkLabel { Text = link.Caption, AutoSize = true, Margin = new Padding(12, 4, 4, 4) };
-                label.LinkClicked += delegate
-                {
-                    itemLink.Item.RaiseLinkClicked(itemLink);
-                    if (Owner != null) Owner.RaiseLinkClicked(itemLink);
-                };
-                LinksPanel.Controls.Add(label);
-            }
-        }
-        private void UpdateOwner()
-        {
-            if (Owner != null) Owner.PerformLayout();
-        }
+        public NavBarGroupStyle GroupStyle { get; set; }
     }
 
     public class NavBarGroupCollection : Collection<NavBarGroup>
@@ -182,7 +124,6 @@ namespace DevExpress.XtraNavBar
         public NavPaneOptions OptionsNavPane { get; private set; }
         public NavBarViewKind PaintStyleKind { get; set; }
         public BaseViewInfoRegistrator View { get; set; }
-        public event NavBarLinkEventHandler LinkClicked;
         public NavBarGroup ActiveGroup
         {
             get { return activeGroup; }
@@ -193,16 +134,11 @@ namespace DevExpress.XtraNavBar
                 PerformLayout();
             }
         }
-        internal void RaiseLinkClicked(NavBarItemLink link)
-        {
-            if (LinkClicked != null) LinkClicked(this, new NavBarLinkEventArgs(link));
-        }
         internal void AttachGroup(NavBarGroup group)
         {
             group.Owner = this;
             group.Header.Click += OnHeaderClick;
             Controls.Add(group.Header);
-            Controls.Add(group.LinksPanel);
             if (activeGroup == null) activeGroup = group;
             PerformLayout();
         }
@@ -211,8 +147,7 @@ namespace DevExpress.XtraNavBar
             group.Owner = null;
             group.Header.Click -= OnHeaderClick;
             Controls.Remove(group.Header);
-            Controls.Remove(group.LinksPanel);
-            group.Content.Visible = false;
+            if (group.ControlContainer != null) group.ControlContainer.Visible = false;
             if (activeGroup == group) activeGroup = Groups.Count > 0 ? Groups[0] : null;
             PerformLayout();
         }
@@ -232,12 +167,11 @@ namespace DevExpress.XtraNavBar
             {
                 group.Header.SetBounds(0, y, client.Width, HeaderHeight);
                 y += HeaderHeight;
-                group.LinksPanel.Visible = false;
-                if (group.ControlContainer != null) group.ControlContainer.Visible = false;
+                var content = group.ControlContainer;
+                if (content == null) continue;
+                content.Visible = group == activeGroup;
                 if (group != activeGroup) continue;
-                var content = group.Content;
                 content.SetBounds(0, y, client.Width, contentHeight);
-                content.Visible = true;
                 y += contentHeight;
             }
         }

@@ -13,7 +13,6 @@ namespace DevExpress.XtraSplashScreen
         private readonly Type waitFormType;
         private Form form;
 
-        public SplashScreenManager() { }
         public SplashScreenManager(Control parent, Type waitFormType, bool useFadeIn, bool useFadeOut)
         {
             this.waitFormType = waitFormType;

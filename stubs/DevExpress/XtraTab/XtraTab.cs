@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InActiveTabPageAndTabControlHeader, InAllTabPageHeaders, InAllTabPagesAndTabControlHeader, InTabControlHeader }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader }
 
     public class XtraTabPage : TabPage
     {
@@ -58,7 +58,6 @@ namespace DevExpress.XtraTabbedMdi
     {
         private Form mdiParent;
         private TabControl tabs;
-        public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container)
         {
             container.Add(this);

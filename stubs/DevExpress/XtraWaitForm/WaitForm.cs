@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.XtraWaitForm (DevExpress WinForms is not served here): the base of a wait window
 // that SplashScreenManager shows, with its caption and description.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -25,16 +24,13 @@ namespace DevExpress.XtraWaitForm
             SetCaption("请稍候");
             SetDescription("正在加载...");
         }
-        public virtual void SetCaption(string caption)
+        internal void SetCaption(string caption)
         {
             captionLabel.Text = caption;
         }
-        public virtual void SetDescription(string description)
+        internal void SetDescription(string description)
         {
             descriptionLabel.Text = description;
-        }
-        public virtual void ProcessCommand(Enum cmd, object arg)
-        {
         }
     }
 }

@@ -15,19 +15,11 @@ namespace DevExpress.XtraBars.Navigation
 
     public class SelectedPageChangedEventArgs : EventArgs
     {
-        public SelectedPageChangedEventArgs(NavigationPageBase oldPage, NavigationPageBase page)
-        {
-            OldPage = oldPage;
-            Page = page;
-        }
-        public NavigationPageBase OldPage { get; private set; }
-        public NavigationPageBase Page { get; private set; }
     }
     public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
 
     public class TabPane : TabControl
     {
-        private NavigationPageBase current;
         public TabPageCollection Pages { get { return TabPages; } }
         public NavigationPageBase SelectedPage
         {
@@ -43,9 +35,7 @@ namespace DevExpress.XtraBars.Navigation
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            var old = current;
-            current = SelectedPage;
-            if (SelectedPageChanged != null) SelectedPageChanged(this, new SelectedPageChangedEventArgs(old, current));
+            if (SelectedPageChanged != null) SelectedPageChanged(this, new SelectedPageChangedEventArgs());
         }
     }
 }

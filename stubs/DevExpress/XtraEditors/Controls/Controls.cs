@@ -7,8 +7,8 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Left, Right, Up, Down, Close, Search, Clear, DropDown }
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat }
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Delete, Plus, Search }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     public class EditorButton

@@ -2,7 +2,7 @@
 // text editor; a Numeric mask lets only numbers be typed, the other settings are kept.
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, Numeric, RegEx }
 
     public class MaskProperties
     {
