@@ -3,7 +3,6 @@
 // series on one value axis over the arguments in the order they first come. Points come from
 // Series.Points or from Series.DataSource read through ArgumentDataMember and ValueDataMembers.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -206,12 +205,9 @@ namespace DevExpress.XtraCharts
         // The points drawn: those of the data source when it is set, else the added ones.
         internal List<SeriesPoint> ReadPoints()
         {
-            var items = DataSource as IEnumerable;
-            var table = DataSource as System.Data.DataTable;
-            if (table != null) items = table.DefaultView;
-            if (items == null) return Points.ToList();
+            if (DataSource == null) return Points.ToList();
             var points = new List<SeriesPoint>();
-            foreach (var item in items)
+            foreach (var item in ColumnView.ToList(DataSource))
             {
                 var value = ColumnView.FieldValue(item, ValueDataMembers.Count > 0 ? ValueDataMembers[0] : null);
                 double number;

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.XtraGrid.Columns (DevExpress WinForms is not served here): a column names the
 // field it shows (FieldName), its header (Caption), whether and where it shows (Visible, VisibleIndex),
 // its editor (ColumnEdit) and display format. Changing any of these redraws the owning view.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Data;

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar.ViewInfo;
 
 namespace DevExpress.XtraNavBar
@@ -39,7 +40,7 @@ namespace DevExpress.XtraNavBar
         public NavBarGroupControlContainer()
         {
             Appearance = new AppearanceObject();
-            Appearance.Changed += delegate { if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor; };
+            AppearanceHelper.Bind(this, Appearance);
         }
         public AppearanceObject Appearance { get; private set; }
     }

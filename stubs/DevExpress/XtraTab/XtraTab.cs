@@ -2,7 +2,6 @@
 // control on a Windows Forms TabControl, and the tabbed MDI manager as a strip of tabs over the MDI children.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;

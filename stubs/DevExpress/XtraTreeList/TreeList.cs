@@ -81,13 +81,7 @@ namespace DevExpress.XtraTreeList
 
         internal IList List
         {
-            get
-            {
-                var table = dataSource as DataTable;
-                if (table != null) return table.DefaultView;
-                var source = dataSource as IListSource;
-                return source != null ? source.GetList() : dataSource as IList;
-            }
+            get { return dataSource == null ? null : ColumnView.ToList(dataSource); }
         }
 
         // Makes the nodes anew from the bound list; the focus stays on the same record, else goes to the
@@ -175,24 +169,16 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode GetNodeByVisibleIndex(int index)
         {
-            var all = VisibleNodes();
+            var all = AllNodes(true);
             return index >= 0 && index < all.Count ? all[index] : null;
         }
 
-        private List<TreeListNode> VisibleNodes()
+        // The nodes in display order: all of them, or only those under no collapsed node.
+        private List<TreeListNode> AllNodes(bool visibleOnly = false)
         {
             var all = new List<TreeListNode>();
             Action<TreeListNodes> walk = null;
-            walk = nodes => { foreach (TreeListNode n in nodes) { all.Add(n); if (n.Expanded) walk(n.Nodes); } };
-            walk(Nodes);
-            return all;
-        }
-
-        private List<TreeListNode> AllNodes()
-        {
-            var all = new List<TreeListNode>();
-            Action<TreeListNodes> walk = null;
-            walk = nodes => { foreach (TreeListNode n in nodes) { all.Add(n); walk(n.Nodes); } };
+            walk = nodes => { foreach (TreeListNode n in nodes) { all.Add(n); if (!visibleOnly || n.Expanded) walk(n.Nodes); } };
             walk(Nodes);
             return all;
         }

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.Repository (DevExpress WinForms is not served here): the settings of
 // an editor, shared by a standalone editor (its Properties) and by grid columns (ColumnEdit).
-using System;
 using System.ComponentModel;
 using DevExpress.Utils;
 
