@@ -34,12 +34,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string GroupPanelText { get; set; }
 
         public event RowClickEventHandler RowClick;
-        public event RowCellClickEventHandler RowCellClick;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
 
@@ -121,19 +119,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             detail = null;
         }
 
-        internal override RepositoryItem EditorFor(int rowHandle, GridColumn column)
-        {
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
-            if (CustomRowCellEdit != null) CustomRowCellEdit(this, e);
-            return e.RepositoryItem;
-        }
-
-        // The editor that opens on a cell: CustomRowCellEditForEditing may fill or replace it first.
+        // The editor that opens on a cell: CustomRowCellEditForEditing may fill it first.
         internal override RepositoryItem EditorForEditing(int rowHandle, GridColumn column)
         {
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, EditorFor(rowHandle, column));
-            if (CustomRowCellEditForEditing != null) CustomRowCellEditForEditing(this, e);
-            return e.RepositoryItem;
+            if (CustomRowCellEditForEditing != null) CustomRowCellEditForEditing(this, new CustomRowCellEditEventArgs(rowHandle, column));
+            return column.ColumnEdit;
         }
 
         internal override void OnGridRowClick(DataGridViewCellMouseEventArgs e)
@@ -142,8 +132,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var at = Grid.PointToClient(Control.MousePosition);
             var mouse = Grid.ToControl(new MouseEventArgs(e.Button, e.Clicks, at.X, at.Y, 0));
             if (RowClick != null) RowClick(this, new RowClickEventArgs(mouse, e.RowIndex));
-            if (RowCellClick != null && e.ColumnIndex >= 0)
-                RowCellClick(this, new RowCellClickEventArgs(mouse, e.RowIndex, Shown[e.ColumnIndex]));
         }
 
         internal override void OnGridCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -192,16 +180,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; private set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-
-    public class RowCellClickEventArgs : RowClickEventArgs
-    {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column) : base(e, rowHandle)
-        {
-            Column = column;
-        }
-        public GridColumn Column { get; private set; }
-    }
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
     public class IndicatorObjectInfoArgs
     {
@@ -252,15 +230,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class CustomRowCellEditEventArgs : EventArgs
     {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item)
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column)
         {
             RowHandle = rowHandle;
             Column = column;
-            RepositoryItem = item;
         }
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public RepositoryItem RepositoryItem { get; set; }
     }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
