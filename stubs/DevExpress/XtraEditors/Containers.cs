@@ -109,8 +109,8 @@ namespace DevExpress.XtraEditors
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (owner.Added != null && (e.Control.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
-                owner.Added.Add(new KeyValuePair<Control, Point>(e.Control, e.Control.Location));
+            if (owner.Added != null && (e.Control.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0 && !owner.Added.ContainsKey(e.Control))
+                owner.Added.Add(e.Control, e.Control.Location);
         }
         public bool ShowCaption { get; set; }
         public new BorderStyles BorderStyle
@@ -197,13 +197,17 @@ namespace DevExpress.XtraEditors
         {
             if (splitterPosition < 0) return;
             int total = horizontal ? Width : Height;
-            int distance = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
-            distance = Math.Min(distance, total - Panel2MinSize - SplitterWidth);
+            int distance = Math.Min(WantedDistance(total), total - Panel2MinSize - SplitterWidth);
             distance = Math.Max(distance, Panel1MinSize);
             if (distance + Panel2MinSize + SplitterWidth > total || distance == SplitterDistance) return;
             applying = true;
             try { SplitterDistance = distance; }
             finally { applying = false; }
+        }
+        // The splitter distance that gives the fixed panel the size SplitterPosition asks for.
+        private int WantedDistance(int total)
+        {
+            return fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
         }
         // The wanted position holds through every resize, until the user drags the splitter.
         protected override void OnSizeChanged(EventArgs e)
@@ -217,32 +221,31 @@ namespace DevExpress.XtraEditors
         }
         // The designer adds right- or bottom-anchored controls before it sizes the split container, so
         // between BeginInit and EndInit their designed places are kept and anchored again at the end.
-        internal List<KeyValuePair<Control, Point>> Added;
-        public new void BeginInit() { Added = new List<KeyValuePair<Control, Point>>(); }
+        internal Dictionary<Control, Point> Added;
+        public new void BeginInit() { Added = new Dictionary<Control, Point>(); }
         public new void EndInit()
         {
             if (Added == null) return;
             // The designer may also set a control's anchor after adding it: every right- or
             // bottom-anchored control of the panels keeps the place it has now, its designed one.
             var anchored = Panel1.Controls.Cast<Control>().Concat(Panel2.Controls.Cast<Control>())
-                .Where(c => (c.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
-                .Select(c => new KeyValuePair<Control, Point>(c, Added.Where(a => a.Key == c).Select(a => a.Value).DefaultIfEmpty(c.Location).First()))
-                .ToList();
+                .Where(c => (c.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0).ToList();
+            foreach (var c in anchored) if (!Added.ContainsKey(c)) Added[c] = c.Location;
             // The container's own layout is still suspended, so its panels don't have their designed
             // sizes yet: they take them while the controls are anchored again.
             bool side = Orientation == Orientation.Vertical;
             int total = side ? Width : Height, w = SplitterWidth;
-            int d = splitterPosition < 0 ? SplitterDistance : fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - w : splitterPosition;
+            int d = splitterPosition < 0 ? SplitterDistance : WantedDistance(total);
             d = Math.Max(0, Math.Min(d, total - w));
             Panel1.Dock = Panel2.Dock = DockStyle.None;
             Panel1.Size = side ? new Size(d, Height) : new Size(Width, d);
             Panel2.Size = side ? new Size(Math.Max(0, total - d - w), Height) : new Size(Width, Math.Max(0, total - d - w));
-            foreach (var added in anchored)
+            foreach (var c in anchored)
             {
-                AnchorStyles anchor = added.Key.Anchor;
-                added.Key.Location = added.Value;
-                added.Key.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-                added.Key.Anchor = anchor;
+                AnchorStyles anchor = c.Anchor;
+                c.Location = Added[c];
+                c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                c.Anchor = anchor;
             }
             Panel1.Dock = Panel2.Dock = DockStyle.Fill;
             Added = null;
