@@ -1,11 +1,15 @@
 // Stand-in for DevExpress.XtraEditors.Repository (DevExpress WinForms is not served here): the settings of
-// an editor, shared by a standalone editor (its Properties) and by grid columns (ColumnEdit).
+// an editor, shared by a standalone editor (its Properties) and by grid columns (ColumnEdit), and the events
+// they carry; a grid raises them for its cells' editors through the Raise… methods.
+using System;
 using System.ComponentModel;
+using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public partial class RepositoryItem : Component, ISupportInitialize
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public RepositoryItem()
         {
@@ -13,6 +17,7 @@ namespace DevExpress.XtraEditors.Repository
             AutoHeight = true;
         }
         public string Name { get; set; }
+        public object Tag { get; set; }
         public bool AutoHeight { get; set; }
         private bool readOnly;
         public bool ReadOnly
@@ -23,5 +28,23 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; private set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        public event EventHandler PropertiesChanged;
+        public event EventHandler Click;
+        public event KeyEventHandler KeyUp;
+        public event ConvertEditValueEventHandler ParseEditValue;
+
+        protected void OnPropertiesChanged()
+        {
+            if (PropertiesChanged != null) PropertiesChanged(this, EventArgs.Empty);
+        }
+        internal void RaiseClick(object sender, EventArgs e)
+        {
+            if (Click != null) Click(sender, e);
+        }
+        internal void RaiseKeyUp(object sender, KeyEventArgs e)
+        {
+            if (KeyUp != null) KeyUp(sender, e);
+        }
     }
 }
