@@ -1,8 +1,8 @@
-// Stand-in for DevExpress.LookAndFeel and DevExpress.Skins (DevExpress WinForms is not served here): look-and-feel
+// Stand-in for DevExpress.LookAndFeel (DevExpress WinForms is not served here): look-and-feel
 // settings are kept and ignored; controls draw in the Windows Forms style.
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Flat, UltraFlat, Skin }
 
     public class UserLookAndFeel
     {

@@ -6,7 +6,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -35,13 +34,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string GroupPanelText { get; set; }
 
         public event RowClickEventHandler RowClick;
-        public event RowCellClickEventHandler RowCellClick;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
 
@@ -123,19 +119,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             detail = null;
         }
 
-        internal override RepositoryItem EditorFor(int rowHandle, GridColumn column)
-        {
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
-            if (CustomRowCellEdit != null) CustomRowCellEdit(this, e);
-            return e.RepositoryItem;
-        }
-
-        // The editor that opens on a cell: CustomRowCellEditForEditing may fill or replace it first.
+        // The editor that opens on a cell: CustomRowCellEditForEditing may fill it first.
         internal override RepositoryItem EditorForEditing(int rowHandle, GridColumn column)
         {
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, EditorFor(rowHandle, column));
-            if (CustomRowCellEditForEditing != null) CustomRowCellEditForEditing(this, e);
-            return e.RepositoryItem;
+            if (CustomRowCellEditForEditing != null) CustomRowCellEditForEditing(this, new CustomRowCellEditEventArgs(rowHandle, column));
+            return column.ColumnEdit;
         }
 
         internal override void OnGridRowClick(DataGridViewCellMouseEventArgs e)
@@ -144,8 +132,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var at = Grid.PointToClient(Control.MousePosition);
             var mouse = Grid.ToControl(new MouseEventArgs(e.Button, e.Clicks, at.X, at.Y, 0));
             if (RowClick != null) RowClick(this, new RowClickEventArgs(mouse, e.RowIndex));
-            if (RowCellClick != null && e.ColumnIndex >= 0)
-                RowCellClick(this, new RowCellClickEventArgs(mouse, e.RowIndex, Shown[e.ColumnIndex]));
         }
 
         internal override void OnGridCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -154,8 +140,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var column = Shown[e.ColumnIndex];
             var appearance = new AppearanceObject();
             appearance.Assign(column.AppearanceCell);
-            appearance.ForeColor = column.AppearanceCell.ForeColor;
-            appearance.BackColor = column.AppearanceCell.BackColor;
             if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(e.RowIndex, appearance));
             if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
@@ -194,28 +178,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowHandle = rowHandle;
         }
         public int RowHandle { get; private set; }
-        public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-
-    public class RowCellClickEventArgs : RowClickEventArgs
-    {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column) : base(e, rowHandle)
-        {
-            Column = column;
-        }
-        public GridColumn Column { get; private set; }
-        public object CellValue { get { return Column.View.GetRowCellValue(RowHandle, Column); } }
-    }
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
     public class IndicatorObjectInfoArgs
     {
         public bool IsRowIndicator { get; set; }
         public string DisplayText { get; set; }
-        public int ImageIndex { get; set; }
-        public Rectangle Bounds { get; set; }
-        public AppearanceObject Appearance { get; set; }
     }
 
     public class RowIndicatorCustomDrawEventArgs : CustomDrawEventArgs
@@ -224,37 +193,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             : base(graphics, bounds, new AppearanceObject())
         {
             RowHandle = rowHandle;
-            Info = new IndicatorObjectInfoArgs { IsRowIndicator = rowHandle >= 0, Bounds = bounds, ImageIndex = -1, Appearance = Appearance };
+            Info = new IndicatorObjectInfoArgs { IsRowIndicator = rowHandle >= 0 };
         }
         public int RowHandle { get; private set; }
         public IndicatorObjectInfoArgs Info { get; private set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
-    public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
-    {
-        public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, string displayText)
-            : base(graphics, bounds, new AppearanceObject())
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            DisplayText = displayText;
-        }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public string DisplayText { get; set; }
-        public object CellValue { get { return Column.View.GetRowCellValue(RowHandle, Column); } }
-    }
-    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
-
     public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs
     {
-        public ColumnHeaderCustomDrawEventArgs(Graphics graphics, Rectangle bounds, GridColumn column)
-            : base(graphics, bounds, new AppearanceObject())
-        {
-            Column = column;
-        }
-        public GridColumn Column { get; private set; }
+        public ColumnHeaderCustomDrawEventArgs(Graphics graphics, Rectangle bounds) : base(graphics, bounds, new AppearanceObject()) { }
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
@@ -267,7 +215,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -278,21 +225,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             Column = column;
         }
         public GridColumn Column { get; private set; }
-        public object CellValue { get { return Column.View.GetRowCellValue(RowHandle, Column); } }
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
     public class CustomRowCellEditEventArgs : EventArgs
     {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item)
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column)
         {
             RowHandle = rowHandle;
             Column = column;
-            RepositoryItem = item;
         }
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public RepositoryItem RepositoryItem { get; set; }
     }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
@@ -313,7 +257,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, RowCell, RowIndicator, Column, ColumnButton, EmptyRow, GroupPanel, Row, RowDetail, MasterTabPageHeader }
+    public enum GridHitTest { None, RowCell, RowIndicator, Column, EmptyRow }
 
     public class GridHitInfo
     {
@@ -323,7 +267,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
         public Point HitPoint { get; internal set; }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
     }
 }
 
@@ -333,13 +276,5 @@ namespace DevExpress.XtraGrid.Views.Card
     public class CardView : ColumnView
     {
         public object FocusedCardTopFieldIndex { get; set; }
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    // A layout view shows its rows as grid rows here.
-    public class LayoutView : ColumnView
-    {
     }
 }

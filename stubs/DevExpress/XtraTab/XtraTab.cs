@@ -2,14 +2,13 @@
 // control on a Windows Forms TabControl, and the tabbed MDI manager as a strip of tabs over the MDI children.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InActiveTabPageAndTabControlHeader, InAllTabPageHeaders, InAllTabPagesAndTabControlHeader, InTabControlHeader }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader }
 
     public class XtraTabPage : TabPage
     {
@@ -58,7 +57,6 @@ namespace DevExpress.XtraTabbedMdi
     {
         private Form mdiParent;
         private TabControl tabs;
-        public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container)
         {
             container.Add(this);
