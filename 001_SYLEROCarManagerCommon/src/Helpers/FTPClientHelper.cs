@@ -107,15 +107,7 @@ namespace SYLERO.CarManager.Common.Helpers
                 FtpWebRequest request = CreateRequest(dirPath.TrimEnd('/', '\\') + "/" + file.Name, WebRequestMethods.Ftp.UploadFile, Session.FTPHostInfo);
                 using (FileStream input = file.OpenRead())
                 using (Stream output = request.GetRequestStream())
-                {
-                    var buffer = new byte[8192];
-                    int read;
-                    while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
-                    {
-                        output.Write(buffer, 0, read);
-                        if (process != null) process(read);
-                    }
-                }
+                    Copy(input, output, read => { if (process != null) process(read); });
                 request.GetResponse().Close();
             });
         }
@@ -131,17 +123,24 @@ namespace SYLERO.CarManager.Common.Helpers
                 using (Stream input = response.GetResponseStream())
                 using (FileStream output = File.Create(localPath))
                 {
-                    var buffer = new byte[8192];
                     long total = 0;
-                    int read;
-                    while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
-                    {
-                        output.Write(buffer, 0, read);
-                        total += read;
-                        if (process != null) process(total);
-                    }
+                    Copy(input, output, read => { total += read; if (process != null) process(total); });
                 }
             });
+        }
+
+        /// <summary>
+        /// 分块复制流，每块写入后回调其字节数
+        /// </summary>
+        private static void Copy(Stream input, Stream output, Action<int> written)
+        {
+            var buffer = new byte[8192];
+            int read;
+            while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+            {
+                output.Write(buffer, 0, read);
+                written(read);
+            }
         }
 
         private static bool Try(Action action)
