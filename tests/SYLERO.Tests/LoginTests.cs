@@ -5,6 +5,7 @@ using SYLERO.CarManager.BLL.FactoryBLLS;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using Xunit;
+using static SYLERO.Tests.Screens;
 
 namespace SYLERO.Tests
 {
@@ -38,7 +39,7 @@ namespace SYLERO.Tests
         public void FactoryIsAddedFoundByPageChangedAndDeleted()
         {
             var bll = new FactoryFormBLLS();
-            string name = "厂商" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Unique("厂商");
             Assert.Equal(1, bll.AddFactoryfInfo(new FactoryInfo { FactoryNo = "F" + name, FactoryName = name, Contacts = "张三" }).result);
             int total;
             FactoryInfo added = bll.QueryByKeyWord(1, 10, name, out total).Single();

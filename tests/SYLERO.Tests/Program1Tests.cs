@@ -24,6 +24,7 @@ using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
 using Xunit;
+using static SYLERO.Tests.Screens;
 using Client = global::SYLERO.CarManager.Client;
 
 namespace SYLERO.Tests
@@ -40,11 +41,6 @@ namespace SYLERO.Tests
         public Program1Tests(ServerFixture fixture)
         {
             this.fixture = fixture;
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
         private static T Data<T>(CustomResult result)
@@ -99,7 +95,7 @@ namespace SYLERO.Tests
         [Fact]
         public void ChangingThePasswordAndAddingAUserStopAtTheHiddenKeys()
         {
-            var reset = typeof(Client.ResetPasswordForm).GetMethod("Reset", BindingFlags.Instance | BindingFlags.NonPublic);
+            var reset = typeof(Client.ResetPasswordForm).GetMethod("Reset", Hidden);
             using (var form = new Client.ResetPasswordForm())
             {
                 var e = Assert.Throws<TargetInvocationException>(() => reset.Invoke(form, new object[] { "new-pass" }));
@@ -284,7 +280,7 @@ namespace SYLERO.Tests
 
             using (var form = new Client.InventoryQueryListForm.InventoryListForm())
             {
-                var compare = typeof(Client.InventoryQueryListForm.InventoryListForm).GetMethod("ImProExcel", BindingFlags.Instance | BindingFlags.NonPublic);
+                var compare = typeof(Client.InventoryQueryListForm.InventoryListForm).GetMethod("ImProExcel", Hidden);
                 var differing = Dialogs.Close(() => (List<StockInfoEx>)compare.Invoke(form, new object[] { path }));
                 StockInfoEx row = differing.Single();
                 Assert.Equal(6, row.ExcelNum);

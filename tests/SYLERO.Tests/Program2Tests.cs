@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SYLERO.CarManager.BLL.InStorageBLLS;
@@ -24,6 +23,7 @@ using SYLERO.CarProductAndRepair.Client.SystemForm;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarProductAndRepair.Model.Enum;
 using Xunit;
+using static SYLERO.Tests.Screens;
 
 namespace SYLERO.Tests
 {
@@ -33,27 +33,11 @@ namespace SYLERO.Tests
     [Collection("Server")]
     public class Program2Tests
     {
-        private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly ServerFixture fixture;
 
         public Program2Tests(ServerFixture fixture)
         {
             this.fixture = fixture;
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        private static T Named<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static void Click(Control form, string buttonName)
-        {
-            Dialogs.Close(() => { Named<Button>(form, buttonName).PerformClick(); return 0; });
         }
 
         [Fact]

@@ -27,6 +27,7 @@ using SYLERO.CarRepair.Client.StaticOfRepair;
 using SYLERO.CarRepair.Model;
 using SYLERO.CarRepair.Model.Eunm;
 using Xunit;
+using static SYLERO.Tests.Screens;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SYLERO.Tests
@@ -37,7 +38,6 @@ namespace SYLERO.Tests
     [Collection("Server")]
     public class Program3Tests
     {
-        private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly ServerFixture fixture;
         private readonly ServicePlanBLL planBll = new ServicePlanBLL();
         private readonly PlansBLLS plansBll = new PlansBLLS();
@@ -45,31 +45,6 @@ namespace SYLERO.Tests
         public Program3Tests(ServerFixture fixture)
         {
             this.fixture = fixture;
-        }
-
-        private static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        private static T Named<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static void Click(Control form, string buttonName)
-        {
-            Dialogs.Close(() => { Named<Button>(form, buttonName).PerformClick(); return 0; });
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Hidden).Invoke(target, args);
-        }
-
-        private static object Field(object target, string field)
-        {
-            return target.GetType().GetField(field, Hidden).GetValue(target);
         }
 
         /// <summary>
