@@ -77,18 +77,15 @@ namespace SYLERO.CarProductAndRepair.Client.PublicControl
         public Panel CreateSystemInfoPanel(SystemInfo newSystem, SystemInfo oldSystem, int type = 0, bool isTitleCenter = false)
         {
             var helper = new ProductionSystemControlHelper();
-            var newInfo = helper.SysteamInfoConversionPlatformSystemInfo(newSystem);
-            newInfo.No = newSystem.No;
-            newInfo.SystemInfo = newSystem;
-            CarRepair.Model.PlatformSystemInfo oldInfo = null;
-            if (oldSystem != null)
+            CarRepair.Model.PlatformSystemInfo Convert(SystemInfo system)
             {
-                oldInfo = helper.SysteamInfoConversionPlatformSystemInfo(oldSystem);
-                oldInfo.No = oldSystem.No;
-                oldInfo.SystemInfo = oldSystem;
+                var info = helper.SysteamInfoConversionPlatformSystemInfo(system);
+                info.No = system.No;
+                info.SystemInfo = system;
+                return info;
             }
             int height;
-            return helper.CreateSystemInfoPanel(newInfo, out height, true, oldInfo, type, isTitleCenter);
+            return helper.CreateSystemInfoPanel(Convert(newSystem), out height, true, oldSystem == null ? null : Convert(oldSystem), type, isTitleCenter);
         }
     }
 }
