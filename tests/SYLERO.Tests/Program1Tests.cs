@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using NPOI.XSSF.UserModel;
 using SYLERO.CarManager.BLL;
@@ -13,7 +14,6 @@ using SYLERO.CarManager.BLL.DeviceBLLs;
 using SYLERO.CarManager.BLL.InStorageBLLS;
 using SYLERO.CarManager.BLL.InvalidOperationBLLS;
 using SYLERO.CarManager.BLL.InventoryBLLS;
-using SYLERO.CarManager.BLL.MaterialStorageBLLS;
 using SYLERO.CarManager.BLL.OutStorageBLLS;
 using SYLERO.CarManager.BLL.ProjManagementBLLS;
 using SYLERO.CarManager.BLL.PurchasePlanBLLS;
@@ -311,15 +311,61 @@ namespace SYLERO.Tests
             Assert.Equal(saved.Id, new BorrowBll().GetReturnOrdersInfo(1, 25, "", borrow.Id, out total).Single().Id);
         }
 
+        /// <summary>
+        /// 审核入库 as the logged-in staff's position does it: the order's screen, what <paramref name="fill"/>
+        /// enters on it, then the pass.
+        /// </summary>
+        private static void PassOnTheCheckScreen(InStorageInfo order, Action<Client.StorageListForm.InStorage.InStorageDetailControl> fill)
+        {
+            using (var form = new Client.MaterialStorageForm.MaterialStorageDetailForm { StrorageInfo = order })
+            {
+                form.Show();
+                fill((Client.StorageListForm.InStorage.InStorageDetailControl)Field(form, "inStorageDetailControl"));
+                Named<RadioButton>(form, "radioButton_Pass").Checked = true;
+                Click(form, "simpleButton_OK");
+            }
+        }
+
         [Fact]
-        public void QualityCheckSendsItemsBackAsUnqualifiedWhichAreThenDealtWith()
+        public void QualityCheckOfASubmittedOrderSendsItemsBackAsUnqualified_TheStorekeeperPlacesTheRest()
         {
             DeviceInfo device = NewDevice();
             InStorageInfo order = InStore(device, 10);
-            order.Materials[0].QualifiedNum = 8;
-            order.Materials[0].BackNum = 2;
-            order.Statue = StatueType.待调整;
-            Assert.True(new MaterialStorageBLL().ModifyInStorage(order));
+            var inBll = new InStorageBLL();
+            StaffInfo staff = Session.LoginUser.StaffInfo;
+            int ownPosition = staff.Position;
+            try
+            {
+                // 质检员: the submitted order's 合格数 and 退回数 take input; the 退回数 follows the 合格数.
+                staff.Position = 6;
+                PassOnTheCheckScreen(order, control =>
+                {
+                    var qualified = (DevExpress.XtraGrid.Columns.GridColumn)Field(control, "gridColumn_QualifiedNum");
+                    Assert.True(qualified.OptionsColumn.AllowEdit);
+                    Assert.True(((DevExpress.XtraGrid.Columns.GridColumn)Field(control, "gridColumn_BackNum")).OptionsColumn.AllowEdit);
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)Field(control, "gridView")).SetRowCellValue(0, qualified, 8);
+                });
+                InStorageInfo checkedOrder = inBll.GetInStorageInfoById(order.Id);
+                Assert.Equal(StatueType.待调整, checkedOrder.Statue);
+                Assert.Equal(2, checkedOrder.Materials[0].BackNum);
+
+                // 库房人员: a position for the qualified items (加库位), then into stock.
+                staff.Position = 1;
+                PassOnTheCheckScreen(checkedOrder, control =>
+                {
+                    Call(control, "RepositoryItemButtonEdit3_Click", null, EventArgs.Empty);
+                    PositionOfInMaterialInfo position = checkedOrder.Materials[0].入库明细.Single();
+                    position.Position = "A-01";
+                    position.Num = 8;
+                });
+                InStorageInfo stored = inBll.GetInStorageInfoById(order.Id);
+                Assert.Equal(StatueType.生效, stored.Statue);
+                Assert.Equal("A-01", stored.Materials[0].入库明细.Single().Position);
+            }
+            finally
+            {
+                staff.Position = ownPosition;
+            }
 
             var bll = new UnqualifiedInfoBLL();
             int total;

@@ -210,9 +210,9 @@ namespace SYLERO.CarManager.Model.Enums
         /// </summary>
         HaveApproved = Submit,
         /// <summary>
-        /// 订单已审核
+        /// 待质检：提交的入库单由质检员填写合格数、退回数
         /// </summary>
-        OrderChecked = Agree,
+        OrderChecked = Submit,
         /// <summary>
         /// 已通过出库
         /// </summary>
