@@ -135,14 +135,25 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void CustomerIsAddedFoundAndDeleted()
+        public void CustomerIsAddedFoundChangedAndDeleted()
         {
             var bll = new CustomerFormBLL();
             string name = Unique("客户");
-            Assert.Equal(1, bll.AddCustomerfInfo(new CustomerInfo { No = Unique("C"), Name = name, Contacts = "李四" }).result);
+            Assert.Equal(1, bll.AddCustomerfInfo(new CustomerInfo { No = Unique("C"), Name = name, Contacts = "李四", MobilePhone = "13800000000" }).result);
             int total;
             CustomerInfo added = bll.QueryByKeyWord(1, 25, name, out total).Single();
             Assert.Equal("李四", added.Contacts);
+
+            // The list's 编辑 opens the customer loaded; its 编辑 and 保存 store the change.
+            using (var form = new Client.CustomerForm.CustomerDetailForm { BtnFunction = BtnFunctionType.编辑, CustomerInfomation = added })
+            {
+                form.Show();
+                Assert.Equal(name, Named<Control>(form, "textEdit_Name").Text);
+                Click(form, "simpleButton_Edit");
+                Named<Control>(form, "textEdit_Contacts").Text = "王五";
+                Click(form, "simpleButton_Save");
+            }
+            Assert.Equal("王五", bll.QueryByKeyWord(1, 25, name, out total).Single().Contacts);
             Assert.Equal(1, bll.DeleteCustomerInfo(new List<CustomerInfo> { added }).result);
             Assert.Empty(bll.QueryByKeyWord(1, 25, name, out total));
         }

@@ -413,9 +413,9 @@ namespace SYLERO.CarManager.Model.Enums
         /// </summary>
         OnlyLook = Show,
         /// <summary>
-        /// 详情按钮
+        /// 详情：修改打开的客户信息（客户列表的编辑）
         /// </summary>
-        BtnDetail = Show,
+        BtnDetail = Modify,
         /// <summary>
         /// 详情
         /// </summary>
