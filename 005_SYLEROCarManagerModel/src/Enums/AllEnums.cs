@@ -210,9 +210,9 @@ namespace SYLERO.CarManager.Model.Enums
         /// </summary>
         HaveApproved = Submit,
         /// <summary>
-        /// 订单已审核
+        /// 待质检：提交的入库单由质检员填写合格数、退回数
         /// </summary>
-        OrderChecked = Agree,
+        OrderChecked = Submit,
         /// <summary>
         /// 已通过出库
         /// </summary>
@@ -413,9 +413,9 @@ namespace SYLERO.CarManager.Model.Enums
         /// </summary>
         OnlyLook = Show,
         /// <summary>
-        /// 详情按钮
+        /// 详情：修改打开的客户信息（客户列表的编辑）
         /// </summary>
-        BtnDetail = Show,
+        BtnDetail = Modify,
         /// <summary>
         /// 详情
         /// </summary>
