@@ -1,11 +1,15 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using SYLERO.CarManager.BLL.CutomerBLLS;
 using SYLERO.CarManager.BLL.InStorageBLLS;
+using SYLERO.CarManager.BLL.ProjManagementBLLS;
 using SYLERO.CarManager.Common;
+using SYLERO.CarManager.Common.Helpers;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.BLL.CheckBlls;
 using SYLERO.CarProductAndRepair.BLL.DeliveBlls;
@@ -18,6 +22,7 @@ using SYLERO.CarProductAndRepair.BLL.SotfwareBlls;
 using SYLERO.CarProductAndRepair.BLL.SystemBlls;
 using SYLERO.CarProductAndRepair.Client;
 using SYLERO.CarProductAndRepair.Client.DeliverManager;
+using SYLERO.CarProductAndRepair.Client.ProductTicketForm;
 using SYLERO.CarProductAndRepair.Client.ProductionProjectForm;
 using SYLERO.CarProductAndRepair.Client.SystemForm;
 using SYLERO.CarProductAndRepair.Model;
@@ -174,6 +179,42 @@ namespace SYLERO.Tests
             Assert.Equal("下发", bll.GetProductTicketInfoById(ticket.Id).CompletionStatusStr);
             Assert.Equal(1, bll.DeleteProductTicketInfos(new List<ProductTicketInfo> { ticket }).result);
             Assert.Empty(bll.GetProductTicketInfoBypage(1, int.MaxValue, no, 0, 0, new List<int>(), out total));
+        }
+
+        [Fact]
+        public void TicketWithItsChosenFilesIsIssuedAtTheFirstPressAndTheFilesGoUp()
+        {
+            var projects = new ProjectManagementBLL();
+            string projectNo = Unique("XM"), customerName = Unique("客户");
+            projects.AddNewProj(new ProjectManagementInfo { ProjectNo = projectNo, ProjectName = Unique("项目"), PersonInChargeId = "" });
+            new CustomerFormBLL().AddCustomerfInfo(new CustomerInfo { No = Unique("C"), Name = customerName });
+            int total;
+            var ticket = new ProductTicketInfo
+            {
+                TicketNo = Unique("RW"),
+                ProjectId = projects.QueryByKeyword(1, 25, projectNo, out total).Single().Id,
+                CustomerId = new CustomerFormBLL().QueryByKeyWord(1, 25, customerName, out total).Single().ID
+            };
+            ticket.ProductTicketTaskInfos.Add(new ProductTicketTaskInfo { TaskContent = "装配" });
+            ticket.ProductTicketSystemInfos.Add(new ProductTicketSystemInfo { SystemName = "雷达", Num = 1 });
+            string signed = Path.Combine(fixture.Root, "签字.txt"), required = Path.Combine(fixture.Root, "要求.txt");
+            File.WriteAllText(signed, "签字");
+            File.WriteAllText(required, "要求");
+            using (var form = new ProductTicketDetailForm())
+            {
+                form.SetProductTicketInfo(ticket);
+                form.Show();
+                // as the control's two file choosers keep the chosen files
+                var control = Named<ProductTicktekControl>(form, "productTicktekControl1");
+                typeof(ProductTicktekControl).GetProperty("TicketFileInfo").SetValue(control, new FileInfo(signed));
+                typeof(ProductTicktekControl).GetProperty("SpecificationFileInfo").SetValue(control, new FileInfo(required));
+                Click(form, "button_Subimit");
+            }
+            ProductTicketInfo issued = new ProductTicketBLL().GetProductTicketInfoById(ticket.Id);
+            Assert.Equal(2, issued.CompletionStatus);
+            Assert.EndsWith("/ProductTicketOrder/" + ticket.Id + "/签字.txt", issued.TicketFile);
+            Assert.EndsWith("/ProductTicketOrder/" + ticket.Id + "/要求.txt", issued.SpecificationFile);
+            Assert.True(FTPClientHelper.Instance.ftpIsExistsFile(issued.SpecificationFile));
         }
 
         [Fact]

@@ -117,6 +117,8 @@ namespace SYLERO.CarProductAndRepair.Client.ProductTicketForm
             info.LiableIdNames = liable == null ? "" : liable.Name;
             info.CompletionDate = dateEdit_Completion.EditValue == null ? DateTime.MinValue : dateEdit_Completion.DateTime;
             info.Require = richTextBox_Require.Text;
+            if (TicketFileInfo != null) info.TicketFile = TicketFileInfo.FullName;
+            if (SpecificationFileInfo != null) info.SpecificationFile = SpecificationFileInfo.FullName;
             if (info.CreatDate == DateTime.MinValue) info.CreatDate = DateTime.Now;
             return info;
         }
