@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using NPOI.XSSF.UserModel;
 using SYLERO.CarManager.BLL;
@@ -187,6 +190,35 @@ namespace SYLERO.Tests
             Assert.Equal("项目乙", bll.QueryByKeyword(1, 25, no, out total).Single().ProjectName);
             Assert.Equal(1, bll.DeleteProj(new List<ProjectManagementInfo> { added }).result);
             Assert.Empty(bll.QueryByKeyword(1, 25, no, out total));
+        }
+
+        [Fact]
+        public void ProjectScreenTakesItsPersonsInChargeFromTheStaffAndSavesTheirIds_ANameOfNoStaffIsRefused()
+        {
+            var staffBll = new StaffListFormBLL();
+            string first = Unique("员工"), second = Unique("员工");
+            foreach (string name in new[] { first, second })
+                Assert.Equal(1, staffBll.AddStaffInfo(new StaffInfo { No = Unique("S"), Name = name }).result);
+            int total;
+            string ids = string.Join(",", new[] { first, second }.Select(n => staffBll.QueryByKeyWord(1, 25, n, out total).Single().Id));
+            var bll = new ProjectManagementBLL();
+            string no = Unique("XM");
+            using (var form = new Client.ProjManagementForm.ProjectDetailForm(new ProjectManagementInfo()))
+            {
+                form.Show();
+                form.Controls.OfType<TextEdit>().First().Text = no;
+                var persons = form.Controls.OfType<ComboBoxEdit>().Single();
+                persons.Text = first + ",外人";
+                Click(form, "simpleButton_OK");
+                Assert.Empty(bll.QueryByKeyword(1, 25, no, out total));
+                persons.SelectedItem = first;
+                persons.Text += "，" + second;
+                Click(form, "simpleButton_OK");
+                Assert.True(form.IsOk);
+            }
+            ProjectManagementInfo saved = bll.QueryByKeyword(1, 25, no, out total).Single();
+            Assert.Equal(first + "," + second, saved.PersonInCharge);
+            Assert.Equal(ids, saved.PersonInChargeId);
         }
 
         [Fact]
