@@ -391,6 +391,16 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void ReopenedPurchasePlanShowsItsTypedName()
+        {
+            using (var control = new Client.PurchasePlanForm.PurchaseUserControl())
+            {
+                control.SetPurchasePlanInfo(new PurchasePlanInfo { No = Unique("BDCG"), Name = "三季度试制采购", Department = "采购部" });
+                Assert.Equal("三季度试制采购", control.GetPurchasePlanInfo().Name);
+            }
+        }
+
+        [Fact]
         public void StatisticsCountInAndOutByDeviceContractProjectAndTaskNumber()
         {
             DeviceInfo device = NewDevice();
@@ -407,6 +417,21 @@ namespace SYLERO.Tests
             Assert.Equal(4, bll.GetOutDebicesStatisticByProductionNo(1, 25, task, out total).Single().Num);
             Assert.Contains(task, bll.GetProjectTaskNos());
             Assert.Contains(bll.GetOutDeviceStatisticByProject(1, 1000, "", out total), s => s.DeviceCode == device.No);
+        }
+
+        [Fact]
+        public void InOutHistoryDrawsTheYearlyTrendOfTheStockAtOnce()
+        {
+            DeviceInfo device = NewDevice();
+            Assert.Equal(1, new InStorageBLL().SaveInStorage(new InStorageInfo { OrderNo = Unique("PO"), DateTime = DateTime.Now, Materials = { Line(device, 6) } }).result);
+            using (var form = new Client.StatisticsForm.DeviceInOutStatisticForm())
+            {
+                form.Show();
+                Named<TextEdit>(form, "textEdit_keyword").Text = device.No;
+                Click(form, "simpleButton_Query");
+                var point = Named<ChartControl>(form, "chartControl_RK").Series.Single().Points.Single();
+                Assert.Equal(6.0, typeof(SeriesPoint).GetProperty("Value", Hidden).GetValue(point));
+            }
         }
 
         [Fact]

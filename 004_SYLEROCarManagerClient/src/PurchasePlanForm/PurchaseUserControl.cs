@@ -396,9 +396,8 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
 
 
             this.textEdit_No.Text = this._purchasePlanInfo.No;
-            // The name is set as the selected item. It only takes effect when the combo's list
-            // holds an equal item.
-            this.textEdit_Name.SelectedItem = this._purchasePlanInfo.Name;
+            // The name is set as the combo's text, so a typed name that isn't one of its items shows too.
+            this.textEdit_Name.Text = this._purchasePlanInfo.Name;
             this.depatment_comboBox.Text = this._purchasePlanInfo.Department;
 
             this.textEdit_Aplication.ReadOnly = true;

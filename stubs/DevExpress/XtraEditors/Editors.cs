@@ -196,14 +196,18 @@ namespace DevExpress.XtraEditors
         {
             DroppedDown = true;
         }
-        // The list follows Properties.Items; typed text and the caret stay as they were.
+        // The list follows Properties.Items; the value stays, selected once it is among them (SelectedIndex is the
+        // value's place in the list), and typed text and the caret stay as they were.
         private void LoadItems()
         {
+            object value = EditValue;
             string text = Text;
             int start = SelectionStart, length = SelectionLength;
             Items.Clear();
             foreach (var item in properties.Items) Items.Add(item);
-            if (Text == text) return;
+            int index = value == null ? -1 : Items.IndexOf(value);
+            if (index >= 0) SelectedIndex = index;
+            if (index >= 0 || Text == text) return;
             Text = text;
             Select(start, length);
         }
