@@ -449,6 +449,35 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void VoidRefusalAsksForAReasonAndStoresIt_TheListShowsTheStatusInWords()
+        {
+            var bll = new InvalidOperationBLL();
+            string no = Unique("CK");
+            Assert.True(bll.ApplicationInvalid(new InvalidOperationMode { No = no, Type = 1, Reason = "重复开单", Status = VoidOrderStatus.Aplication }));
+            int total;
+            InvalidOperationMode request = bll.SearchByCondition(new InvalidOperationMode { No = no, Type = -1, Status = VoidOrderStatus.All }, 25, 1, out total).Single();
+            using (var form = new Client.InvalidOperationForm.InvalidOperationApproveForm(request))
+            {
+                form.Show();
+                Click(form, "simpleButton_Reback");
+                Assert.Equal(VoidOrderStatus.Aplication, bll.GetByID(request.Id).Status);
+                Named<MemoEdit>(form, "memoEdit_Reason").Text = "单据无误";
+                Click(form, "simpleButton_Reback");
+                Assert.True(form.IsDisposed);
+            }
+            InvalidOperationMode refused = bll.GetByID(request.Id);
+            Assert.Equal(VoidOrderStatus.Rejust, refused.Status);
+            Assert.Equal("单据无误", refused.RebackeReson);
+            using (var list = new Client.InvalidOperationForm.InvalidOperationListForm())
+            {
+                list.Show();
+                Named<TextEdit>(list, "textEdit_Search").Text = no;
+                Click(list, "simpleButton_Search");
+                Assert.Equal("拒绝作废", ((GridView)Field(list, "gridView")).GetRowCellDisplayText(0, "Status"));
+            }
+        }
+
+        [Fact]
         public void InStorageAttachmentRecordIsKept()
         {
             DeviceInfo device = NewDevice();

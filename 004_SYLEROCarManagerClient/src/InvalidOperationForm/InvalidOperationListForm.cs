@@ -1,18 +1,14 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using SYLERO.CarManager.BLL.InvalidOperationBLLS;
 using SYLERO.CarManager.Client.PublicCtl;
-using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model.Enums;
 
 namespace SYLERO.CarManager.Client.InvalidOperationForm
 {
     /// <summary>
-    /// 作废审批：按单号查询作废申请，修改即审批（是：通过，否：拒绝）
+    /// 作废审批：按单号查询作废申请，修改即审批（同意，或填写理由拒绝）
     /// </summary>
     public class InvalidOperationListForm : ListForm
     {
@@ -33,16 +29,20 @@ namespace SYLERO.CarManager.Client.InvalidOperationForm
             var model = (InvalidOperationMode)row;
             if (model.Status != VoidOrderStatus.Aplication)
                 return;
-            DialogResult result = XtraMessageBox.Show(string.Format("是否同意作废单号为{0}的单据？\r\n理由：{1}", model.No, model.Reason), "作废审批", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (result == DialogResult.Cancel)
+            using (var form = new InvalidOperationApproveForm(model))
+                form.ShowDialog();
+        }
+
+        private void gridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.Column.FieldName != "Status" || !(e.Value is VoidOrderStatus))
                 return;
-            model.Status = result == DialogResult.Yes ? VoidOrderStatus.Agreed : VoidOrderStatus.Rejust;
-            model.ApprovalPersonId = Session.LoginUser.StaffInfo.Id;
-            model.ApprovalPersonNo = Session.LoginUser.StaffInfo.No;
-            model.ApprovalPersonName = Session.LoginUser.PersonName;
-            model.ApprovalDate = DateTime.Now;
-            if (!_invalidOperationBLL.ChangedOrderStatus(model))
-                XtraMessageBox.Show("审批失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            switch ((VoidOrderStatus)e.Value)
+            {
+                case VoidOrderStatus.Aplication: e.DisplayText = "申请作废"; break;
+                case VoidOrderStatus.Agreed: e.DisplayText = "同意作废"; break;
+                case VoidOrderStatus.Rejust: e.DisplayText = "拒绝作废"; break;
+            }
         }
 
         protected override bool Delete(List<object> rows)
@@ -62,6 +62,7 @@ namespace SYLERO.CarManager.Client.InvalidOperationForm
             AddColumn("Status", "状态");
             AddColumn("ApprovalPersonName", "审批人");
             AddColumn("ApprovalDate", "审批日期");
+            this.gridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_CustomColumnDisplayText);
             this.Name = "InvalidOperationListForm";
             this.Text = "作废审批";
         }
