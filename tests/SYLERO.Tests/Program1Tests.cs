@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using NPOI.XSSF.UserModel;
 using SYLERO.CarManager.BLL;
@@ -198,6 +201,35 @@ namespace SYLERO.Tests
             Assert.Equal("项目乙", bll.QueryByKeyword(1, 25, no, out total).Single().ProjectName);
             Assert.Equal(1, bll.DeleteProj(new List<ProjectManagementInfo> { added }).result);
             Assert.Empty(bll.QueryByKeyword(1, 25, no, out total));
+        }
+
+        [Fact]
+        public void ProjectScreenTakesItsPersonsInChargeFromTheStaffAndSavesTheirIds_ANameOfNoStaffIsRefused()
+        {
+            var staffBll = new StaffListFormBLL();
+            string first = Unique("员工"), second = Unique("员工");
+            foreach (string name in new[] { first, second })
+                Assert.Equal(1, staffBll.AddStaffInfo(new StaffInfo { No = Unique("S"), Name = name }).result);
+            int total;
+            string ids = string.Join(",", new[] { first, second }.Select(n => staffBll.QueryByKeyWord(1, 25, n, out total).Single().Id));
+            var bll = new ProjectManagementBLL();
+            string no = Unique("XM");
+            using (var form = new Client.ProjManagementForm.ProjectDetailForm(new ProjectManagementInfo()))
+            {
+                form.Show();
+                form.Controls.OfType<TextEdit>().First().Text = no;
+                var persons = form.Controls.OfType<ComboBoxEdit>().Single();
+                persons.Text = first + ",外人";
+                Click(form, "simpleButton_OK");
+                Assert.Empty(bll.QueryByKeyword(1, 25, no, out total));
+                persons.SelectedItem = first;
+                persons.Text += "，" + second;
+                Click(form, "simpleButton_OK");
+                Assert.True(form.IsOk);
+            }
+            ProjectManagementInfo saved = bll.QueryByKeyword(1, 25, no, out total).Single();
+            Assert.Equal(first + "," + second, saved.PersonInCharge);
+            Assert.Equal(ids, saved.PersonInChargeId);
         }
 
         [Fact]
@@ -416,6 +448,16 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void ReopenedPurchasePlanShowsItsTypedName()
+        {
+            using (var control = new Client.PurchasePlanForm.PurchaseUserControl())
+            {
+                control.SetPurchasePlanInfo(new PurchasePlanInfo { No = Unique("BDCG"), Name = "三季度试制采购", Department = "采购部" });
+                Assert.Equal("三季度试制采购", control.GetPurchasePlanInfo().Name);
+            }
+        }
+
+        [Fact]
         public void StatisticsCountInAndOutByDeviceContractProjectAndTaskNumber()
         {
             DeviceInfo device = NewDevice();
@@ -435,6 +477,21 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void InOutHistoryDrawsTheYearlyTrendOfTheStockAtOnce()
+        {
+            DeviceInfo device = NewDevice();
+            Assert.Equal(1, new InStorageBLL().SaveInStorage(new InStorageInfo { OrderNo = Unique("PO"), DateTime = DateTime.Now, Materials = { Line(device, 6) } }).result);
+            using (var form = new Client.StatisticsForm.DeviceInOutStatisticForm())
+            {
+                form.Show();
+                Named<TextEdit>(form, "textEdit_keyword").Text = device.No;
+                Click(form, "simpleButton_Query");
+                var point = Named<ChartControl>(form, "chartControl_RK").Series.Single().Points.Single();
+                Assert.Equal(6.0, typeof(SeriesPoint).GetProperty("Value", Hidden).GetValue(point));
+            }
+        }
+
+        [Fact]
         public void InvalidOperationIsAppliedFoundAndApproved()
         {
             var bll = new InvalidOperationBLL();
@@ -446,6 +503,35 @@ namespace SYLERO.Tests
             found.Status = VoidOrderStatus.通过;
             Assert.True(bll.ChangedOrderStatus(found));
             Assert.Equal(VoidOrderStatus.Agreed, bll.GetByID(found.Id).Status);
+        }
+
+        [Fact]
+        public void VoidRefusalAsksForAReasonAndStoresIt_TheListShowsTheStatusInWords()
+        {
+            var bll = new InvalidOperationBLL();
+            string no = Unique("CK");
+            Assert.True(bll.ApplicationInvalid(new InvalidOperationMode { No = no, Type = 1, Reason = "重复开单", Status = VoidOrderStatus.Aplication }));
+            int total;
+            InvalidOperationMode request = bll.SearchByCondition(new InvalidOperationMode { No = no, Type = -1, Status = VoidOrderStatus.All }, 25, 1, out total).Single();
+            using (var form = new Client.InvalidOperationForm.InvalidOperationApproveForm(request))
+            {
+                form.Show();
+                Click(form, "simpleButton_Reback");
+                Assert.Equal(VoidOrderStatus.Aplication, bll.GetByID(request.Id).Status);
+                Named<MemoEdit>(form, "memoEdit_Reason").Text = "单据无误";
+                Click(form, "simpleButton_Reback");
+                Assert.True(form.IsDisposed);
+            }
+            InvalidOperationMode refused = bll.GetByID(request.Id);
+            Assert.Equal(VoidOrderStatus.Rejust, refused.Status);
+            Assert.Equal("单据无误", refused.RebackeReson);
+            using (var list = new Client.InvalidOperationForm.InvalidOperationListForm())
+            {
+                list.Show();
+                Named<TextEdit>(list, "textEdit_Search").Text = no;
+                Click(list, "simpleButton_Search");
+                Assert.Equal("拒绝作废", ((GridView)Field(list, "gridView")).GetRowCellDisplayText(0, "Status"));
+            }
         }
 
         [Fact]
