@@ -283,6 +283,18 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void InstallPlanShowsItsDetailInThePlanList()
+        {
+            PlanInfo plan = Plan(PlanType.安装计划);
+            using (var list = new ServicePlanListForm())
+            {
+                Call(list, "ShowInstallPlanDetail", plan);
+                var detail = (Control)Field(list, "xtraScrollableControl_planDetail");
+                Assert.Contains(detail.Controls.Find("textBox_No", true), box => box.Text == plan.No);
+            }
+        }
+
+        [Fact]
         public void ProblemIsAddedFoundChangedAndItsOpinionsKept()
         {
             var bll = new ProblemBLLS();

@@ -86,7 +86,7 @@ namespace SYLERO.CarRepair.Model.Eunm
         /// <summary>
         /// 安技培
         /// </summary>
-        安技培 = 6,
+        安技培 = InstallPlan,
         /// <summary>
         /// 演训任务
         /// </summary>
