@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Grid;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarProductAndRepair.Model;
@@ -17,6 +19,7 @@ using SYLERO.CarRepair.BLL.ServicePlan;
 using SYLERO.CarRepair.BLL.StaticRepair;
 using SYLERO.CarRepair.BLL.YearlyInspection;
 using SYLERO.CarRepair.Client;
+using SYLERO.CarRepair.Client.Problem;
 using SYLERO.CarRepair.Client.RepairService;
 using SYLERO.CarRepair.Client.RepairService.MyMission;
 using SYLERO.CarRepair.Client.RepairService.Report;
@@ -292,6 +295,125 @@ namespace SYLERO.Tests
                 var detail = (Control)Field(list, "xtraScrollableControl_planDetail");
                 Assert.Contains(detail.Controls.Find("textBox_No", true), box => box.Text == plan.No);
             }
+        }
+
+        /// <summary>
+        /// The problem list's row of the title, clicked and its detail unfolded as a user would.
+        /// </summary>
+        private static void SelectProblem(SYLERO.CarRepair.Client.problem.ProblemMainForm list, string title)
+        {
+            ((Control)Field(list, "textBox_title")).Text = title;
+            Call(list, "ButtonEdit_search_Click", null, EventArgs.Empty);
+            ((GridView)Field(list, "gridView")).FocusedRowHandle = 0;
+            Call(list, "gridView_RowClick", null, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0));
+            Call(list, "labelControl_fold_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void SubmittedProblemAwaitsApprovalAndGetsARepairOrder_ItsCreatorMayWithdrawIt_DeletingTheOrderReturnsItToSubmitted()
+        {
+            PlatformConfigInfo config = PassedConfig();
+            string customer = Unique("客户");
+            Assert.Equal(1, new SYLERO.CarManager.BLL.CutomerBLLS.CustomerFormBLL().AddCustomerfInfo(new CustomerInfo { Name = customer, Contacts = "赵六" }).result);
+            var problems = new ProblemBLLS();
+            string title = Unique("问题");
+            int total;
+            using (var form = new ProblemDetailForm(new DispatchInfo { Type = DispatchType.Problem }))
+            {
+                form.Show();
+                Named<Control>(form, "textEdit_title").Text = title;
+                var cars = Named<ComboBox>(form, "comboBox_carConfig");
+                cars.SelectedItem = cars.Items.Cast<PlatformConfigInfo>().Single(c => c.Id == config.Id);
+                Click(form, "button_save");
+            }
+            using (var form = new ProblemDetailForm(problems.GetProblem(1, int.MaxValue, title, out total).Single()))
+            {
+                form.Show();
+                Click(form, "button_submit");
+            }
+            Assert.Equal(RepairProblemStatus.Submit, problems.GetProblem(1, int.MaxValue, title, out total).Single().RepairProblemStatus);
+
+            using (var list = new SYLERO.CarRepair.Client.problem.ProblemMainForm())
+            {
+                list.Show();
+                SelectProblem(list, title);
+                Assert.Equal("已提交，待审批", ((SYLERO.CarRepair.Client.Public.LineTextBox)Field(list, "lineTextBox_status")).txtBox.Text);
+                Assert.True(((Control)Field(list, "button_createOrder")).Visible);
+                Dialogs.Answer<RepairOrderForm>(() => Call(list, "ButtonEdit_createOrder_Click", null, EventArgs.Empty), order =>
+                {
+                    var cars = Named<ComboBox>(order, "comboBox_carNo");
+                    cars.SelectedItem = cars.Items.Cast<PlatformConfigInfo>().Single(c => c.Id == config.Id);
+                    var customers = Named<ComboBox>(order, "comboBox_customer");
+                    customers.SelectedItem = customers.Items.Cast<CustomerInfo>().Single(c => c.Name == customer);
+                    Named<Control>(order, "textBox_applyName").Text = "售后维修";
+                    Named<Button>(order, "button_submit").PerformClick();
+                });
+                Assert.Equal(RepairProblemStatus.CreateOder, problems.GetProblem(1, int.MaxValue, title, out total).Single().RepairProblemStatus);
+
+                SelectProblem(list, title);
+                Call(list, "contextMenuStrip_Opening", null, new System.ComponentModel.CancelEventArgs());
+                Assert.True(((ToolStripItem)Field(list, "toolStripMenuItem_reback")).Available);
+            }
+
+            int problemId = problems.GetProblem(1, int.MaxValue, title, out total).Single().Id;
+            RepairOrderInfo repairOrder = ReportRepairBLLS.Instance.Query(string.Empty, RepairStatus.None, -1, 1, int.MaxValue, 0, out total).Single(o => o.DispatchInfoId == problemId);
+            using (var orders = new RepairListForm())
+            {
+                orders.Show();
+                Named<TextBox>(orders, "textBox_L").Text = repairOrder.No;
+                Call(orders, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                var clickRow = new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0);
+                ((GridView)Field(orders, "gridView_L")).FocusedRowHandle = 0;
+                Dialogs.Close(() => Call(orders, "toolStripMenuItem_re_Click", null, EventArgs.Empty));
+                Call(orders, "gridView_L_RowClick", null, clickRow);
+                Click(orders, "button_delete");
+            }
+            Assert.Null(ReportRepairBLLS.Instance.QueryById(repairOrder.Id));
+            Assert.Equal(RepairProblemStatus.Submit, problems.GetProblem(1, int.MaxValue, title, out total).Single().RepairProblemStatus);
+        }
+
+        [Fact]
+        public void ProblemWaitingForConfirmationHasItsOwnRowColour()
+        {
+            var problems = new ProblemBLLS();
+            string title = Unique("问题");
+            var problem = new DispatchInfo { Title = title, Type = DispatchType.Problem };
+            problem.Id = problems.AddProblem(problem);
+            problem.RepairProblemStatus = RepairProblemStatus.Dealed;
+            Assert.True(problems.ChangeStatus(problem));
+            using (var list = new SYLERO.CarRepair.Client.problem.ProblemMainForm())
+            {
+                list.Show();
+                SelectProblem(list, title);
+                var style = new RowCellStyleEventArgs(0, null, new AppearanceObject());
+                Call(list, "gridView_RowCellStyle", null, style);
+                Assert.Equal(System.Drawing.Color.FromArgb(128, 227, 232), style.Appearance.BackColor);
+            }
+        }
+
+        [Fact]
+        public void ProblemAwaitingTheManagerOpensFromTheHandlingListToRecordItsSolution()
+        {
+            var problems = new ProblemBLLS();
+            var problem = new DispatchInfo { Title = Unique("问题"), Type = DispatchType.Install, StaffId = 999999, Status = DispatchStatus.HaveSubmit };
+            problem.Id = problems.AddProblem(problem);
+            using (var list = new SYLERO.CarRepair.Client.problem.ProblemMainForm())
+            {
+                list.Show();
+                Call(list, "Refresh_toolStripMenuItem_Click", null, EventArgs.Empty);
+                var handling = (GridView)Field(list, "gridView1");
+                handling.FocusedRowHandle = Enumerable.Range(0, handling.RowCount).Single(i => ((DispatchInfo)handling.GetRow(i)).Id == problem.Id);
+                Call(list, "gridControl1_MouseDoubleClick", null, null);
+            }
+            using (ProblemDetailForm detail = Application.OpenForms.OfType<ProblemDetailForm>().Single())
+            {
+                Named<RichTextBox>(detail, "Solution_richTextBox").Text = "更换板卡";
+                Click(detail, "Solution_button");
+            }
+            int total;
+            DispatchInfo solved = problems.GetProblem(1, int.MaxValue, problem.Title, out total).Single();
+            Assert.Equal(DispatchStatus.Dealed, solved.Status);
+            Assert.Equal("更换板卡", solved.SolveOpinion);
         }
 
         [Fact]

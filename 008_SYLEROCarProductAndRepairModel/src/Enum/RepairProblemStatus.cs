@@ -12,13 +12,13 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         Dealed = 3,
         Finish = 4,
         /// <summary>
-        /// 新建
+        /// 已创建维修单
         /// </summary>
-        Create = Add,
+        Create = CreateOder,
         /// <summary>
-        /// 等待派单
+        /// 等待确认解决
         /// </summary>
-        Wait = Submit,
+        Wait = Dealed,
         /// <summary>
         /// 待派单
         /// </summary>
@@ -28,13 +28,13 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         未派单 = Submit,
         /// <summary>
-        /// 已派单
+        /// 待派单
         /// </summary>
-        Assigned = CreateOder,
+        Assigned = Submit,
         /// <summary>
-        /// 已生成维修单
+        /// 已提交
         /// </summary>
-        Have = CreateOder,
+        Have = Submit,
         /// <summary>
         /// 完成
         /// </summary>

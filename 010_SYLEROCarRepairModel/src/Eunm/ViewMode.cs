@@ -83,7 +83,7 @@ namespace SYLERO.CarRepair.Model.Eunm
         /// <summary>
         /// 部分查看
         /// </summary>
-        ParticalView = DISPLAY,
+        ParticalView = SolvingViewOnly,
         /// <summary>
         /// 只读查看
         /// </summary>
