@@ -19,6 +19,7 @@ using SYLERO.CarRepair.BLL.ServicePlan;
 using SYLERO.CarRepair.BLL.StaticRepair;
 using SYLERO.CarRepair.BLL.YearlyInspection;
 using SYLERO.CarRepair.Client;
+using SYLERO.CarRepair.Client.PlatformConfig;
 using SYLERO.CarRepair.Client.Problem;
 using SYLERO.CarRepair.Client.RepairService;
 using SYLERO.CarRepair.Client.RepairService.MyMission;
@@ -414,6 +415,19 @@ namespace SYLERO.Tests
             DispatchInfo solved = problems.GetProblem(1, int.MaxValue, problem.Title, out total).Single();
             Assert.Equal(DispatchStatus.Dealed, solved.Status);
             Assert.Equal("更换板卡", solved.SolveOpinion);
+        }
+
+        [Fact]
+        public void GroupTypeWindowStartsWithNoTypeChosen_SoClosingItAddsNoGroupToTheYearlyPlan()
+        {
+            using (var form = new SYLERO.CarRepair.Client.YearlyInspection.YearlyInspectionDetailForm())
+            {
+                form.SetPlanInfo(new PlanInfo());
+                form.Show();
+                var plan = (YearlyInspectionControl)Field(form, "yearlyInspectionControl1");
+                Dialogs.Answer<PlatFormDeviceTypeForm>(() => Named<Button>(plan, "button_add").PerformClick(), typeForm => typeForm.Close());
+                Assert.Empty(plan.GetPlanInfo().PlanGroupInfos);
+            }
         }
 
         [Fact]

@@ -98,7 +98,7 @@ namespace SYLERO.CarRepair.Model.Eunm
        /// <summary>
        /// 工作流程
        /// </summary>
-       WorkFlow = Task,
+       WorkFlow = None,
        /// <summary>
        /// 任务
        /// </summary>
