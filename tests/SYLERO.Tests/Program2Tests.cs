@@ -211,6 +211,35 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void NewDeliveryTaskShowsItsContract_AShipmentLeavesItAwaitingSignOff()
+        {
+            Func<Control, IEnumerable<Control>> all = null;
+            all = control => control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+            int added = DeliveBLL.AddDeliverManagerInfo(new DeliverManagerInfo { No = Unique("FH"), ContractInfoNo = "HT-1" });
+            int outStored = DeliveBLL.AddDeliverManagerInfo(new DeliverManagerInfo { No = Unique("FH"), ContractInfoNo = "HT-2", Statue = DeliverStatus.OutStore });
+            using (var host = new Form())
+            {
+                var control = new DeliverManagerControl { Dock = DockStyle.Fill };
+                host.Controls.Add(control);
+                host.Show();
+                control.SetDeliverManager(DeliveBLL.GetDeliverManagerInfoById(added));
+                Assert.Contains(all(control), c => c.Text == "合同号:");
+                Assert.DoesNotContain(all(control), c => c.Text == "旧合同号" || c.Text == "新合同号:");
+
+                control.SetDeliverManager(DeliveBLL.GetDeliverManagerInfoById(outStored));
+                Button ship = all(control).OfType<Button>().Single(b => b.Name == "AddDeliverInfoButton");
+                Dialogs.Answer<DeliverForm>(() => ship.PerformClick(), form =>
+                {
+                    ((Control)Field(form, "textEdit_OrderNo")).Text = "SF9";
+                    ((Button)Field(form, "simpleButton_ok")).PerformClick();
+                });
+            }
+            DeliverManagerInfo shipped = DeliveBLL.GetDeliverManagerInfoById(outStored);
+            Assert.Equal("SF9", shipped.DeliverInfos.Single().OrderNo);
+            Assert.Equal("待签收", shipped.StrStatue);
+        }
+
+        [Fact]
         public void VoidApplicationNeedsAReasonAndKeepsTheStatusItLeaves_SendBackRestoresIt_ApprovalVoids()
         {
             int id = DeliveBLL.AddDeliverManagerInfo(new DeliverManagerInfo { No = Unique("FH"), Statue = DeliverStatus.Checked });

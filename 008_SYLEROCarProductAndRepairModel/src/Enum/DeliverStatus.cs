@@ -26,9 +26,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         New = Add,
         /// <summary>
-        /// 草拟
+        /// 申请修改合同
         /// </summary>
-        Hatchery = Add,
+        Hatchery = ChangeContractNo,
         /// <summary>
         /// 驳回
         /// </summary>
@@ -50,9 +50,9 @@ namespace SYLERO.CarProductAndRepair.Model.Enum
         /// </summary>
         Transporting = Delilvered,
         /// <summary>
-        /// 已收货
+        /// 待签收
         /// </summary>
-        Receivinged = Checked,
+        Receivinged = Delilvered,
         /// <summary>
         /// 结论中
         /// </summary>
