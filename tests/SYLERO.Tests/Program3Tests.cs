@@ -17,6 +17,8 @@ using SYLERO.CarRepair.BLL.ServicePlan;
 using SYLERO.CarRepair.BLL.StaticRepair;
 using SYLERO.CarRepair.BLL.YearlyInspection;
 using SYLERO.CarRepair.Client;
+using SYLERO.CarRepair.Client.PlatformConfig;
+using SYLERO.CarRepair.Client.Public;
 using SYLERO.CarRepair.Client.RepairService;
 using SYLERO.CarRepair.Client.RepairService.MyMission;
 using SYLERO.CarRepair.Client.RepairService.Report;
@@ -335,6 +337,80 @@ namespace SYLERO.Tests
             MethodInfo run = typeof(SYLERO.CarRepair.Client.Public.DownLoadForm).GetMethod("DownLoad", Hidden, null, new[] { typeof(string), typeof(string) }, null);
             UntilClosed(download, () => run.Invoke(download, new object[] { saveDir, ftpPath }));
             Assert.Equal("现场照片说明", File.ReadAllText(Path.Combine(saveDir, "问题附件.txt")));
+        }
+
+        /// <summary>
+        /// Clicks a grid cell as the mouse does: the cell becomes current, then the grid reports the click.
+        /// </summary>
+        private static void ClickCell(DevExpress.XtraGrid.GridControl grid, int row, string text)
+        {
+            DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+            DataGridViewCell cell = cells.Rows[row].Cells.Cast<DataGridViewCell>().Single(c => Equals(c.FormattedValue, text));
+            cells.CurrentCell = cell;
+            typeof(DataGridView).GetMethod("OnCellMouseClick", Hidden).Invoke(cells, new object[]
+                { new DataGridViewCellMouseEventArgs(cell.ColumnIndex, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+        }
+
+        /// <summary>
+        /// The controls within the parent, at any depth.
+        /// </summary>
+        private static IEnumerable<Control> Within(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
+        }
+
+        [Fact]
+        public void PlatformConfigDocumentRowTakesAFileUpAndBackThroughItsGridButtons()
+        {
+            string local = Path.Combine(fixture.Root, "配置说明.txt");
+            File.WriteAllText(local, "车辆配置文档");
+            var row = new PlatformDocmentInfo { Name = "说明" };
+            var config = new PlatformConfigInfo { CarNo = Unique("车"), Name = Unique("平台"),
+                PlatformConfigGorupInfos = new List<PlatformConfigGorup> { new PlatformConfigGorup { Name = "文档", Type = PlatGroupType.Document, DocmentInfos = new List<PlatformDocmentInfo> { row } } } };
+            using (var form = new Form())
+            {
+                var control = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false };
+                form.Controls.Add(control);
+                form.Show();
+                control.SetInstallPlanInfo(config, null, false);
+                var grid = Within(control).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Tag == config.PlatformConfigGorupInfos[0]);
+
+                // The upload window is given the file and started; the windows it raises are closed.
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var upload = modal as UploadForm;
+                        if (upload == null) modal.Close();
+                        else if (upload.Enabled && Named<Button>(upload, "button_upload").Enabled)
+                        {
+                            typeof(UploadForm).GetField("m_locationPath", Hidden).SetValue(upload, local);
+                            Named<Button>(upload, "button_upload").PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    ClickCell(grid, 0, "上传");
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+                string folder = config.CarNo + "/" + PlatGroupType.Document;
+                Assert.Equal(Session.FTPHostInfo.Directory + "/Upload/ConfigDocument/" + folder + "/配置说明.txt", row.FTPPath);
+                Assert.Equal("车辆配置文档", File.ReadAllText(Path.Combine(fixture.Files, "Upload", "ConfigDocument", folder, "配置说明.txt")));
+
+                string saveDir = Path.Combine(fixture.Root, Unique("下载"));
+                Directory.CreateDirectory(saveDir);
+                ClickCell(grid, 0, "下载");
+                DownLoadForm download = Application.OpenForms.OfType<DownLoadForm>().Single();
+                MethodInfo run = typeof(DownLoadForm).GetMethod("DownLoad", Hidden, null, new[] { typeof(string), typeof(string) }, null);
+                UntilClosed(download, () => run.Invoke(download, new object[] { saveDir, row.FTPPath }));
+                Assert.Equal("车辆配置文档", File.ReadAllText(Path.Combine(saveDir, "配置说明.txt")));
+            }
         }
 
         [Fact]

@@ -909,7 +909,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 XtraMessageBox.Show("车号不能为空!");
                 return;
             }
-            SimpleButton simpleButto = sender as SimpleButton;
+            ButtonEdit simpleButto = sender as ButtonEdit;
 
             // The in-place button editor sits directly on the GridControl, so its parent leads
             // back to the grid and its Tag group.
@@ -948,7 +948,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         /// <param name="e"></param>
         private void ButtonEditEdit_down_doc_Click(object sender, EventArgs e)
         {
-            SimpleButton simpleButto = sender as SimpleButton;
+            ButtonEdit simpleButto = sender as ButtonEdit;
 
             GridControl gridControl = simpleButto.Parent as GridControl;
             GridView gridview = gridControl.MainView as GridView;
@@ -1056,7 +1056,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
 
         private void ButtonEditEdit_down_Click(object sender, EventArgs e)
         {
-            SimpleButton simpleButto = sender as SimpleButton;
+            ButtonEdit simpleButto = sender as ButtonEdit;
 
             GridControl gridControl = simpleButto.Parent as GridControl;
             GridView gridview = gridControl.MainView as GridView;
@@ -1083,7 +1083,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 XtraMessageBox.Show("车号不能为空!");
                 return;
             }
-            SimpleButton simpleButto = sender as SimpleButton;
+            ButtonEdit simpleButto = sender as ButtonEdit;
 
             GridControl gridControl = simpleButto.Parent as GridControl;
             GridView gridview = gridControl.MainView as GridView;
@@ -1215,7 +1215,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 XtraMessageBox.Show("车号不能为空!");
                 return;
             }
-            SimpleButton simpleButto = sender as SimpleButton;
+            ButtonEdit simpleButto = sender as ButtonEdit;
 
             GridControl gridControl = simpleButto.Parent as GridControl;
             GridView gridview = gridControl.MainView as GridView;
@@ -1237,7 +1237,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         }
         private void ButtonEditEdit_down_param_Click(object sender, EventArgs e)
         {
-            SimpleButton simpleButto = sender as SimpleButton;
+            ButtonEdit simpleButto = sender as ButtonEdit;
 
             GridControl gridControl = simpleButto.Parent as GridControl;
             GridView gridview = gridControl.MainView as GridView;
