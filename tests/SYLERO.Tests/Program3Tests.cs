@@ -19,6 +19,8 @@ using SYLERO.CarRepair.BLL.YearlyInspection;
 using SYLERO.CarRepair.Client;
 using SYLERO.CarRepair.Client.PlatformConfig;
 using SYLERO.CarRepair.Client.Public;
+using SYLERO.CarRepair.Client.Problem;
+using SYLERO.CarRepair.Client.problem;
 using SYLERO.CarRepair.Client.RepairService;
 using SYLERO.CarRepair.Client.RepairService.MyMission;
 using SYLERO.CarRepair.Client.RepairService.Report;
@@ -297,6 +299,21 @@ namespace SYLERO.Tests
             Assert.True(bll.ModifyProblemInfo(problem));
             Assert.True(bll.AddMessage(new DispatchOpinionInfo { DispatchInfoId = id, OpinionContent = "已到现场" }));
             Assert.Equal("已到现场", bll.GetMessage(id).Single().OpinionContent);
+        }
+
+        [Fact]
+        public void SubmittedNewProblemIsListedByTheOpenProblemList()
+        {
+            string title = Unique("问题");
+            using (var list = new ProblemMainForm())
+            using (var detail = new ProblemDetailForm(new DispatchInfo { Type = DispatchType.Problem }))
+            {
+                list.Show();
+                detail.Show();
+                Named<Control>(detail, "textEdit_title").Text = title;
+                Click(detail, "button_submit");
+                Assert.Contains((IEnumerable<DispatchInfo>)((DevExpress.XtraGrid.GridControl)Field(list, "gridControl")).DataSource, p => p.Title == title);
+            }
         }
 
         /// <summary>

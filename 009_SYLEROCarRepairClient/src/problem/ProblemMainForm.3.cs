@@ -565,6 +565,7 @@ namespace SYLERO.CarRepair.Client.problem
             {
                 components.Dispose();
             }
+            ProblemDetailForm.RefreshEvent -= ProblemDetailForm_RefreshEvent;
             base.Dispose(disposing);
         }
 

@@ -227,6 +227,8 @@ namespace SYLERO.CarRepair.Client.problem
             // removes tab 1 by position.
             tabControl1.TabPages[0].Text = "售后问题";
             tabControl1.TabPages[1].Text = "维修问题";
+            // A problem added in ProblemDetailForm raises RefreshEvent; Dispose unsubscribes.
+            ProblemDetailForm.RefreshEvent += ProblemDetailForm_RefreshEvent;
         }
         #endregion
 
@@ -417,6 +419,14 @@ namespace SYLERO.CarRepair.Client.problem
                 return;
             }
             this.Query();
+        }
+
+        /// <summary>
+        /// 新建问题提交后刷新列表
+        /// </summary>
+        private object ProblemDetailForm_RefreshEvent(object obj)
+        {
+            return this.Query();
         }
 
         /// <summary>
