@@ -18,6 +18,10 @@ namespace SYLERO.CarManager.Common
         /// </summary>
         public const string Port = "Port";
         /// <summary>
+        /// 是否本地部署
+        /// </summary>
+        public const string IsLocale = "IsLocale";
+        /// <summary>
         /// 是否启用SSL
         /// </summary>
         public const string IsHaveSSL = "IsHaveSSL";

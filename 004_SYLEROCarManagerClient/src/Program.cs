@@ -19,6 +19,7 @@ namespace SYLERO.CarManager.Client
         {
             try {
                 Session.GridRowHeight = (SystemInformation.WorkingArea.Height - 394) / 25;
+                Session.IsLocale = Convert.ToBoolean(CommonHelper.Instance.GetAppSetting(AppConfigKey.IsLocale));
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
                 AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Common.Helpers;
 
 namespace SYLERO.CarProductAndRepair.Client
@@ -22,6 +23,7 @@ namespace SYLERO.CarProductAndRepair.Client
         {
             try
             {
+                Session.IsLocale = Convert.ToBoolean(CommonHelper.Instance.GetAppSetting(AppConfigKey.IsLocale));
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += (s, e) => LogHelper.WriteLog(LogLevelEnum.Fatal, "UI线程异常", e.Exception);
                 AppDomain.CurrentDomain.UnhandledException += (s, e) => LogHelper.WriteLog(LogLevelEnum.Fatal, "非UI线程异常", e.ExceptionObject as Exception);

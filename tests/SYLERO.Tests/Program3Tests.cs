@@ -107,6 +107,27 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void StartReadsTheLocalDeploymentSetting_WithItOnThePlanListShowsOnlyItsRepairOrderTab()
+        {
+            try
+            {
+                // Program 3 starts through program 2's start, reading the setting (on in the tests' App.config); its login is closed.
+                MethodInfo run = typeof(MainForm).Assembly.GetType("SYLERO.CarProductAndRepair.Client.Program").GetMethod("Run", BindingFlags.Static | BindingFlags.NonPublic);
+                Dialogs.Close(() => run.Invoke(null, new object[] { "维修服务系统登录", (Func<Form>)(() => new MainForm()) }));
+                Assert.True(Session.IsLocale);
+                using (var plans = new ServicePlanListForm())
+                {
+                    plans.Show();
+                    Assert.Equal(new[] { Field(plans, "tabNavigationPage3") }, ((TabControl)Field(plans, "tabPane1")).TabPages.Cast<object>());
+                }
+            }
+            finally
+            {
+                Session.IsLocale = false;
+            }
+        }
+
+        [Fact]
         public void PlatformConfigKeepsItsSystemAndDeviceGroup_AndIsOfferedForRepairOrdersOncePassed()
         {
             PlatformConfigInfo config = PassedConfig();
