@@ -118,7 +118,9 @@ namespace SYLERO.Tests
                 using (var plans = new ServicePlanListForm())
                 {
                     plans.Show();
-                    Assert.Equal(new[] { Field(plans, "tabNavigationPage3") }, ((TabControl)Field(plans, "tabPane1")).TabPages.Cast<object>());
+                    var repairOrders = (TabPage)Field(plans, "tabNavigationPage3");
+                    Assert.Equal(new[] { repairOrders }, ((TabControl)Field(plans, "tabPane1")).TabPages.Cast<TabPage>());
+                    Assert.True(repairOrders.Visible);
                 }
             }
             finally

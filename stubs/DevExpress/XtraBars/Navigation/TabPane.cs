@@ -37,5 +37,23 @@ namespace DevExpress.XtraBars.Navigation
             base.OnSelectedIndexChanged(e);
             if (SelectedPageChanged != null) SelectedPageChanged(this, new SelectedPageChangedEventArgs());
         }
+        protected override Control.ControlCollection CreateControlsInstance()
+        {
+            return new PageControls(this);
+        }
+
+        // When the selected page is removed, the page selected in its place is shown: Mono keeps the
+        // index and leaves the page that moves up to it hidden.
+        private class PageControls : TabControl.ControlCollection
+        {
+            private readonly TabPane pane;
+            public PageControls(TabPane pane) : base(pane) { this.pane = pane; }
+            public override void Remove(Control value)
+            {
+                bool selected = value == pane.SelectedTab;
+                base.Remove(value);
+                if (selected && pane.SelectedTab != null) pane.SelectedTab.Show();
+            }
+        }
     }
 }
