@@ -177,6 +177,8 @@ namespace AppServer
                         {
                             Number(coll, item);
                             last = _db.Insert(coll, item);
+                            if (coll == "invalid")
+                                Void(last);
                         }
                         return Ok(reply == "rec" ? last : reply == "true" ? true : reply == "bools" ? new JArray(true) : (JToken)(last == null ? 0 : Store.Int(last, "Id")));
                     }
@@ -188,11 +190,17 @@ namespace AppServer
                             JObject target = _db.Find(coll, Store.Int(item, "Id"));
                             if (target == null && body == null && item.HasValues)
                                 target = _db.All(coll).LastOrDefault(o => Field(o, item.Properties().First().Name) != null && Match(o, item.Properties().First().Name, item.Properties().First().Value.ToString(), true));
-                            if (target != null)
-                                done.Add(_db.Merge(coll, target, item));
+                            if (target == null)
+                                continue;
+                            // A number that the server gave stays when a later modify sends none.
+                            if (coll.EndsWith("storage") && string.IsNullOrEmpty((string)item["No"]))
+                                item.Remove("No");
+                            done.Add(Change(coll, target, item));
                         }
                         if (coll == "instorage")
                             done.ForEach(Unqualified);
+                        if (coll == "invalid")
+                            done.ForEach(Void);
                         if (reply == "rec")
                             return Ok(done.LastOrDefault());
                         if (reply == "list")
@@ -213,6 +221,8 @@ namespace AppServer
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
             List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
+            if (coll == "device")
+                rows = rows.Select(Typed).ToList();
             // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
             if (coll == "outstorage" && action.Contains("borrow") || coll == "instorage" && action.Contains("return"))
                 rows = rows.Where(r => Store.Int(r, "Type") == 1).ToList();
@@ -222,8 +232,9 @@ namespace AppServer
                 return Ok(rows.Count > 0);
             if (action.Contains("count"))
                 return Ok(rows.Count);
+            // A one-record lookup that finds nothing answers as its callers take "none": result 0, data null.
             if (one)
-                return Ok(rows.LastOrDefault());
+                return rows.Count == 0 ? Reply(0, "记录不存在", null, 0) : Ok(rows.Last());
 
             int size = (int)Math.Min(int.MaxValue, Store.Int(Param(p, "pageSize", "pageSz")));
             long skip = Math.Max(0, Store.Int(Param(p, "pageIndex", "pageIdx")) - 1) * (long)size;
@@ -250,6 +261,65 @@ namespace AppServer
                     ["CreateDateTime"] = DateTime.Now.ToString("s"), ["QualityDateTime"] = DateTime.Now.ToString("s")
                 });
             }
+        }
+
+        /// <summary>
+        /// Merges fields into a record; when an out-order passes into the stock's count (Stocked) or
+        /// out of it, the positions that its review allotted (出库明细) give or take back what it takes.
+        /// </summary>
+        private JObject Change(string coll, JObject order, JObject fields)
+        {
+            bool stocked = Stocked(coll, order);
+            _db.Merge(coll, order, fields);
+            if (coll == "outstorage" && Stocked(coll, order) != stocked)
+                foreach (JObject taken in (order["OutMaterials"] as JArray ?? new JArray()).SelectMany(m => m["出库明细"] as JArray ?? new JArray()).OfType<JObject>())
+                {
+                    JObject position = _db.Find("stockposition", Store.Int(taken, "PositionOfDeviceStoreId"));
+                    if (position != null)
+                        _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? 1 : -1) * Store.Int(taken, "OutNum") });
+                }
+            return order;
+        }
+
+        /// <summary>
+        /// Whether the workflow has moved a stock order's goods: an in-order once in stock (生效,
+        /// Complete 4), an out-order once it passed review (已通过出库 Agree 2, then Sure 3, Complete 4);
+        /// an order waiting to be voided (ToBeTovoid -2) counts as the status it left.
+        /// </summary>
+        private static bool Stocked(string coll, JObject order)
+        {
+            long status = Store.Int(order, "Statue");
+            if (status == -2)
+                status = Store.Int(order, "TempStatues");
+            return coll == "instorage" ? status == 4 : coll == "outstorage" && status >= 2 && status <= 4;
+        }
+
+        /// <summary>
+        /// A void request (Type 0: in-order, 1: out-order, by No) and its decision apply to the order:
+        /// on the request it keeps the status it leaves (TempStatues) and waits as ToBeTovoid (-2), an
+        /// approval voids it (Tovoid 8), a refusal gives it back the status it left; IsToTovoid holds
+        /// the request's status.
+        /// </summary>
+        private void Void(JObject request)
+        {
+            string coll = Store.Int(request, "Type") == 0 ? "instorage" : "outstorage";
+            JObject order = _db.All(coll).LastOrDefault(o => (string)o["No"] == (string)request["No"]);
+            long status = Store.Int(request, "Status");
+            if (order != null)
+                Change(coll, order, status == 0
+                    ? new JObject { ["TempStatues"] = Store.Int(order, "Statue"), ["Statue"] = -2, ["IsToTovoid"] = status }
+                    : new JObject { ["Statue"] = status == 1 ? 8 : Store.Int(order, "TempStatues"), ["IsToTovoid"] = status });
+        }
+
+        /// <summary>
+        /// A device with the name of its type, taken from the device type records (the device screen
+        /// stores the TypeId only).
+        /// </summary>
+        private JObject Typed(JObject device)
+        {
+            var typed = (JObject)device.DeepClone();
+            typed["TypeName"] = _db.Find("devicetype", Store.Int(device, "TypeId"))?["TypeName"] ?? device["TypeName"];
+            return typed;
         }
 
         /// <summary>
@@ -376,7 +446,7 @@ namespace AppServer
                         // A delivery task with the shipments, sign-offs and repair links stored under its id.
                         JObject m = _db.Find("delivermanager", Store.Int(Param(p, "id")));
                         if (m == null)
-                            return Ok(null);
+                            return Reply(0, "发货任务不存在", null, 0);
                         m = (JObject)m.DeepClone();
                         long id = Store.Int(m, "Id");
                         m["DeliverInfos"] = new JArray(_db.All("deliver").Where(o => Store.Int(o, "DeliverManagerId") == id));
@@ -425,7 +495,8 @@ namespace AppServer
         /// </summary>
         private List<JObject> Filter(string coll, Dictionary<string, string> p, JObject data, bool one, bool byId, bool strict, string spec)
         {
-            bool history = coll.EndsWith("history") && !byId;
+            // Stored histories keep their record's Id in HistoryOf; the computed ones (@inhistory) are filtered like any rows.
+            bool history = coll[0] != '@' && coll.EndsWith("history") && !byId;
             bool firstId = byId;
             DateTime from = DateTime.MinValue, to = DateTime.MaxValue;
             var conds = new List<KeyValuePair<string, string>>();
@@ -599,7 +670,8 @@ namespace AppServer
                         ["Id"] = device, ["DeviceId"] = device, ["DeviceCode"] = m["DeviceNo"], ["DeviceNo"] = m["DeviceNo"],
                         ["DeviceName"] = m["DeviceName"], ["ModelName"] = m["ModelName"], ["Model"] = m["ModelName"], ["TypeId"] = m["TypeId"],
                         ["TypeName"] = m["TypeName"], ["DeviceType"] = m["TypeName"], ["Unit"] = m["Unit"],
-                        ["Num"] = 0, ["StorNum"] = 0, ["InNum"] = 0, ["OutNum"] = 0
+                        ["Num"] = 0, ["StorNum"] = 0, ["InNum"] = 0, ["OutNum"] = 0,
+                        ["库存明细"] = new JArray(_db.All("stockposition").Where(s => Store.Int(s, "DeviceId") == device))
                     };
                 long num = Store.Int(m, "Num") * l.sign;
                 row["Num"] = row["StorNum"] = Store.Int(row, "Num") + num;
@@ -609,10 +681,14 @@ namespace AppServer
             return rows.Values;
         }
 
+        /// <summary>
+        /// The lines of the orders that the workflow has put into or taken out of stock (Stocked);
+        /// an in-line counts what passed the quality check (QualifiedNum).
+        /// </summary>
         private List<KeyValuePair<JObject, JObject>> Lines(string coll, string list)
         {
-            return _db.All(coll).SelectMany(o => (o[list] as JArray ?? new JArray()).OfType<JObject>()
-                .Select(m => new KeyValuePair<JObject, JObject>(o, m))).ToList();
+            return _db.All(coll).Where(o => Stocked(coll, o)).SelectMany(o => (o[list] as JArray ?? new JArray()).OfType<JObject>()
+                .Select(m => new KeyValuePair<JObject, JObject>(o, coll == "instorage" ? new JObject(m) { ["Num"] = m["QualifiedNum"] } : m))).ToList();
         }
 
         private static JObject History(JObject order, JObject m, bool isOut)

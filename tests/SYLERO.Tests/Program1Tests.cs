@@ -49,7 +49,7 @@ namespace SYLERO.Tests
             return JsonConvert.DeserializeObject<T>(result.data.ToString());
         }
 
-        /// <summary>A device of a new type, as the device screens add them.</summary>
+        /// <summary>A device of a new type, as the device screens add them (with the TypeId, no TypeName).</summary>
         private static DeviceInfo NewDevice()
         {
             var bll = new DeviceTypBll();
@@ -57,7 +57,7 @@ namespace SYLERO.Tests
             Assert.Equal(1, bll.AddDeviceType(new DeviceType { TypeName = type }).result);
             DeviceType added = bll.GetDeviceTypes().Single(t => t.TypeName == type);
             string no = Unique("D");
-            Assert.Equal(1, bll.AddDeviceInfo(new DeviceInfo { No = no, Name = "电阻", Model = "R-1", TypeId = added.Id, TypeName = type, Unit = "个" }).result);
+            Assert.Equal(1, bll.AddDeviceInfo(new DeviceInfo { No = no, Name = "电阻", Model = "R-1", TypeId = added.Id, Unit = "个" }).result);
             return bll.GetDeviceInfoByNo(no);
         }
 
@@ -77,11 +77,37 @@ namespace SYLERO.Tests
             return bll.GetInStorageInfoById(saved.Id);
         }
 
+        /// <summary>
+        /// An in-storage order taken into stock as MaterialStorageDetailForm does: the quality check
+        /// passes <paramref name="qualified"/> of <paramref name="num"/> (待调整), the storekeeper's pass makes it 生效.
+        /// </summary>
+        private static InStorageInfo InStock(DeviceInfo device, int num, int qualified)
+        {
+            InStorageInfo order = InStore(device, num);
+            order.Materials[0].QualifiedNum = qualified;
+            order.Materials[0].BackNum = num - qualified;
+            foreach (StatueType step in new[] { StatueType.待调整, StatueType.生效 })
+            {
+                order.Statue = step;
+                Assert.True(new MaterialStorageBLL().ModifyInStorage(order));
+            }
+            return order;
+        }
+
         private static OutStorageInfo OutStore(DeviceInfo device, int num, int type, string taskNo, string contractNo = "")
         {
             var order = new OutStorageInfo { Type = type, ProductionNo = taskNo, ContractNo = contractNo, FactoryName = "演示厂丙", MoveType = "其他领料" };
             order.OutMaterials.Add(new OutMaterialInfo { DeviceId = device.Id, DeviceNo = device.No, DeviceName = device.Name, ModelName = device.Model, TypeId = device.TypeId, TypeName = device.TypeName, Num = num, Unit = device.Unit });
             return Data<OutStorageInfo>(new OutStorageBLL().SaveOutStorage(order));
+        }
+
+        /// <summary>An out-storage order submitted and passed by 审核出库 (ApprovalDetailForm): 已通过出库.</summary>
+        private static void Reviewed(OutStorageInfo order)
+        {
+            order.Statue = StatueType.Commit;
+            Assert.True(new OutStorageBLL().Submit(new List<OutStorageInfo> { order }));
+            order.Statue = StatueType.已通过出库;
+            Assert.True(new ApproveBLL().ChangeOutStorageStaue(new List<OutStorageInfo> { order }));
         }
 
         [Fact]
@@ -163,6 +189,20 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void DeviceIsReadWithTheNameOfItsType()
+        {
+            // Stored with its TypeId only, a device is read by number, by id and in lists with its type's name.
+            var bll = new DeviceTypBll();
+            DeviceInfo device = NewDevice();
+            DeviceType type = bll.GetDeviceTypes().Single(t => t.Id == device.TypeId);
+            Assert.Equal(type.TypeName, device.TypeName);
+            type.TypeName = Unique("类型");
+            Assert.Equal(1, bll.ModifyDeviceType(type).result);
+            Assert.Equal(type.TypeName, bll.GetDeviceInfoById(device.Id).TypeName);
+            Assert.Equal(type.TypeName, bll.GetDeviceInfoByTypeId(device.TypeId).Single().TypeName);
+        }
+
+        [Fact]
         public void ContractIsAddedFoundAndChanged()
         {
             string no = Unique("HT");
@@ -190,7 +230,7 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void InStorageOrderIsNumberedSubmittedConfirmedAndCounted()
+        public void InStorageOrderIsNumberedSubmittedAndConfirmed()
         {
             DeviceInfo device = NewDevice();
             InStorageInfo order = InStore(device, 10);
@@ -203,7 +243,6 @@ namespace SYLERO.Tests
             order.IsInput = true;
             Assert.True(new InStorageBLL().ChangeIsInput(order));
             Assert.True(new InStorageBLL().GetInStorageInfoById(order.Id).IsInput);
-            Assert.Equal(10, new InventoryQueryBLL().QueryStockByPage(1, 25, 0, device.No, out total).Single().Num);
         }
 
         [Fact]
@@ -213,29 +252,36 @@ namespace SYLERO.Tests
             string path = Path.Combine(fixture.Root, "入库.xlsx");
             var book = new XSSFWorkbook();
             var sheet = book.CreateSheet("Sheet1");
-            string[] head = { "物料编码", "实际收货数量", "物料描述", "计量单位", "不含税总价", "含税总价" };
-            object[] row = { device.No, "4", "描述", "个", "40", "45.2" };
-            var r0 = sheet.CreateRow(0);
-            var r1 = sheet.CreateRow(1);
-            for (int c = 0; c < head.Length; c++)
+            // A number the system doesn't hold comes first: it is listed as not in the system, the rows after it are kept.
+            string unknown = Unique("NONE");
+            string[][] rows =
             {
-                r0.CreateCell(c).SetCellValue(head[c]);
-                r1.CreateCell(c).SetCellValue(Convert.ToString(row[c]));
+                new[] { "物料编码", "实际收货数量", "物料描述", "计量单位", "不含税总价", "含税总价" },
+                new[] { unknown, "1", "描述", "个", "10", "11.3" },
+                new[] { device.No, "4", "描述", "个", "40", "45.2" }
+            };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++)
+                    row.CreateCell(c).SetCellValue(rows[r][c]);
             }
             using (var f = File.Create(path)) book.Write(f);
 
+            Client.StorageListForm.InStorage.ImportInStorage.NotInSystems.Clear();
             List<Material> lines = Dialogs.Close(() => Client.StorageListForm.InStorage.ImportInStorage.ReadExcelOfMaterials(path));
             Material line = lines.Single();
             Assert.Equal(device.Id, line.DeviceId);
             Assert.Equal(4, line.Num);
             Assert.Equal(45.2m, line.TaxAmount);
+            Assert.Equal(unknown, Client.StorageListForm.InStorage.ImportInStorage.NotInSystems.Single().DeviceNo);
         }
 
         [Fact]
         public void OutStorageOrderIsReviewedAndApproved()
         {
             DeviceInfo device = NewDevice();
-            InStore(device, 5);
+            InStock(device, 5, 5);
             OutStorageInfo order = OutStore(device, 2, 0, Unique("T"));
             Assert.StartsWith("CK", order.No);
             order.Statue = StatueType.Commit;
@@ -259,10 +305,45 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void StockCountsWhatTheWorkflowPutInAndTookOut()
+        {
+            // In: what passed the quality check of orders in stock; an order still to be checked counts nothing.
+            DeviceInfo a = NewDevice(), b = NewDevice();
+            InStock(a, 22, 20);
+            InStock(b, 11, 11);
+            InStore(a, 5);
+            var inventory = new InventoryQueryBLL();
+            Func<DeviceInfo, int> position = device => inventory.AddPostionOfStockInfo(new PositionOfDeviceStoreInfo { DeviceId = device.Id, DeviceStockId = device.Id, Position = "A-01", Num = inventory.SearchStorageMargin(device.Id) });
+            int positionA = position(a), positionB = position(b);
+            Assert.Equal(20, inventory.SearchStorageMargin(a.Id));
+
+            // Out: orders under review take nothing yet; a review allots positions and takes from them.
+            OutStorageInfo first = OutStore(a, 7, 0, Unique("T")), second = OutStore(b, 2, 0, Unique("T"));
+            first.OutMaterials[0].出库明细.Add(new PositionOfOutMateriaInfo { PositionOfDeviceStoreId = positionA, Num = 20, OutNum = 7 });
+            second.OutMaterials[0].出库明细.Add(new PositionOfOutMateriaInfo { PositionOfDeviceStoreId = positionB, Num = 11, OutNum = 2 });
+            var orders = new List<OutStorageInfo> { first, second };
+            orders.ForEach(o => o.Statue = StatueType.Commit);
+            Assert.True(new OutStorageBLL().Submit(orders));
+            Assert.Equal(20, inventory.SearchStorageMargin(a.Id));
+            orders.ForEach(o => o.Statue = StatueType.已通过出库);
+            Assert.True(new ApproveBLL().ChangeOutStorageStaue(orders));
+            Assert.Equal(9, inventory.GetPositionOfDeviceStoreInfosByDeviceId(b.Id).Single().Num);
+
+            // 出库单审批 approves the first and rejects the second, which gives back what it took.
+            first.Statue = StatueType.Approved;
+            second.Statue = StatueType.Reject;
+            Assert.True(new ApproveBLL().ChangeOutStorageStaue(orders));
+            Assert.Equal(13, inventory.SearchStorageMargin(a.Id));
+            Assert.Equal(11, inventory.SearchStorageMargin(b.Id));
+            Assert.Equal(13, inventory.GetPositionOfDeviceStoreInfosByDeviceId(a.Id).Single().Num);
+            Assert.Equal(11, inventory.GetPositionOfDeviceStoreInfosByDeviceId(b.Id).Single().Num);
+        }
+
+        [Fact]
         public void StockPositionIsAddedAndStoreComparedWithACountSheet()
         {
             DeviceInfo device = NewDevice();
-            InStore(device, 7);
+            InStock(device, 7, 7);
             var inventory = new InventoryQueryBLL();
             int total;
             StockInfo stock = inventory.QueryStockByPage(1, 25, 0, device.No, out total).Single();
@@ -309,6 +390,18 @@ namespace SYLERO.Tests
             InStorageInfo saved = Data<InStorageInfo>(new InStorageBLL().SaveInStorage(back));
             Assert.StartsWith("HL", saved.No);
             Assert.Equal(saved.Id, new BorrowBll().GetReturnOrdersInfo(1, 25, "", borrow.Id, out total).Single().Id);
+        }
+
+        [Fact]
+        public void SubmittedBorrowKeepsItsNumber()
+        {
+            // BorrowMainForm keeps only the Id of the saved borrow: its submit sends no number.
+            OutStorageInfo borrow = OutStore(NewDevice(), 1, 1, Unique("T"));
+            string no = borrow.No;
+            borrow.No = "";
+            borrow.Statue = StatueType.提交;
+            Assert.True(new OutStorageBLL().Submit(new List<OutStorageInfo> { borrow }));
+            Assert.Equal(no, new OutStorageBLL().GetOutStorageInfoById(borrow.Id).No);
         }
 
         [Fact]
@@ -362,9 +455,9 @@ namespace SYLERO.Tests
         public void StatisticsCountInAndOutByDeviceContractProjectAndTaskNumber()
         {
             DeviceInfo device = NewDevice();
-            InStore(device, 6);
+            InStock(device, 6, 6);
             string task = Unique("T"), contract = Unique("HT");
-            OutStorageInfo order = OutStore(device, 4, 0, task, contract);
+            Reviewed(OutStore(device, 4, 0, task, contract));
             var bll = new DeviceInOutStatisticsBll();
             int total;
             DeviceStatistic row = bll.GetDeviceStatisticByTime(1, 25, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), device.No, out total).Single();
@@ -375,6 +468,23 @@ namespace SYLERO.Tests
             Assert.Equal(4, bll.GetOutDebicesStatisticByProductionNo(1, 25, task, out total).Single().Num);
             Assert.Contains(task, bll.GetProjectTaskNos());
             Assert.Contains(bll.GetOutDeviceStatisticByProject(1, 1000, "", out total), s => s.DeviceCode == device.No);
+        }
+
+        [Fact]
+        public void HistoryOfADeviceListsOnlyItsRows()
+        {
+            // 物料出入库历史: the in and out history of the chosen device, within the dates.
+            DeviceInfo chosen = NewDevice(), other = NewDevice();
+            InStock(chosen, 3, 3);
+            InStock(other, 4, 4);
+            Reviewed(OutStore(chosen, 1, 0, Unique("T")));
+            Reviewed(OutStore(other, 2, 0, Unique("T")));
+            var bll = new DeviceInOutStatisticsBll();
+            int total;
+            DateTime start = DateTime.Today.AddDays(-1), end = DateTime.Today.AddDays(1);
+            Assert.Equal(3, bll.DeviceInStorageHistory(1, 25, start, end, chosen.Id, out total).Single().Num);
+            Assert.Equal(1, bll.DeviceOutStorageHistory(1, 25, start, end, chosen.Id, out total).Single().Num);
+            Assert.Empty(bll.DeviceOutStorageHistory(1, 25, end, end.AddDays(1), chosen.Id, out total));
         }
 
         [Fact]
@@ -389,6 +499,32 @@ namespace SYLERO.Tests
             found.Status = VoidOrderStatus.通过;
             Assert.True(bll.ChangedOrderStatus(found));
             Assert.Equal(VoidOrderStatus.Agreed, bll.GetByID(found.Id).Status);
+        }
+
+        [Fact]
+        public void VoidRequestAndItsDecisionApplyToTheOrder()
+        {
+            // 作废审批: a request makes the order wait as 待作废出库; approved it is voided, refused it is as it was.
+            var bll = new InvalidOperationBLL();
+            var outBll = new OutStorageBLL();
+            DeviceInfo device = NewDevice();
+            InStock(device, 5, 5);
+            OutStorageInfo approved = OutStore(device, 1, 0, Unique("T")), refused = OutStore(device, 1, 0, Unique("T"));
+            Reviewed(approved);
+            Reviewed(refused);
+            foreach (OutStorageInfo order in new[] { approved, refused })
+            {
+                Assert.True(bll.ApplicationInvalid(new InvalidOperationMode { No = order.No, Type = 1, Reason = "重复开单", Status = VoidOrderStatus.Aplication }));
+                Assert.Equal(StatueType.待作废出库, outBll.GetOutStorageInfoById(order.Id).Statue);
+                int total;
+                InvalidOperationMode request = bll.SearchByCondition(new InvalidOperationMode { No = order.No, Type = -1, Status = VoidOrderStatus.All }, 25, 1, out total).Single();
+                request.Status = order == approved ? VoidOrderStatus.通过 : VoidOrderStatus.拒绝;
+                Assert.True(bll.ChangedOrderStatus(request));
+            }
+            Assert.Equal(StatueType.已作废出库, outBll.GetOutStorageInfoById(approved.Id).Statue);
+            OutStorageInfo kept = outBll.GetOutStorageInfoById(refused.Id);
+            Assert.Equal(StatueType.已通过出库, kept.Statue);
+            Assert.Equal((int)VoidOrderStatus.拒绝, kept.IsToTovoid);
         }
 
         [Fact]
