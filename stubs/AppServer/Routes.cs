@@ -264,20 +264,24 @@ namespace AppServer
         }
 
         /// <summary>
-        /// Merges fields into a record; when an out-order passes into the stock's count (Stocked) or
-        /// out of it, the positions that its review allotted (出库明细) give or take back what it takes.
+        /// Merges fields into a record; when an out-order passes into the stock's count (Stocked) it
+        /// goes out that day (DateTime, 出库日期), and going in or out of the count, the positions that
+        /// its review allotted (出库明细) give or take back what it takes.
         /// </summary>
         private JObject Change(string coll, JObject order, JObject fields)
         {
             bool stocked = Stocked(coll, order);
             _db.Merge(coll, order, fields);
-            if (coll == "outstorage" && Stocked(coll, order) != stocked)
-                foreach (JObject taken in (order["OutMaterials"] as JArray ?? new JArray()).SelectMany(m => m["出库明细"] as JArray ?? new JArray()).OfType<JObject>())
-                {
-                    JObject position = _db.Find("stockposition", Store.Int(taken, "PositionOfDeviceStoreId"));
-                    if (position != null)
-                        _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? 1 : -1) * Store.Int(taken, "OutNum") });
-                }
+            if (coll != "outstorage" || Stocked(coll, order) == stocked)
+                return order;
+            if (!stocked)
+                _db.Merge(coll, order, new JObject { ["DateTime"] = DateTime.Now.ToString("s") });
+            foreach (JObject taken in (order["OutMaterials"] as JArray ?? new JArray()).SelectMany(m => m["出库明细"] as JArray ?? new JArray()).OfType<JObject>())
+            {
+                JObject position = _db.Find("stockposition", Store.Int(taken, "PositionOfDeviceStoreId"));
+                if (position != null)
+                    _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? 1 : -1) * Store.Int(taken, "OutNum") });
+            }
             return order;
         }
 

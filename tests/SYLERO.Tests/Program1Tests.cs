@@ -483,7 +483,10 @@ namespace SYLERO.Tests
             int total;
             DateTime start = DateTime.Today.AddDays(-1), end = DateTime.Today.AddDays(1);
             Assert.Equal(3, bll.DeviceInStorageHistory(1, 25, start, end, chosen.Id, out total).Single().Num);
-            Assert.Equal(1, bll.DeviceOutStorageHistory(1, 25, start, end, chosen.Id, out total).Single().Num);
+            // The trend chart counts by the day an order went out: the day it passed review.
+            DeviceHistory taken = bll.DeviceOutStorageHistory(1, 25, start, end, chosen.Id, out total).Single();
+            Assert.Equal(1, taken.Num);
+            Assert.Equal(DateTime.Today, taken.OperTime.Date);
             Assert.Empty(bll.DeviceOutStorageHistory(1, 25, end, end.AddDays(1), chosen.Id, out total));
         }
 
