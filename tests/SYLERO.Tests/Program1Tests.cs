@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using NPOI.XSSF.UserModel;
 using SYLERO.CarManager.BLL;
@@ -132,6 +133,25 @@ namespace SYLERO.Tests
             Assert.Equal(6, bll.GetStaffInfoById(added.Id).Position);
             Assert.Equal(1, bll.DeleteStaffInfo(new List<StaffInfo> { added }).result);
             Assert.Empty(bll.QueryByKeyWord(1, 25, name, out total));
+        }
+
+        [Fact]
+        public void StaffDetailShowsEveryFieldOfTheStaffMemberChosen()
+        {
+            var bll = new StaffListFormBLL();
+            string name = Unique("员工");
+            var birthday = new DateTime(1990, 5, 6);
+            Assert.Equal(1, bll.AddStaffInfo(new StaffInfo { No = Unique("S"), Name = name, Gender = 0, Branch = "示例企业甲", Department = "财务部", Position = 5, BirthDay = birthday }).result);
+            int total;
+            StaffInfo staff = bll.QueryByKeyWord(1, 25, name, out total).Single();
+            using (var form = new Client.StaffForm.StaffDetailForm { BtnFunction = BtnFunctionType.Modify, StaffInfo = staff })
+            {
+                form.Show();
+                Assert.Equal(birthday, Named<DateTimePicker>(form, "dateEdit_Birthday").Value);
+                Assert.Equal("女", Named<ComboBox>(form, "comboBoxEdit_Gender").Text);
+                Assert.Equal("财务部", Named<ComboBox>(form, "comboBoxEdit_Department").Text);
+                Assert.Equal("采购员", Named<ComboBox>(form, "comboBoxEdit_Position").Text);
+            }
         }
 
         [Fact]

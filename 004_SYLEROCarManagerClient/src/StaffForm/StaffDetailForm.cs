@@ -191,8 +191,7 @@ namespace SYLERO.CarManager.Client.StaffForm
             }
             if (string.IsNullOrEmpty(dateEdit_Birthday.Text))
             {
-                // This text is parsed by the DateTimePicker using the current culture.
-                dateEdit_Birthday.Text = "1970/1/1";
+                dateEdit_Birthday.Value = DateTime.Parse("1970/1/1");
             }
             return false;
         }
@@ -398,9 +397,7 @@ namespace SYLERO.CarManager.Client.StaffForm
             phoneFormat_Telphone.Text = StaffInfo.Phone;
             textEdit_WeChat.Text = StaffInfo.WeiXin;
             numberTextBox_Email.Text = StaffInfo.Email;
-            // The date is formatted with the current culture's short pattern and parsed back by
-            // the picker.
-            dateEdit_Birthday.Text = StaffInfo.BirthDay.ToShortDateString();
+            dateEdit_Birthday.Value = StaffInfo.BirthDay.Date;
             // Stored indexes are mapped back onto the same Items order that AddNew and Modify used
             // to save them.
             comboBoxEdit_Gender.SelectedIndex = StaffInfo.Gender;

@@ -392,7 +392,7 @@ namespace SYLERO.CarManager.Client.UserForm
             this.comboBoxEdit_Type.SelectedIndex = (int)this.UserInfo.Type;
             this.comboBoxEdit_Gender.SelectedIndex = (int)this.UserInfo.Gender;
             this.comboBoxEdit_Right.SelectedIndex = (int)this.UserInfo.Right - 1 > -1 ? (int)this.UserInfo.Right - 1 : -1;
-            this.dateEdit_Birthday.Text = this.UserInfo.BirthDay == DateTime.MinValue ? "" : this.UserInfo.BirthDay.ToShortDateString();
+            this.dateEdit_Birthday.Value = this.UserInfo.BirthDay == DateTime.MinValue ? DateTime.Now : this.UserInfo.BirthDay.Date;
             this.simpleButton_Cancle.Text = "关闭";
         }
 
@@ -411,7 +411,7 @@ namespace SYLERO.CarManager.Client.UserForm
             this.phoneFormat_Cellphone.Text = staff.MobilePhone;
             this.phoneFormat_Telphone.Text = staff.Phone;
             this.textEdit_Age.Text = staff.Age.ToString();
-            this.dateEdit_Birthday.Text = staff.BirthDay.ToShortDateString();
+            this.dateEdit_Birthday.Value = staff.BirthDay.Date;
             if (staff.Position == (int)PositionType.StaffDustman)
             {
                 this.comboBoxEdit_Right.SelectedIndex = 1;

@@ -223,7 +223,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                     {
                         this.comboBox_type.Text = CkInfo.CheckTypeName;
                         this.dateTimePicker_date.Value = CkInfo.CheckDate;
-                        this.dateTimePicker_date.Text = CkInfo.CheckDate.ToShortDateString();
+                        this.dateTimePicker_date.Value = CkInfo.CheckDate.Date;
                         this.comboBox_chager.Text = CkInfo.ChargerName;
                         this.textBox_customer.Text = CkInfo.Customer;
                         this.richTextBox_remark.Text = CkInfo.Remark;
@@ -238,7 +238,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                     {
                         this.comboBox_type.Text = CkInfo.CheckTypeName;
                         this.dateTimePicker_date.Value = CkInfo.CheckDate;
-                        this.dateTimePicker_date.Text = CkInfo.CheckDate.ToShortDateString();
+                        this.dateTimePicker_date.Value = CkInfo.CheckDate.Date;
                         this.comboBox_chager.Text = CkInfo.ChargerName;
                         this.textBox_customer.Text = CkInfo.Customer;
                         this.richTextBox_remark.Text = CkInfo.Remark;
