@@ -57,6 +57,9 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
         /// </summary>
         public SoftwareDetailedForm() {
             InitializeComponent();
+            // Mono keeps each message box shown over the dialog as an owned form; left so, the dialog collected
+            // undisposed is laid out on the finalizer thread and the program dies. Closed, it lets them go.
+            FormClosed += (sender, e) => { foreach (Form owned in OwnedForms) RemoveOwnedForm(owned); };
             softwareInfo = new SoftWareInfo();
             _softwareBll = new SoftwareListFormBLL();
             IsCancel = false;

@@ -24,6 +24,9 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
         public SystemEidtForm(DeviceType type, bool isSoftware = false)
         {
             InitializeComponent();
+            // Mono keeps each message box shown over the dialog as an owned form; left so, the dialog collected
+            // undisposed is laid out on the finalizer thread and the program dies. Closed, it lets them go.
+            FormClosed += (sender, e) => { foreach (Form owned in OwnedForms) RemoveOwnedForm(owned); };
             _systemBll = new SystemBll();
             _docmentBll = new DocumentBll();
             _deviceType = type;

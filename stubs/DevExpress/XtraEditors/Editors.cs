@@ -312,21 +312,26 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
+        // Mono makes a message box an owned form of the window it opens over and never disposes it; when that
+        // window is a dialog collected undisposed, Mono lays the dialog out on the finalizer thread and the
+        // program dies. Shown over a window of no form, the box is owned by none and leaves nothing behind.
+        private static readonly Control NoForm = new Control();
+
         public static DialogResult Show(string text)
         {
-            return MessageBox.Show(text);
+            return MessageBox.Show(NoForm, text);
         }
         public static DialogResult Show(string text, string caption)
         {
-            return MessageBox.Show(text, caption);
+            return MessageBox.Show(NoForm, text, caption);
         }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show(text, caption, buttons);
+            return MessageBox.Show(NoForm, text, caption, buttons);
         }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(text, caption, buttons, icon);
+            return MessageBox.Show(NoForm, text, caption, buttons, icon);
         }
     }
 }
