@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the application server stand-in and the FTP server if they aren't running, then one program
-# under the current display (Xvfb where there is none).
+# under the current display (Xvfb with a window manager where there is none).
 # Usage: ./start.sh 1|2|3     (1 equipment stock, 2 production, 3 repair and service)
 #        ./start.sh servers   (the two servers only)
 set -euo pipefail
@@ -28,4 +28,6 @@ for i in $(seq 100); do listening 2121 && listening 5080 && break; sleep 0.2; do
 listening 2121 && listening 5080 || { echo "servers did not start; see $RUN/*.log" >&2; exit 1; }
 [ -n "$exe" ] || exit 0
 export MONO_IOMAP=all
-if [ -n "${DISPLAY:-}" ]; then exec mono "$exe"; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"; fi
+# A display of its own gets Debian's matchbox window manager too (under Mono only a window manager raises
+# Form.Activated); it ends with the display, and xvfb-run returns the program's exit code.
+if [ -n "${DISPLAY:-}" ]; then exec mono "$exe"; else exec xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'matchbox-window-manager -use_titlebar no & exec mono "$0"' "$exe"; fi
