@@ -316,26 +316,33 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        // Mono makes a message box an owned form of the window it opens over and never disposes it; when that
-        // window is a dialog collected undisposed, Mono lays the dialog out on the finalizer thread and the
-        // program dies. Shown over a window of no form, the box is owned by none and leaves nothing behind.
-        private static readonly Control NoForm = new Control();
-
         public static DialogResult Show(string text)
         {
-            return MessageBox.Show(NoForm, text);
+            return Released(MessageBox.Show(text));
         }
         public static DialogResult Show(string text, string caption)
         {
-            return MessageBox.Show(NoForm, text, caption);
+            return Released(MessageBox.Show(text, caption));
         }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show(NoForm, text, caption, buttons);
+            return Released(MessageBox.Show(text, caption, buttons));
         }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(NoForm, text, caption, buttons, icon);
+            return Released(MessageBox.Show(text, caption, buttons, icon));
+        }
+
+        // Mono makes a message box an owned form of the window it opens over and never disposes it; when that
+        // window is a dialog collected undisposed, Mono lays the dialog out on the finalizer thread and the
+        // program dies. Once the box is closed, its owner lets it go (on .NET no form owns a message box).
+        private static DialogResult Released(DialogResult result)
+        {
+            foreach (Form owner in Application.OpenForms)
+                foreach (Form box in owner.OwnedForms)
+                    if (!box.Visible)
+                        owner.RemoveOwnedForm(box);
+            return result;
         }
     }
 }
