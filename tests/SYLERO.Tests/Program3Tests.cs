@@ -418,10 +418,10 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void ProblemAwaitingTheManagerOpensFromTheHandlingListToRecordItsSolution()
+        public void ProblemAwaitingTheManagerShowsItsTypeAndStatusInWordsAndOpensFromTheHandlingListToRecordItsSolution()
         {
             var problems = new ProblemBLLS();
-            var problem = new DispatchInfo { Title = Unique("问题"), Type = DispatchType.Install, StaffId = 999999, Status = DispatchStatus.HaveSubmit };
+            var problem = new DispatchInfo { Title = Unique("问题"), Type = DispatchType.Install, StaffId = 999999, Status = DispatchStatus.Manager };
             problem.Id = problems.AddProblem(problem);
             using (var list = new SYLERO.CarRepair.Client.problem.ProblemMainForm())
             {
@@ -429,6 +429,8 @@ namespace SYLERO.Tests
                 Call(list, "Refresh_toolStripMenuItem_Click", null, EventArgs.Empty);
                 var handling = (GridView)Field(list, "gridView1");
                 handling.FocusedRowHandle = Enumerable.Range(0, handling.RowCount).Single(i => ((DispatchInfo)handling.GetRow(i)).Id == problem.Id);
+                Assert.Equal("安装计划", handling.GetRowCellDisplayText(handling.FocusedRowHandle, "Type"));
+                Assert.Equal("待部门经理处理", handling.GetRowCellDisplayText(handling.FocusedRowHandle, "Status"));
                 Call(list, "gridControl1_MouseDoubleClick", null, null);
             }
             using (ProblemDetailForm detail = Application.OpenForms.OfType<ProblemDetailForm>().Single())

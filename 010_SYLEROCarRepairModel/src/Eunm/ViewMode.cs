@@ -81,10 +81,6 @@ namespace SYLERO.CarRepair.Model.Eunm
         /// </summary>
         查看 = DISPLAY,
         /// <summary>
-        /// 部分查看
-        /// </summary>
-        ParticalView = SolvingViewOnly,
-        /// <summary>
         /// 只读查看
         /// </summary>
         ViewOnly = READONLY,
@@ -95,6 +91,10 @@ namespace SYLERO.CarRepair.Model.Eunm
         /// <summary>
         /// 处理问题
         /// </summary>
-        SolvingViewOnly = 7
+        SolvingViewOnly = 7,
+        /// <summary>
+        /// 部分查看
+        /// </summary>
+        ParticalView = SolvingViewOnly
     }
 }
