@@ -139,7 +139,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 SystemNo = s.No,
                 SystemName = s.SystemInfo == null ? "" : s.SystemInfo.Name,
                 Chargers = s.ProductChargerName,
-                Status = s.ProductStatus.ToString(),
+                Status = typeof(ProductStatusEnum).GetFields().First(f => f.IsLiteral && Equals(f.GetValue(null), s.ProductStatus)).Name,
                 Date = s
             }).ToList();
             var gc = AddGridPanel("产品信息：", rows,
