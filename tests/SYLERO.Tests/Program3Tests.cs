@@ -548,7 +548,7 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void PlatformConfigDocumentRowTakesAFileUpUnderItsGroupTypesNameAndBackThroughItsGridButtons()
+        public void PlatformConfigDocumentRowTakesAFileUpAndBackThroughItsGridButtons()
         {
             string local = Path.Combine(fixture.Root, "配置说明.txt");
             File.WriteAllText(local, "车辆配置文档");
@@ -587,7 +587,7 @@ namespace SYLERO.Tests
                 {
                     timer.Dispose();
                 }
-                string folder = config.CarNo + "/Docment";
+                string folder = config.CarNo + "/" + PlatGroupType.Document;
                 Assert.Equal(Session.FTPHostInfo.Directory + "/Upload/ConfigDocument/" + folder + "/配置说明.txt", row.FTPPath);
                 Assert.Equal("车辆配置文档", File.ReadAllText(Path.Combine(fixture.Files, "Upload", "ConfigDocument", folder, "配置说明.txt")));
 

@@ -139,7 +139,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 SystemNo = s.No,
                 SystemName = s.SystemInfo == null ? "" : s.SystemInfo.Name,
                 Chargers = s.ProductChargerName,
-                Status = typeof(ProductStatusEnum).GetFields().First(f => f.IsLiteral && Equals(f.GetValue(null), s.ProductStatus)).Name,
+                Status = s.ProductStatus.ToString(),
                 Date = s
             }).ToList();
             var gc = AddGridPanel("产品信息：", rows,

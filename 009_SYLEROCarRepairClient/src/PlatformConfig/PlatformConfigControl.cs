@@ -925,11 +925,9 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 return;
             }
             PlatformConfigGorup platformConfigGorup = gridControl.Tag as PlatformConfigGorup;
-            // Files are stored under the car number and the group type's name (its first declared,
-            // as later aliases share its value), for example "X01/Docment" for car X01. For this
-            // reason an empty car number is rejected above.
-            string upload_Path = planSolution.CarNo + "/" + typeof(PlatGroupType).GetFields()
-                .First(f => f.IsLiteral && Equals(f.GetValue(null), platformConfigGorup.Type)).Name;
+            // Files are stored under the car number and the group type name, for example
+            // "X01/Document" for car X01. For this reason an empty car number is rejected above.
+            string upload_Path = planSolution.CarNo + "/" + platformConfigGorup.Type.ToString();
             UploadForm upLoadfm = new UploadForm("/ConfigDocument", upload_Path);
             upLoadfm.dlg_filter = "文本文件|*.txt;*.pdf;*.doc;*.docx;*.xls;*.xlsx;*.ppt;*.pptx";
             upLoadfm.gc = gridControl;
@@ -1100,8 +1098,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             PlatformConfigGorup platformConfigGorup = gridControl.Tag as PlatformConfigGorup;
             // The upload path is the car number, then a slash, then the group type name, the same
             // as for documents but under the software root.
-            string upload_Path = planSolution.CarNo + "/" + typeof(PlatGroupType).GetFields()
-                .First(f => f.IsLiteral && Equals(f.GetValue(null), platformConfigGorup.Type)).Name;
+            string upload_Path = planSolution.CarNo + "/" + platformConfigGorup.Type.ToString();
             UploadForm upLoadfm = new UploadForm("/ConfigSoftware", upload_Path);
             upLoadfm.dlg_filter = "可选文件格式|*.exe;*.com;*.zip;*.rar;*.tar;*.arj;*.gz;|所有文件|*.*;";
             upLoadfm.gc = gridControl;
@@ -1227,8 +1224,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             // The upload path is the car number, then a slash, then the group type name, under the
             // parameter root. Unlike documents and software, parameter rows take an upload
             // whatever their origin.
-            string upload_Path = planSolution.CarNo + "/" + typeof(PlatGroupType).GetFields()
-                .First(f => f.IsLiteral && Equals(f.GetValue(null), platformConfigGorup.Type)).Name;
+            string upload_Path = planSolution.CarNo + "/" + platformConfigGorup.Type.ToString();
             UploadForm upLoadfm = new UploadForm("/ConfigParameter", upload_Path);
             upLoadfm.gc = gridControl;
             upLoadfm.dlg_filter = "所有文件|*.*;";

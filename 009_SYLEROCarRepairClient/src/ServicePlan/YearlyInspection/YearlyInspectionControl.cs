@@ -783,8 +783,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
             PlanGroupInfo group = gridControl.Tag as PlanGroupInfo;
             // Files go under the car number and the group type, for example a car number followed
             // by "/Task".
-            string projectName = planInfo.CarNo + "/" + typeof(PlatGroupType).GetFields()
-                .First(f => f.IsLiteral && Equals(f.GetValue(null), group.Type)).Name;
+            string projectName = planInfo.CarNo + "/" + group.Type.ToString();
             UploadForm upload = new UploadForm("/ProjectDescription_Yearly", projectName);
             upload.dlg_filter = "所有文件|*.*;";
             upload.ShowDialog();
