@@ -294,6 +294,28 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void NewYearlyPlanSavedAndThenSubmittedIsStoredOnce()
+        {
+            var projects = new SYLERO.CarManager.BLL.ProjManagementBLLS.ProjectManagementBLL();
+            string projectNo = Unique("XM"), name = Unique("年检计划");
+            Assert.Equal(1, projects.AddNewProj(new ProjectManagementInfo { ProjectNo = projectNo, ProjectName = Unique("项目"), PersonInChargeId = "" }).result);
+            int total;
+            int projectId = projects.QueryByKeyword(1, 25, projectNo, out total).Single().Id;
+            using (var form = new SYLERO.CarRepair.Client.YearlyInspection.YearlyInspectionDetailForm())
+            {
+                form.SetPlanInfo(new PlanInfo());
+                form.Show();
+                Named<Control>(form, "textBox_Name").Text = name;
+                var project = Named<ComboBox>(form, "textBox_ProjectName");
+                project.SelectedItem = project.Items.Cast<ProjectManagementInfo>().Single(p => p.Id == projectId);
+                Click(form, "button_save");
+                Click(form, "button_submint");
+            }
+            PlanInfo stored = planBll.GetPlanInfosByPage(1, int.MaxValue, name, out total).Single();
+            Assert.Equal(PlanStatus.Approving, stored.Status);
+        }
+
+        [Fact]
         public void RepairStatisticsCountTheProjectsOrdersInTheFormsGridAndRecordReport()
         {
             int projectId = 800000 + new Random().Next(99999);

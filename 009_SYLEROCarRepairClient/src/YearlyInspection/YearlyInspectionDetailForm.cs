@@ -185,11 +185,12 @@ namespace SYLERO.CarRepair.Client.YearlyInspection
 
             if (_planInfo.Id == 0)
             {
-                // On success the stored object replaces the local one, so later calls see the
-                // assigned Id. A second save then goes to ModifyPlanInfo instead of adding again.
+                // On success the assigned Id goes to the plan that the control keeps (both callers
+                // take _planInfo from it), so a second save or a submit goes to ModifyPlanInfo
+                // instead of adding again.
                 var info = _servicePlanBLL.AddPlanInfo(_planInfo);
                 if (info != null)
-                    _planInfo = info;
+                    _planInfo.Id = info.Id;
                 flag = info != null;
             }
             else
