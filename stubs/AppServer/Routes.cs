@@ -220,7 +220,17 @@ namespace AppServer
             bool near = action.Contains("near");
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
+            // Which plans a staff member sees (staffId, or the LoginStaffId of Data) is no field of a plan: see Sees.
+            string staff = null;
+            if (key == "plan/getplaninfosbypage")
+            {
+                staff = Param(p, "staffId") ?? (data as JObject)?["LoginStaffId"]?.ToString();
+                p.Remove("staffId");
+                (data as JObject)?.Remove("LoginStaffId");
+            }
             List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
+            if (staff != null && !IsAny(staff))
+                rows = rows.Where(r => Sees(staff, r)).ToList();
             if (coll == "device")
                 rows = rows.Select(Typed).ToList();
             // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
@@ -324,6 +334,17 @@ namespace AppServer
             var typed = (JObject)device.DeepClone();
             typed["TypeName"] = _db.Find("devicetype", Store.Int(device, "TypeId"))?["TypeName"] ?? device["TypeName"];
             return typed;
+        }
+
+        /// <summary>
+        /// Whether a staff member sees a plan: he applied for it (AplicationId), or he is one of the persons in
+        /// charge of its project (PersonInChargeId, staff ids separated by commas), as the plan screens offer
+        /// him its project.
+        /// </summary>
+        private bool Sees(string staff, JObject plan)
+        {
+            return Store.Int(plan, "AplicationId").ToString() == staff
+                || ((string)_db.Find("project", Store.Int(plan, "ProjectId"))?["PersonInChargeId"] ?? "").Split(',').Contains(staff);
         }
 
         /// <summary>

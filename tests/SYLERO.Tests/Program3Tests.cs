@@ -294,6 +294,40 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void StaffMemberIsListedThePlansOfTheProjectsHeIsInChargeOfAndThoseHeAppliedFor()
+        {
+            var staffBll = new SYLERO.CarManager.BLL.UserBLLS.StaffListFormBLL();
+            string staffName = Unique("员工");
+            Assert.Equal(1, staffBll.AddStaffInfo(new StaffInfo { No = Unique("S"), Name = staffName }).result);
+            int total;
+            StaffInfo staff = staffBll.QueryByKeyWord(1, 25, staffName, out total).Single();
+            var projects = new SYLERO.CarManager.BLL.ProjManagementBLLS.ProjectManagementBLL();
+            string projectNo = Unique("XM");
+            Assert.Equal(1, projects.AddNewProj(new ProjectManagementInfo { ProjectNo = projectNo, ProjectName = Unique("项目"), PersonInChargeId = "1," + staff.Id }).result);
+            int projectId = projects.QueryByKeyword(1, 25, projectNo, out total).Single().Id;
+            PlanInfo ofHisProject = planBll.AddPlanInfo(new PlanInfo { Name = Unique("计划"), ProjectId = projectId });
+            PlanInfo his = planBll.AddPlanInfo(new PlanInfo { Name = Unique("计划"), AplicationId = staff.Id });
+            PlanInfo other = planBll.AddPlanInfo(new PlanInfo { Name = Unique("计划") });
+            StaffInfo admin = Session.LoginUser.StaffInfo;
+            try
+            {
+                // The account linked to the staff record, as 账号管理 links it.
+                Session.LoginUser.StaffInfo = staff;
+                using (var main = new MainForm())
+                {
+                    var listed = ((List<PlanInfo>)Call(main, "Plans")).Select(p => p.Id).ToList();
+                    Assert.Contains(ofHisProject.Id, listed);
+                    Assert.Contains(his.Id, listed);
+                    Assert.DoesNotContain(other.Id, listed);
+                }
+            }
+            finally
+            {
+                Session.LoginUser.StaffInfo = admin;
+            }
+        }
+
+        [Fact]
         public void NewYearlyPlanSavedAndThenSubmittedIsStoredOnce()
         {
             var projects = new SYLERO.CarManager.BLL.ProjManagementBLLS.ProjectManagementBLL();
