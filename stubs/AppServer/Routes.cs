@@ -233,6 +233,8 @@ namespace AppServer
                 rows = rows.Where(r => Sees(staff, r)).ToList();
             if (coll == "device")
                 rows = rows.Select(Typed).ToList();
+            if (key == "repairorder/getrepairorderinfobyid")
+                rows = rows.Select(WithDevice).ToList();
             // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
             if (coll == "outstorage" && action.Contains("borrow") || coll == "instorage" && action.Contains("return"))
                 rows = rows.Where(r => Store.Int(r, "Type") == 1).ToList();
@@ -345,6 +347,26 @@ namespace AppServer
         {
             return Store.Int(plan, "AplicationId").ToString() == staff
                 || ((string)_db.Find("project", Store.Int(plan, "ProjectId"))?["PersonInChargeId"] ?? "").Split(',').Contains(staff);
+        }
+
+        /// <summary>
+        /// A repair order with the device it repairs (DeviceInfo): of Type 1 the device of its PlatformSystemId;
+        /// else the device (DeviceId) of the system (SystemId) that its car configuration's system
+        /// (PlatformSystemId) is, the way the order's pause and resume reach the device.
+        /// </summary>
+        private JObject WithDevice(JObject order)
+        {
+            long id = Store.Int(order, "PlatformSystemId");
+            if (Store.Int(order, "Type") != 1)
+            {
+                JObject system = _db.All("platformcarconfig").SelectMany(c => c["PlatformSystemInfos"] as JArray ?? new JArray())
+                    .OfType<JObject>().LastOrDefault(s => Store.Int(s, "Id") == id);
+                id = Store.Int(_db.Find("system", Store.Int(system?["SystemId"]))?["DeviceId"]);
+            }
+            JObject device = _db.Find("device", id), repaired = (JObject)order.DeepClone();
+            if (device != null)
+                repaired["DeviceInfo"] = Typed(device);
+            return repaired;
         }
 
         /// <summary>

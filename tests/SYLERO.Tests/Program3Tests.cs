@@ -54,16 +54,17 @@ namespace SYLERO.Tests
         }
 
         /// <summary>
-        /// A passed car configuration with one system and one device group.
+        /// A passed car configuration with one system (of the system record given) and one device group.
         /// </summary>
-        private PlatformConfigInfo PassedConfig()
+        private PlatformConfigInfo PassedConfig(int systemId = 0)
         {
             var bll = new ConfigBLL();
             var config = new PlatformConfigInfo
             {
                 CarNo = Unique("车"), Name = Unique("平台"),
                 PlatformConfigGorupInfos = new List<PlatformConfigGorup> { new PlatformConfigGorup { Name = Unique("机组"), Type = PlatGroupType.Device } },
-                PlatformSystemInfos = new List<PlatformSystemInfo> { new PlatformSystemInfo { No = Unique("S"), SystemInfo = new SystemInfo { Name = Unique("产品"), No = "SYS", Model = "M1" } } }
+                PlatformSystemInfos = new List<PlatformSystemInfo> { new PlatformSystemInfo { No = Unique("S"), SystemId = systemId,
+                    SystemInfo = new SystemInfo { Name = Unique("产品"), No = "SYS", Model = "M1" } } }
             };
             config.Id = bll.AddPlatformCarConfig(config);
             config.Status = ProjectStatusEnum.正常;
@@ -224,6 +225,34 @@ namespace SYLERO.Tests
             Assert.Equal(courierNo, delivery.CourierNo);
             Assert.Equal("王五", delivery.Receiver);
             Assert.Equal(1, delivery.Type);
+        }
+
+        [Fact]
+        public void RepairOrderAwaitingDeliveryIsShippedInOneStep_TheDeliveryTaskTakesTheDeviceOfTheOrdersSystem()
+        {
+            var devices = new SYLERO.CarManager.BLL.DeviceBLLs.DeviceTypBll();
+            string no = Unique("D");
+            Assert.Equal(1, devices.AddDeviceInfo(new DeviceInfo { No = no, Name = "制动控制单元", Model = "BCU-1", Unit = "套" }).result);
+            DeviceInfo device = devices.GetDeviceInfoByNo(no);
+            var system = new SystemInfo { No = Unique("SYS"), Name = "制动系统", DeviceId = device.Id };
+            PlatformConfigInfo config = PassedConfig(Convert.ToInt32(new SYLERO.CarProductAndRepair.BLL.SystemBlls.SystemBll().AddSystemInfo(system).data));
+            string name = Unique("返修");
+            int orderId = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name, PlatCarConfigId = config.Id,
+                PlatformSystemId = config.PlatformSystemInfos[0].Id, CustomerName = "客户", Status = RepairStatus.待发货 });
+            using (var plans = new ServicePlanListForm())
+            {
+                plans.Show();
+                ((Control)Field(plans, "keyword_textBox")).Text = name;
+                Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
+                Dialogs.Answer<DeliverManagerDetailForm>(() => Call(plans, "一键发货ToolStripMenuItem_Click", null, EventArgs.Empty),
+                    form => form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "提交").PerformClick());
+            }
+            // Program 2's 发货管理 lists the task (its list's query), with the device and the order it ships.
+            int total;
+            var deliveries = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfosByPage(1, int.MaxValue, name, DateTime.MinValue, DateTime.MaxValue, out total);
+            DeliverManagerInfo task = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfoById(deliveries.Single().Id);
+            Assert.Equal(device.Id, task.OutStorageInfos.Single().OutMaterials.Single().DeviceId);
+            Assert.Equal(orderId, task.DeliverManagerRepairInfos.Single().RepairId);
         }
 
         [Fact]
