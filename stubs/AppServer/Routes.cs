@@ -220,9 +220,21 @@ namespace AppServer
             bool near = action.Contains("near");
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
+            // Which plans a staff member sees (staffId, or the LoginStaffId of Data) is no field of a plan: see Sees.
+            string staff = null;
+            if (key == "plan/getplaninfosbypage")
+            {
+                staff = Param(p, "staffId") ?? (data as JObject)?["LoginStaffId"]?.ToString();
+                p.Remove("staffId");
+                (data as JObject)?.Remove("LoginStaffId");
+            }
             List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
+            if (staff != null && !IsAny(staff))
+                rows = rows.Where(r => Sees(staff, r)).ToList();
             if (coll == "device")
                 rows = rows.Select(Typed).ToList();
+            if (key == "repairorder/getrepairorderinfobyid")
+                rows = rows.Select(WithDevice).ToList();
             // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
             if (coll == "outstorage" && action.Contains("borrow") || coll == "instorage" && action.Contains("return"))
                 rows = rows.Where(r => Store.Int(r, "Type") == 1).ToList();
@@ -324,6 +336,37 @@ namespace AppServer
             var typed = (JObject)device.DeepClone();
             typed["TypeName"] = _db.Find("devicetype", Store.Int(device, "TypeId"))?["TypeName"] ?? device["TypeName"];
             return typed;
+        }
+
+        /// <summary>
+        /// Whether a staff member sees a plan: he applied for it (AplicationId), or he is one of the persons in
+        /// charge of its project (PersonInChargeId, staff ids separated by commas), as the plan screens offer
+        /// him its project.
+        /// </summary>
+        private bool Sees(string staff, JObject plan)
+        {
+            return Store.Int(plan, "AplicationId").ToString() == staff
+                || ((string)_db.Find("project", Store.Int(plan, "ProjectId"))?["PersonInChargeId"] ?? "").Split(',').Contains(staff);
+        }
+
+        /// <summary>
+        /// A repair order with the device it repairs (DeviceInfo): of Type 1 the device of its PlatformSystemId;
+        /// else the device (DeviceId) of the system (SystemId) that its car configuration's system
+        /// (PlatformSystemId) is, the way the order's pause and resume reach the device.
+        /// </summary>
+        private JObject WithDevice(JObject order)
+        {
+            long id = Store.Int(order, "PlatformSystemId");
+            if (Store.Int(order, "Type") != 1)
+            {
+                JObject system = _db.All("platformcarconfig").SelectMany(c => c["PlatformSystemInfos"] as JArray ?? new JArray())
+                    .OfType<JObject>().LastOrDefault(s => Store.Int(s, "Id") == id);
+                id = Store.Int(_db.Find("system", Store.Int(system?["SystemId"]))?["DeviceId"]);
+            }
+            JObject device = _db.Find("device", id), repaired = (JObject)order.DeepClone();
+            if (device != null)
+                repaired["DeviceInfo"] = Typed(device);
+            return repaired;
         }
 
         /// <summary>

@@ -54,16 +54,17 @@ namespace SYLERO.Tests
         }
 
         /// <summary>
-        /// A passed car configuration with one system and one device group.
+        /// A passed car configuration with one system (of the system record given) and one device group.
         /// </summary>
-        private PlatformConfigInfo PassedConfig()
+        private PlatformConfigInfo PassedConfig(int systemId = 0)
         {
             var bll = new ConfigBLL();
             var config = new PlatformConfigInfo
             {
                 CarNo = Unique("车"), Name = Unique("平台"),
                 PlatformConfigGorupInfos = new List<PlatformConfigGorup> { new PlatformConfigGorup { Name = Unique("机组"), Type = PlatGroupType.Device } },
-                PlatformSystemInfos = new List<PlatformSystemInfo> { new PlatformSystemInfo { No = Unique("S"), SystemInfo = new SystemInfo { Name = Unique("产品"), No = "SYS", Model = "M1" } } }
+                PlatformSystemInfos = new List<PlatformSystemInfo> { new PlatformSystemInfo { No = Unique("S"), SystemId = systemId,
+                    SystemInfo = new SystemInfo { Name = Unique("产品"), No = "SYS", Model = "M1" } } }
             };
             config.Id = bll.AddPlatformCarConfig(config);
             config.Status = ProjectStatusEnum.正常;
@@ -227,6 +228,34 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void RepairOrderAwaitingDeliveryIsShippedInOneStep_TheDeliveryTaskTakesTheDeviceOfTheOrdersSystem()
+        {
+            var devices = new SYLERO.CarManager.BLL.DeviceBLLs.DeviceTypBll();
+            string no = Unique("D");
+            Assert.Equal(1, devices.AddDeviceInfo(new DeviceInfo { No = no, Name = "制动控制单元", Model = "BCU-1", Unit = "套" }).result);
+            DeviceInfo device = devices.GetDeviceInfoByNo(no);
+            var system = new SystemInfo { No = Unique("SYS"), Name = "制动系统", DeviceId = device.Id };
+            PlatformConfigInfo config = PassedConfig(Convert.ToInt32(new SYLERO.CarProductAndRepair.BLL.SystemBlls.SystemBll().AddSystemInfo(system).data));
+            string name = Unique("返修");
+            int orderId = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name, PlatCarConfigId = config.Id,
+                PlatformSystemId = config.PlatformSystemInfos[0].Id, CustomerName = "客户", Status = RepairStatus.待发货 });
+            using (var plans = new ServicePlanListForm())
+            {
+                plans.Show();
+                ((Control)Field(plans, "keyword_textBox")).Text = name;
+                Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
+                Dialogs.Answer<DeliverManagerDetailForm>(() => Call(plans, "一键发货ToolStripMenuItem_Click", null, EventArgs.Empty),
+                    form => form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "提交").PerformClick());
+            }
+            // Program 2's 发货管理 lists the task (its list's query), with the device and the order it ships.
+            int total;
+            var deliveries = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfosByPage(1, int.MaxValue, name, DateTime.MinValue, DateTime.MaxValue, out total);
+            DeliverManagerInfo task = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfoById(deliveries.Single().Id);
+            Assert.Equal(device.Id, task.OutStorageInfos.Single().OutMaterials.Single().DeviceId);
+            Assert.Equal(orderId, task.DeliverManagerRepairInfos.Single().RepairId);
+        }
+
+        [Fact]
         public void PlanTypeIsChosen_ChangeKeepsTheOldVersion_TeamIsAssigned_ChangedEquipmentIsSaved()
         {
             using (var typeForm = new PlanTypeForm())
@@ -291,6 +320,62 @@ namespace SYLERO.Tests
                 if (!agree)
                     Assert.Equal("缺少检查项", after.RebackReason);
             }
+        }
+
+        [Fact]
+        public void StaffMemberIsListedThePlansOfTheProjectsHeIsInChargeOfAndThoseHeAppliedFor()
+        {
+            var staffBll = new SYLERO.CarManager.BLL.UserBLLS.StaffListFormBLL();
+            string staffName = Unique("员工");
+            Assert.Equal(1, staffBll.AddStaffInfo(new StaffInfo { No = Unique("S"), Name = staffName }).result);
+            int total;
+            StaffInfo staff = staffBll.QueryByKeyWord(1, 25, staffName, out total).Single();
+            var projects = new SYLERO.CarManager.BLL.ProjManagementBLLS.ProjectManagementBLL();
+            string projectNo = Unique("XM");
+            Assert.Equal(1, projects.AddNewProj(new ProjectManagementInfo { ProjectNo = projectNo, ProjectName = Unique("项目"), PersonInChargeId = "1," + staff.Id }).result);
+            int projectId = projects.QueryByKeyword(1, 25, projectNo, out total).Single().Id;
+            PlanInfo ofHisProject = planBll.AddPlanInfo(new PlanInfo { Name = Unique("计划"), ProjectId = projectId });
+            PlanInfo his = planBll.AddPlanInfo(new PlanInfo { Name = Unique("计划"), AplicationId = staff.Id });
+            PlanInfo other = planBll.AddPlanInfo(new PlanInfo { Name = Unique("计划") });
+            StaffInfo admin = Session.LoginUser.StaffInfo;
+            try
+            {
+                // The account linked to the staff record, as 账号管理 links it.
+                Session.LoginUser.StaffInfo = staff;
+                using (var main = new MainForm())
+                {
+                    var listed = ((List<PlanInfo>)Call(main, "Plans")).Select(p => p.Id).ToList();
+                    Assert.Contains(ofHisProject.Id, listed);
+                    Assert.Contains(his.Id, listed);
+                    Assert.DoesNotContain(other.Id, listed);
+                }
+            }
+            finally
+            {
+                Session.LoginUser.StaffInfo = admin;
+            }
+        }
+
+        [Fact]
+        public void NewYearlyPlanSavedAndThenSubmittedIsStoredOnce()
+        {
+            var projects = new SYLERO.CarManager.BLL.ProjManagementBLLS.ProjectManagementBLL();
+            string projectNo = Unique("XM"), name = Unique("年检计划");
+            Assert.Equal(1, projects.AddNewProj(new ProjectManagementInfo { ProjectNo = projectNo, ProjectName = Unique("项目"), PersonInChargeId = "" }).result);
+            int total;
+            int projectId = projects.QueryByKeyword(1, 25, projectNo, out total).Single().Id;
+            using (var form = new SYLERO.CarRepair.Client.YearlyInspection.YearlyInspectionDetailForm())
+            {
+                form.SetPlanInfo(new PlanInfo());
+                form.Show();
+                Named<Control>(form, "textBox_Name").Text = name;
+                var project = Named<ComboBox>(form, "textBox_ProjectName");
+                project.SelectedItem = project.Items.Cast<ProjectManagementInfo>().Single(p => p.Id == projectId);
+                Click(form, "button_save");
+                Click(form, "button_submint");
+            }
+            PlanInfo stored = planBll.GetPlanInfosByPage(1, int.MaxValue, name, out total).Single();
+            Assert.Equal(PlanStatus.Approving, stored.Status);
         }
 
         [Fact]
