@@ -352,20 +352,25 @@ namespace AppServer
         /// <summary>
         /// A repair order with the device it repairs (DeviceInfo): of Type 1 the device of its PlatformSystemId;
         /// else the device (DeviceId) of the system (SystemId) that its car configuration's system
-        /// (PlatformSystemId) is, the way the order's pause and resume reach the device.
+        /// (PlatformSystemId) is, the way the order's pause and resume reach the device. A system with no
+        /// device stands for itself (its name, number and model, device id 0), as program 2 takes it into stock.
         /// </summary>
         private JObject WithDevice(JObject order)
         {
             long id = Store.Int(order, "PlatformSystemId");
+            JObject system = null;
             if (Store.Int(order, "Type") != 1)
             {
-                JObject system = _db.All("platformcarconfig").SelectMany(c => c["PlatformSystemInfos"] as JArray ?? new JArray())
+                JObject config = _db.All("platformcarconfig").SelectMany(c => c["PlatformSystemInfos"] as JArray ?? new JArray())
                     .OfType<JObject>().LastOrDefault(s => Store.Int(s, "Id") == id);
-                id = Store.Int(_db.Find("system", Store.Int(system?["SystemId"]))?["DeviceId"]);
+                system = _db.Find("system", Store.Int(config?["SystemId"]));
+                id = Store.Int(system?["DeviceId"]);
             }
             JObject device = _db.Find("device", id), repaired = (JObject)order.DeepClone();
             if (device != null)
                 repaired["DeviceInfo"] = Typed(device);
+            else if (system != null)
+                repaired["DeviceInfo"] = new JObject { ["Id"] = 0, ["Name"] = system["Name"], ["No"] = system["No"], ["Model"] = system["Model"] };
             return repaired;
         }
 

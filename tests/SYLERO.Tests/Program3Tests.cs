@@ -228,13 +228,10 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void RepairOrderAwaitingDeliveryIsShippedInOneStep_TheDeliveryTaskTakesTheDeviceOfTheOrdersSystem()
+        public void RepairOrderAwaitingDeliveryIsShippedInOneStep_TheDeliveryTaskTakesTheOrdersSystem()
         {
-            var devices = new SYLERO.CarManager.BLL.DeviceBLLs.DeviceTypBll();
-            string no = Unique("D");
-            Assert.Equal(1, devices.AddDeviceInfo(new DeviceInfo { No = no, Name = "制动控制单元", Model = "BCU-1", Unit = "套" }).result);
-            DeviceInfo device = devices.GetDeviceInfoByNo(no);
-            var system = new SystemInfo { No = Unique("SYS"), Name = "制动系统", DeviceId = device.Id };
+            // A product as program 2's screens save it: no device of its own.
+            var system = new SystemInfo { No = Unique("SYS"), Name = "制动系统", Model = "BCU-1" };
             PlatformConfigInfo config = PassedConfig(Convert.ToInt32(new SYLERO.CarProductAndRepair.BLL.SystemBlls.SystemBll().AddSystemInfo(system).data));
             string name = Unique("返修");
             int orderId = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name, PlatCarConfigId = config.Id,
@@ -247,11 +244,11 @@ namespace SYLERO.Tests
                 Dialogs.Answer<DeliverManagerDetailForm>(() => Call(plans, "一键发货ToolStripMenuItem_Click", null, EventArgs.Empty),
                     form => form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "提交").PerformClick());
             }
-            // Program 2's 发货管理 lists the task (its list's query), with the device and the order it ships.
+            // Program 2's 发货管理 lists the task (its list's query), with the product and the order it ships.
             int total;
             var deliveries = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfosByPage(1, int.MaxValue, name, DateTime.MinValue, DateTime.MaxValue, out total);
             DeliverManagerInfo task = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfoById(deliveries.Single().Id);
-            Assert.Equal(device.Id, task.OutStorageInfos.Single().OutMaterials.Single().DeviceId);
+            Assert.Equal(system.No, task.OutStorageInfos.Single().OutMaterials.Single().DeviceNo);
             Assert.Equal(orderId, task.DeliverManagerRepairInfos.Single().RepairId);
         }
 
