@@ -41,5 +41,12 @@ namespace SYLERO.CarManager.Model
         /// 微信号
         /// </summary>
         public string WeiXin { get; set; }
+        /// <summary>
+        /// 下拉框列出对象时显示的名称
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }

@@ -53,5 +53,12 @@ namespace SYLERO.CarManager.Model
         /// 备注
         /// </summary>
         public string Remark { get; set; }
+        /// <summary>
+        /// 下拉框列出对象时显示的名称
+        /// </summary>
+        public override string ToString()
+        {
+            return FactoryName;
+        }
     }
 }

@@ -71,5 +71,12 @@ namespace SYLERO.CarManager.Model
         /// 签字图片
         /// </summary>
         public byte[] SignImage { get; set; }
+        /// <summary>
+        /// 下拉框列出对象时显示的名称
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }

@@ -176,6 +176,9 @@ namespace AppServer
                         foreach (JObject item in Items(data))
                         {
                             Number(coll, item);
+                            // A delivery task's out-storage orders are out-storage records (Store's Nested), numbered as such.
+                            foreach (JObject order in (coll == "delivermanager" ? item["OutStorageInfos"] as JArray : null) ?? new JArray())
+                                Number("outstorage", order);
                             last = _db.Insert(coll, item);
                             if (coll == "invalid")
                                 Void(last);
@@ -278,14 +281,34 @@ namespace AppServer
         /// <summary>
         /// Merges fields into a record; when an out-order passes into the stock's count (Stocked) it
         /// goes out that day (DateTime, 出库日期), and going in or out of the count, the positions that
-        /// its review allotted (出库明细) give or take back what it takes.
+        /// its review allotted (出库明细) give or take back what it takes. An in-order going in or out of
+        /// the count adds or takes back what its review allotted (入库明细) to the device's stock position of
+        /// that name, which it makes when there is none.
         /// </summary>
         private JObject Change(string coll, JObject order, JObject fields)
         {
             bool stocked = Stocked(coll, order);
+            long status = Store.Int(order, "Statue");
             _db.Merge(coll, order, fields);
-            if (coll != "outstorage" || Stocked(coll, order) == stocked)
+            if (coll == "outstorage" && Store.Int(order, "Statue") != status)
+                Deliver(order);
+            if (Stocked(coll, order) == stocked)
                 return order;
+            if (coll == "instorage")
+            {
+                foreach (JObject put in (order["Materials"] as JArray ?? new JArray()).SelectMany(m => m["入库明细"] as JArray ?? new JArray()).OfType<JObject>())
+                {
+                    long device = Store.Int(put, "DeviceId");
+                    JObject position = _db.All("stockposition").LastOrDefault(s => Store.Int(s, "DeviceId") == device && (string)s["Position"] == (string)put["Position"])
+                        ?? _db.Insert("stockposition", new JObject
+                        {
+                            ["DeviceStockId"] = device, ["DeviceId"] = device, ["DeviceCode"] = put["DeviceNo"], ["DeviceName"] = put["DeviceName"],
+                            ["Position"] = put["Position"], ["Num"] = 0
+                        });
+                    _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? -1 : 1) * Store.Int(put, "Num") });
+                }
+                return order;
+            }
             if (!stocked)
                 _db.Merge(coll, order, new JObject { ["DateTime"] = DateTime.Now.ToString("s") });
             foreach (JObject taken in (order["OutMaterials"] as JArray ?? new JArray()).SelectMany(m => m["出库明细"] as JArray ?? new JArray()).OfType<JObject>())
@@ -295,6 +318,19 @@ namespace AppServer
                     _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? 1 : -1) * Store.Int(taken, "OutNum") });
             }
             return order;
+        }
+
+        /// <summary>
+        /// A delivery task follows the out-storage order it holds (OutStorageInfos): submitted, Submit (2);
+        /// rejected, Reback (1); passed review, the stock taken, Agreed (3, 出库中); approved, OutStore (4, 已出库).
+        /// </summary>
+        private void Deliver(JObject order)
+        {
+            JObject task = _db.All("delivermanager").LastOrDefault(m => (m["OutStorageInfos"] as JArray ?? new JArray()).Any(o => ReferenceEquals(o, order)));
+            var statues = new Dictionary<long, int> { { 1, 2 }, { 5, 1 }, { 2, 3 }, { 3, 4 } };
+            int statue;
+            if (task != null && statues.TryGetValue(Store.Int(order, "Statue"), out statue))
+                _db.Merge("delivermanager", task, new JObject { ["Statue"] = statue });
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ namespace AppServer
             { "instoragefile", "instorage.InStorageFileInfos" },
             { "repairdealrecode", "repairorder.DealRecodeInfos" },
             { "repairdelivery", "repairorder.RepairDeliveryInfos" },
+            { "outstorage", "delivermanager.OutStorageInfos" },
         };
 
         /// <summary>

@@ -27,9 +27,11 @@ using SYLERO.CarManager.BLL.UserBLLS;
 using SYLERO.CarManager.Common;
 using SYLERO.CarManager.Model;
 using SYLERO.CarManager.Model.Enums;
+using SYLERO.CarProductAndRepair.BLL.DeliveBlls;
 using Xunit;
 using static SYLERO.Tests.Screens;
 using Client = global::SYLERO.CarManager.Client;
+using DeliverStatus = SYLERO.CarProductAndRepair.Model.Enum.DeliverStatus;
 
 namespace SYLERO.Tests
 {
@@ -571,6 +573,27 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void PersonSupplierAndCustomerPickedFromTheListsAreStoredByName()
+        {
+            // The cells' ParseEditValue handlers store what the picked item shows: 申请人 and 供应商 of a
+            // purchase plan line, 领料单位 of an out-storage line.
+            var picks = new Dictionary<object, string> { { new StaffInfo { Name = "张三" }, "张三" }, { new FactoryInfo { FactoryName = "演示厂甲" }, "演示厂甲" } };
+            using (var control = new Client.PurchasePlanForm.PurchaseUserControl())
+                foreach (var pick in picks)
+                {
+                    var e = new DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs { Value = pick.Key };
+                    Call(control, "repositoryItemComboBox4_ParseEditValue", null, e);
+                    Assert.Equal(pick.Value, e.Value);
+                }
+            using (var control = new Client.StorageListForm.OutStorage.OutStorageDetailControl())
+            {
+                var e = new DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs { Value = new CustomerInfo { Name = "演示路局" } };
+                Call(control, "repositoryItemComboBox1_ParseEditValue", null, e);
+                Assert.Equal("演示路局", e.Value);
+            }
+        }
+
+        [Fact]
         public void StatisticsCountInAndOutByDeviceContractProjectAndTaskNumber()
         {
             DeviceInfo device = NewDevice();
@@ -701,6 +724,56 @@ namespace SYLERO.Tests
             var bll = new InStorageBLL();
             Assert.True(bll.AddInStorageFile(new InStorageFileInfo { InStorageId = order.Id, FileName = "质检报告.pdf", FilePath = "/Upload/InStorage/质检报告.pdf" }) > 0);
             Assert.Equal("质检报告.pdf", bll.GetInStorageFileInfoByInstorageId(order.Id).Single().FileName);
+        }
+
+        [Fact]
+        public void PositionsAllottedAtTheInStorageReviewBecomeStockPositions_AnOutStorageReviewTakesFromThem()
+        {
+            DeviceInfo device = NewDevice();
+            InStorageInfo order = InStore(device, 6);
+            order.Materials[0].QualifiedNum = 6;
+            order.Materials[0].入库明细.Add(new PositionOfInMaterialInfo { DeviceId = device.Id, DeviceNo = device.No, Position = "B-02", Num = 6 });
+            order.Statue = StatueType.生效;
+            Assert.True(new MaterialStorageBLL().ModifyInStorage(order));
+            var inventory = new InventoryQueryBLL();
+            PositionOfDeviceStoreInfo position = inventory.GetPositionOfDeviceStoreInfosByDeviceId(device.Id).Single();
+            Assert.Equal("B-02", position.Position);
+            Assert.Equal(6, position.Num);
+
+            OutStorageInfo taken = OutStore(device, 4, 0, Unique("T"));
+            taken.OutMaterials[0].出库明细.Add(new PositionOfOutMateriaInfo { PositionOfDeviceStoreId = position.Id, Num = 6, OutNum = 4 });
+            Reviewed(taken);
+            Assert.Equal(2, inventory.GetPositionOfDeviceStoreInfosByDeviceId(device.Id).Single().Num);
+        }
+
+        [Fact]
+        public void DeliveryTaskFollowsItsOutStorageOrder_ApprovedItIsOutOfStore()
+        {
+            DeviceInfo device = NewDevice();
+            InStock(device, 3, 3);
+            // A task as program 3's 一键发货 adds it, with an out-storage order of the device.
+            var task = new SYLERO.CarProductAndRepair.Model.DeliverManagerInfo { DeliverType = 1, ContractInfoNo = "维修预发货", PurchaseNo = Unique("返修") };
+            task.OutStorageInfos.Add(new OutStorageInfo { ContractNo = "维修预发货", CreatDate = DateTime.Now });
+            task.OutStorageInfos[0].OutMaterials.Add(new OutMaterialInfo { DeviceId = device.Id, DeviceNo = device.No, DeviceName = device.Name, Num = 1 });
+            int id = DeliveBLL.AddDeliverManagerInfo(task);
+            Func<DeliverStatus> status = () => DeliveBLL.GetDeliverManagerInfoById(id).Statue;
+
+            // Program 1 lists it as an out-storage order; with its 生产令 it is submitted, reviewed and approved.
+            int total;
+            OutStorageInfo order = new OutStorageBLL().QueryByDatebase(new StorageQueryParam { pageIndex = 1, pageSize = 25, Data = new OutStorageInfo { No = DeliveBLL.GetDeliverManagerInfoById(id).OutStorageInfos.Single().No } }, out total).Single();
+            Assert.StartsWith("CK", order.No);
+            order.ProductionNo = Unique("T");
+            Assert.True(new OutStorageBLL().ModifyOutStorage(order));
+            order.Statue = StatueType.Commit;
+            Assert.True(new OutStorageBLL().Submit(new List<OutStorageInfo> { order }));
+            Assert.Equal(DeliverStatus.Submit, status());
+            order.Statue = StatueType.已通过出库;
+            Assert.True(new ApproveBLL().ChangeOutStorageStaue(new List<OutStorageInfo> { order }));
+            Assert.Equal(DeliverStatus.Agreed, status());
+            Assert.Equal(2, new InventoryQueryBLL().SearchStorageMargin(device.Id));
+            order.Statue = StatueType.Approved;
+            Assert.True(new ApproveBLL().ChangeOutStorageStaue(new List<OutStorageInfo> { order }));
+            Assert.Equal(DeliverStatus.OutStore, status());
         }
 
         [Fact]

@@ -228,7 +228,7 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void RepairOrderAwaitingDeliveryIsShippedInOneStep_TheDeliveryTaskTakesTheOrdersSystem()
+        public void RepairOrderAwaitingDeliveryIsShippedInOneStep_ARepairShipmentTakingTheOrdersSystem()
         {
             // A product as program 2's screens save it: no device of its own.
             var system = new SystemInfo { No = Unique("SYS"), Name = "制动系统", Model = "BCU-1" };
@@ -248,6 +248,7 @@ namespace SYLERO.Tests
             int total;
             var deliveries = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfosByPage(1, int.MaxValue, name, DateTime.MinValue, DateTime.MaxValue, out total);
             DeliverManagerInfo task = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfoById(deliveries.Single().Id);
+            Assert.Equal(1, task.DeliverType);
             Assert.Equal(system.No, task.OutStorageInfos.Single().OutMaterials.Single().DeviceNo);
             Assert.Equal(orderId, task.DeliverManagerRepairInfos.Single().RepairId);
         }
@@ -354,8 +355,9 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void NewYearlyPlanSavedAndThenSubmittedIsStoredOnce()
+        public void NewYearlyPlanSavedAndThenSubmittedIsStoredOnceWithItsCarNumber()
         {
+            PlatformConfigInfo config = PassedConfig();
             var projects = new SYLERO.CarManager.BLL.ProjManagementBLLS.ProjectManagementBLL();
             string projectNo = Unique("XM"), name = Unique("年检计划");
             Assert.Equal(1, projects.AddNewProj(new ProjectManagementInfo { ProjectNo = projectNo, ProjectName = Unique("项目"), PersonInChargeId = "" }).result);
@@ -368,11 +370,14 @@ namespace SYLERO.Tests
                 Named<Control>(form, "textBox_Name").Text = name;
                 var project = Named<ComboBox>(form, "textBox_ProjectName");
                 project.SelectedItem = project.Items.Cast<ProjectManagementInfo>().Single(p => p.Id == projectId);
+                var car = Named<ComboBox>(form, "textBox_carNo");
+                car.SelectedItem = car.Items.Cast<PlatformConfigInfo>().Single(c => c.Id == config.Id);
                 Click(form, "button_save");
                 Click(form, "button_submint");
             }
             PlanInfo stored = planBll.GetPlanInfosByPage(1, int.MaxValue, name, out total).Single();
             Assert.Equal(PlanStatus.Approving, stored.Status);
+            Assert.Equal(config.CarNo, stored.CarNo);
         }
 
         [Fact]

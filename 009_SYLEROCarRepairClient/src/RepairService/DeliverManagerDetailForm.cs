@@ -19,12 +19,11 @@ namespace SYLERO.CarRepair.Client.RepairService
         private readonly TextEdit[] _edits = new TextEdit[4];
 
         /// <param name="deliverManager">发货单</param>
-        /// <param name="deliverType">发货类型（2：维修预发货）</param>
+        /// <param name="deliverType">打开方式（2：返修单一键发货）；发货类型是发货单自带的DeliverType</param>
         /// <param name="repairOrder">关联的返修单</param>
         public DeliverManagerDetailForm(DeliverManagerInfo deliverManager, int deliverType, RepairOrderInfo repairOrder)
         {
             _deliverManager = deliverManager;
-            _deliverManager.DeliverType = deliverType;
             _repairOrder = repairOrder;
             string[] labels = { "客户", "收货人", "联系电话", "收货地址" };
             string[] values = { deliverManager.CustomerName, deliverManager.ReceivingPersonName, deliverManager.ReceivingPhone, deliverManager.ReceivingAddress };

@@ -554,7 +554,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
                                 PlatformConfigInfo config = combox.SelectedItem as PlatformConfigInfo;
                                 if (config == null)
                                     continue;
-                                _planInfo.CarNo = config.Name;
+                                _planInfo.CarNo = config.CarNo;
                                 _planInfo.PlatformCarConfigId = config.Id;
                                 break;
                         }
