@@ -507,6 +507,10 @@ namespace AppServer
                             return Reply(0, "用户名或密码错误", null, 0);
                         var reply = (JObject)user.DeepClone();
                         reply["Token"] = Guid.NewGuid().ToString("N");
+                        // The staff record the account is linked to, as it stands now (人员管理 changes a position).
+                        JObject staff = _db.Find("staff", Store.Int(user, "StaffId"));
+                        if (staff != null)
+                            reply["StaffInfo"] = staff.DeepClone();
                         return Ok(reply);
                     }
                 case "user/getftphostinfo":
