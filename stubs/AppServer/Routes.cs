@@ -552,6 +552,16 @@ namespace AppServer
                             if (link != null)
                                 r["RepairId"] = link["RepairId"];
                         }
+                        // A repair link with no product record (program 3's 一键发货) ships its order's repaired product.
+                        var records = m["ProductionSystemRecodes"] as JArray ?? new JArray();
+                        foreach (JObject link in links.Where(l => Store.Int(l, "RecordId") == 0))
+                        {
+                            JObject order = _db.Find("repairorder", Store.Int(link, "RepairId"));
+                            var device = order == null ? null : WithDevice(order)["DeviceInfo"] as JObject;
+                            if (device != null)
+                                records.Add(new JObject { ["Id"] = 0, ["RepairId"] = link["RepairId"], ["No"] = order["SerialNo"], ["SystemName"] = device["Name"], ["SystemModel"] = device["Model"], ["Num"] = 1 });
+                        }
+                        m["ProductionSystemRecodes"] = records;
                         return Ok(m);
                     }
                 case "deliver/applicantiontovoid":

@@ -251,6 +251,7 @@ namespace SYLERO.Tests
             Assert.Equal(1, task.DeliverType);
             Assert.Equal(system.No, task.OutStorageInfos.Single().OutMaterials.Single().DeviceNo);
             Assert.Equal(orderId, task.DeliverManagerRepairInfos.Single().RepairId);
+            Assert.Equal(orderId, task.ProductionSystemRecodes.Single().RepairId);
         }
 
         [Fact]
