@@ -711,5 +711,24 @@ namespace SYLERO.Tests
                 Assert.Equal("SystemListForm", form.Name);
             }
         }
+
+        [Fact]
+        public void LetterInPhoneWarnsOnceAndTheFieldKeepsTheFocus()
+        {
+            // 账号管理 → 新增: Tab out of 手机 with a letter warns once and puts the focus back; the form activated
+            // again as the box closes (the window manager's WM_ACTIVATE) warns no more, and the field can be corrected.
+            using (var form = new Client.UserForm.UserDetailedForm { BtnFunc = BtnFunctionType.Add })
+            {
+                form.Show();
+                var phone = Named<TextEdit>(Named<Control>(form, "phoneFormat_Cellphone"), "textEdit");
+                phone.Focus();
+                phone.Text = "1380013800a";
+                var captions = new List<string>();
+                Dialogs.Close(() => Call(form, "ProcessTabKey", true), captions);
+                Dialogs.Close(() => Call(form, "WndProc", Message.Create(form.Handle, 0x0006, (IntPtr)1, IntPtr.Zero)), captions);
+                Assert.Equal(new[] { "提示" }, captions);
+                Assert.True(phone.Focused);
+            }
+        }
     }
 }

@@ -59,6 +59,17 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
+        // Tab reaching the user control: Mono makes it its form's active control, leaving (and validating) the
+        // focused control, then selects its first child even when that validation gave the focus back to the
+        // control left (a warning), which is then validated again; .NET selects the child only while the user
+        // control is still the active one.
+        protected override void Select(bool directed, bool forward)
+        {
+            base.Select(false, forward);
+            IContainerControl container = Parent == null ? null : Parent.GetContainerControl();
+            if (directed && (container == null || container.ActiveControl == this))
+                SelectNextControl(null, forward, true, true, false);
+        }
     }
 
     public class XtraScrollEventArgs : ScrollEventArgs

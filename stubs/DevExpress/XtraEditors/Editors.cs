@@ -134,6 +134,10 @@ namespace DevExpress.XtraEditors
                 e.Handled = true;
             base.OnKeyPress(e);
         }
+        // Raised by Mono, not .NET, on the editor that keeps the focus as a form is activated (see XtraForm.Activating).
+        protected override void OnLeave(EventArgs e) { if (XtraForm.Activating == null) base.OnLeave(e); }
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e) { if (XtraForm.Activating == null) base.OnValidating(e); }
+        protected override void OnValidated(EventArgs e) { if (XtraForm.Activating == null) base.OnValidated(e); }
     }
 
     // The editor that a grid's button cell gives its handlers as sender (see ColumnView.InPlaceEditor).

@@ -18,5 +18,41 @@ namespace DevExpress.XtraEditors
             foreach (Form owned in OwnedForms)
                 RemoveOwnedForm(owned);
         }
+
+        // Mono, activating a form (as a message box over it closes), selects its active control anew: a container
+        // holding the focused editor (a user control, a split container, an MDI child) is not focused itself, so
+        // the editor is left and validated, and the focus may stay on the container; a warning that the editor's
+        // validation shows then comes back at each activation. .NET only gives the focus back to the editor: so
+        // does the form, and until it is activated the editors (TextEdit) raise no Leave or validation.
+        internal static XtraForm Activating;
+        private Control focused;
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg != 0x0006 || m.WParam == System.IntPtr.Zero) // WM_ACTIVATE, the form activated
+            {
+                base.WndProc(ref m);
+                return;
+            }
+            XtraForm activating = Activating;
+            Activating = this;
+            for (focused = this; focused is ContainerControl; ) focused = ((ContainerControl)focused).ActiveControl;
+            try
+            {
+                base.WndProc(ref m);
+                FocusBack();
+            }
+            finally { Activating = activating; }
+        }
+        protected override void OnActivated(System.EventArgs e)
+        {
+            FocusBack();
+            if (Activating == this) Activating = null;
+            base.OnActivated(e);
+        }
+        private void FocusBack()
+        {
+            if (focused != null && !focused.Focused) focused.Focus();
+            focused = null;
+        }
     }
 }
