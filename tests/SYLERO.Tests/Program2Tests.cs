@@ -328,5 +328,27 @@ namespace SYLERO.Tests
                 Assert.True(approval.IsAgree);
             }
         }
+
+        [Fact]
+        public void NewProductionProjectTakesAProductAndFollowsItsSoftwareFlag()
+        {
+            // 新建生产项目 → 下一步, then a product double-clicked in the product tree: it is added with no exception and
+            // the new project is a software project as its product is (the schedule's closing bar reads IsSoftware).
+            var bll = new SystemBll();
+            var system = new SystemInfo { No = Unique("S"), Name = Unique("软件产品"), Model = "M-1", IsSoftware = true };
+            system.Id = int.Parse(bll.AddSystemInfo(system).data.ToString());
+            ProductionInfo project = null;
+            using (var guide = new CarProductAndRepair.Client.ProductForm.NewProductGuide.ProductionCarTypeForm())
+            {
+                guide.Show();
+                Dialogs.Answer<CarProductAndRepair.Client.ProductForm.ProductionDetailForm>(() => ((Button)Field(guide, "simpleButton_next")).PerformClick(), detail =>
+                {
+                    Call(detail, "treeControl_system_TreeNodeDoubleClick", new SystemInfo { Id = system.Id }, 0);
+                    project = ((CarProductAndRepair.Client.ProductForm.productionInfoControl)Field(detail, "productionInfoControl1")).GetProductionInfo();
+                });
+            }
+            Assert.Equal(system.Id, project.ProductionSystemInfos.Single().SystemId);
+            Assert.True(project.IsSoftware);
+        }
     }
 }

@@ -271,6 +271,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
         private void button_Add_Click(object sender, EventArgs e)//添加按钮
         {
             var form = new ProductionDetailForm();
+            form.SetProductionInfo(new ProductionInfo());
             form.ShowDialog();
             // A new record can change the ordering and count, so the list returns to page 1. It
             // also picks up whatever text is now in the keyword box.

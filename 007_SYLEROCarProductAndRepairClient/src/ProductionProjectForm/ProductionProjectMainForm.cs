@@ -314,6 +314,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
         private void toolStripMenuItem_Add_Click(object sender, EventArgs e)
         {
             var form = new ProductionDetailForm();
+            form.SetProductionInfo(new ProductionInfo());
             form.ShowDialog();
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowDefaultWaitForm("正在加载，请稍后...");
             gridControl.DataSource = Query();

@@ -22,6 +22,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm.NewProductGuide
         private void simpleButton_next_Click(object sender, EventArgs e)
         {
             var form = new ProductionDetailForm();
+            form.SetProductionInfo(new SYLERO.CarProductAndRepair.Model.ProductionInfo());
             form.IsHaveCar = !radioButton_none.Checked;
             form.IsExist = radioButton_exist.Checked;
             Hide();
