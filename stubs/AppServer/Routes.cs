@@ -294,6 +294,8 @@ namespace AppServer
                 Deliver(order);
             if (Stocked(coll, order) == stocked)
                 return order;
+            // 1: the order went into the count, -1: it left it.
+            int into = stocked ? -1 : 1;
             if (coll == "instorage")
             {
                 foreach (JObject put in (order["Materials"] as JArray ?? new JArray()).SelectMany(m => m["入库明细"] as JArray ?? new JArray()).OfType<JObject>())
@@ -305,20 +307,27 @@ namespace AppServer
                             ["DeviceStockId"] = device, ["DeviceId"] = device, ["DeviceCode"] = put["DeviceNo"], ["DeviceName"] = put["DeviceName"],
                             ["Position"] = put["Position"], ["Num"] = 0
                         });
-                    _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? -1 : 1) * Store.Int(put, "Num") });
+                    Shift(position, into * Store.Int(put, "Num"));
                 }
                 return order;
             }
-            if (!stocked)
+            if (into > 0)
                 _db.Merge(coll, order, new JObject { ["DateTime"] = DateTime.Now.ToString("s") });
             foreach (JObject taken in (order["OutMaterials"] as JArray ?? new JArray()).SelectMany(m => m["出库明细"] as JArray ?? new JArray()).OfType<JObject>())
             {
                 JObject position = _db.Find("stockposition", Store.Int(taken, "PositionOfDeviceStoreId"));
                 if (position != null)
-                    _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + (stocked ? 1 : -1) * Store.Int(taken, "OutNum") });
+                    Shift(position, -into * Store.Int(taken, "OutNum"));
             }
             return order;
         }
+
+        private void Shift(JObject position, long by)
+        {
+            _db.Merge("stockposition", position, new JObject { ["Num"] = Store.Int(position, "Num") + by });
+        }
+
+        private static readonly Dictionary<long, int> DeliverStatues = new Dictionary<long, int> { { 1, 2 }, { 5, 1 }, { 2, 3 }, { 3, 4 } };
 
         /// <summary>
         /// A delivery task follows the out-storage order it holds (OutStorageInfos): submitted, Submit (2);
@@ -327,9 +336,8 @@ namespace AppServer
         private void Deliver(JObject order)
         {
             JObject task = _db.All("delivermanager").LastOrDefault(m => (m["OutStorageInfos"] as JArray ?? new JArray()).Any(o => ReferenceEquals(o, order)));
-            var statues = new Dictionary<long, int> { { 1, 2 }, { 5, 1 }, { 2, 3 }, { 3, 4 } };
             int statue;
-            if (task != null && statues.TryGetValue(Store.Int(order, "Statue"), out statue))
+            if (task != null && DeliverStatues.TryGetValue(Store.Int(order, "Statue"), out statue))
                 _db.Merge("delivermanager", task, new JObject { ["Statue"] = statue });
         }
 
