@@ -51,7 +51,7 @@ namespace AppServer
 
         /// <summary>
         /// Overrides where the generic rule gives the wrong shape: r= reply (rec: the record, true,
-        /// id, n: count, list, bools: [true]), v= verb, one/many, c= collection, p:param=field,
+        /// id, n: count, list, bools: [true]), v= verb, one/many, id0 (an id of 0 finds nothing), c= collection, p:param=field,
         /// link= / res= collection linking records to an owner.
         /// </summary>
         private static readonly Dictionary<string, string> Spec = new Dictionary<string, string>
@@ -78,7 +78,8 @@ namespace AppServer
             { "purchaseplan/getpurchaseplaninfosbyplanid", "one" },
             { "repairplatformcarinfoconfig/getrepairplatformcarinfoconfiginfo", "one" },
             { "stock/getapproveoutstoragerenewinfobyoutstorageid", "one" },
-            { "stock/getstorageorderbydeviceid", "one" },
+            { "stock/getstorageorderbydeviceid", "one id0" },
+            { "stock/getpositionofdevicestoreinfosbydeviceid", "id0" },
             { "yearlyspectionoftemplate/gethistoyyearlyspectionoftemplateinfo", "one" },
             { "production/queryselfbyhistoryid", "one" },
             { "user/getnewversioninfo", "one c=version" },
@@ -554,15 +555,16 @@ namespace AppServer
                         var links = _db.All("delivermanagerrepair").Where(o => Store.Int(o, "DeliverManagerId") == id).ToList();
                         m["DeliverManagerRepairInfos"] = new JArray(links);
                         // A product record linked to a repair order carries its RepairId.
-                        foreach (JObject r in (m["ProductionSystemRecodes"] as JArray ?? new JArray()).OfType<JObject>())
+                        var records = m["ProductionSystemRecodes"] as JArray ?? new JArray();
+                        foreach (JObject r in records.OfType<JObject>())
                         {
                             JObject link = links.LastOrDefault(l => Store.Int(l, "RecordId") == Store.Int(r, "Id"));
                             if (link != null)
                                 r["RepairId"] = link["RepairId"];
                         }
-                        // A repair link with no product record (program 3's 一键发货) ships its order's repaired product.
-                        var records = m["ProductionSystemRecodes"] as JArray ?? new JArray();
-                        foreach (JObject link in links.Where(l => Store.Int(l, "RecordId") == 0))
+                        // A repair link with no product record (program 3's 一键发货) ships its order's repaired product,
+                        // once: program 2 saves the task back with the row it was given.
+                        foreach (JObject link in links.Where(l => Store.Int(l, "RecordId") == 0 && !records.OfType<JObject>().Any(r => Store.Int(r, "RepairId") == Store.Int(l, "RepairId"))))
                         {
                             JObject order = _db.Find("repairorder", Store.Int(link, "RepairId"));
                             var device = order == null ? null : WithDevice(order)["DeviceInfo"] as JObject;
@@ -614,7 +616,7 @@ namespace AppServer
             {
                 string name = kv.Key.ToLowerInvariant(), value = kv.Value;
                 DateTime date;
-                if (firstId && name.EndsWith("id") && !Reserved.Contains(name) && IsAny(value))
+                if ((firstId || spec.Contains(" id0 ")) && name.EndsWith("id") && !Reserved.Contains(name) && IsAny(value))
                     return new List<JObject>();
                 if (Reserved.Contains(name) || IsAny(value))
                     continue;
@@ -806,7 +808,7 @@ namespace AppServer
             return new JObject
             {
                 ["Id"] = m["Id"], ["DeviceId"] = m["DeviceId"], ["DeviceName"] = m["DeviceName"], ["DeviceType"] = m["TypeName"],
-                ["PersonName"] = order["ApplicatUserName"], ["ProjectName"] = order["ProjectName"], ["ProjectNo"] = order["ProjectNo"],
+                ["PersonName"] = order[isOut ? "OutPersonName" : "InPersonName"], ["ProjectName"] = order["ProjectName"], ["ProjectNo"] = order["ProjectNo"],
                 ["ProductionNo"] = order["ProductionNo"], ["ContractNo"] = order["ContractNo"], ["CustomerId"] = order["CustomerId"],
                 ["OrderNo"] = order[isOut ? "ContractNo" : "OrderNo"], ["StoragerNo"] = order["No"], ["Num"] = m["Num"],
                 ["OperTime"] = order["DateTime"], ["AplicateTime"] = order["ApplicatDate"], ["Date"] = order["CreatDate"]

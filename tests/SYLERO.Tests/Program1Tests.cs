@@ -102,7 +102,7 @@ namespace SYLERO.Tests
 
         private static OutStorageInfo OutStore(DeviceInfo device, int num, int type, string taskNo, string contractNo = "")
         {
-            var order = new OutStorageInfo { Type = type, ProductionNo = taskNo, ContractNo = contractNo, FactoryName = "演示厂丙", MoveType = "其他领料" };
+            var order = new OutStorageInfo { Type = type, ProductionNo = taskNo, ContractNo = contractNo, FactoryName = "演示厂丙", MoveType = "其他领料", OutPersonName = "李四" };
             order.OutMaterials.Add(new OutMaterialInfo { DeviceId = device.Id, DeviceNo = device.No, DeviceName = device.Name, ModelName = device.Model, TypeId = device.TypeId, TypeName = device.TypeName, Num = num, Unit = device.Unit });
             return Data<OutStorageInfo>(new OutStorageBLL().SaveOutStorage(order));
         }
@@ -639,10 +639,13 @@ namespace SYLERO.Tests
             var bll = new DeviceInOutStatisticsBll();
             int total;
             DateTime start = DateTime.Today.AddDays(-1), end = DateTime.Today.AddDays(1);
-            Assert.Equal(3, bll.DeviceInStorageHistory(1, 25, start, end, chosen.Id, out total).Single().Num);
+            DeviceHistory put = bll.DeviceInStorageHistory(1, 25, start, end, chosen.Id, out total).Single();
+            Assert.Equal(3, put.Num);
+            Assert.Equal("张三", put.PersonName);
             // The trend chart counts by the day an order went out: the day it passed review.
             DeviceHistory taken = bll.DeviceOutStorageHistory(1, 25, start, end, chosen.Id, out total).Single();
             Assert.Equal(1, taken.Num);
+            Assert.Equal("李四", taken.PersonName);
             Assert.Equal(DateTime.Today, taken.OperTime.Date);
             Assert.Empty(bll.DeviceOutStorageHistory(1, 25, end, end.AddDays(1), chosen.Id, out total));
         }

@@ -252,6 +252,15 @@ namespace SYLERO.Tests
             Assert.Equal(system.No, task.OutStorageInfos.Single().OutMaterials.Single().DeviceNo);
             Assert.Equal(orderId, task.DeliverManagerRepairInfos.Single().RepairId);
             Assert.Equal(orderId, task.ProductionSystemRecodes.Single().RepairId);
+            // Program 2 saves the task back at each step; the repaired product stays one row.
+            Assert.True(SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.ChangeStatueDeliverManagerInfo(task));
+            task = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfoById(task.Id);
+            Assert.Equal(orderId, task.ProductionSystemRecodes.Single().RepairId);
+            // The product has no device (0): 审核出库 finds no position and no stock of it.
+            var inventory = new SYLERO.CarManager.BLL.InventoryBLLS.InventoryQueryBLL();
+            int device = task.OutStorageInfos.Single().OutMaterials.Single().DeviceId;
+            Assert.Empty(inventory.GetPositionOfDeviceStoreInfosByDeviceId(device));
+            Assert.Equal(-1, inventory.SearchStorageMargin(device));
         }
 
         [Fact]
