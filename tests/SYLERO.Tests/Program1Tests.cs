@@ -591,6 +591,26 @@ namespace SYLERO.Tests
                 Call(control, "repositoryItemComboBox1_ParseEditValue", null, e);
                 Assert.Equal("演示路局", e.Value);
             }
+            // 领料单位 picked in an out-storage line's cell shows at once.
+            string customer = Unique("路局");
+            Assert.Equal(1, new CustomerFormBLL().AddCustomerfInfo(new CustomerInfo { Name = customer }).result);
+            using (var form = new Form())
+            {
+                var control = new Client.StorageListForm.OutStorage.OutStorageDetailControl();
+                form.Controls.Add(control);
+                form.Show();
+                control.Inint();
+                control.SetSelecteRowDeviceInfo(NewDevice(), 1);
+                var gridControl = (Control)Field(control, "gridControl");
+                var grid = (DataGridView)Field(Field(control, "gridView"), "Grid");
+                DataGridViewCell cell = grid.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "领料单位");
+                grid.CurrentCell = cell;
+                grid.BeginEdit(true);
+                ComboBoxEdit combo = gridControl.Controls.OfType<ComboBoxEdit>().Single(c => c.Visible);
+                combo.SelectedItem = combo.Items.Cast<CustomerInfo>().Single(c => c.Name == customer);
+                Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Assert.Equal(customer, cell.Value);
+            }
         }
 
         [Fact]

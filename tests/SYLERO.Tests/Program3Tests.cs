@@ -236,14 +236,31 @@ namespace SYLERO.Tests
             string name = Unique("返修");
             int orderId = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name, PlatCarConfigId = config.Id,
                 PlatformSystemId = config.PlatformSystemInfos[0].Id, CustomerName = "客户", Status = RepairStatus.待发货 });
-            using (var plans = new ServicePlanListForm())
+            // Program 3 deployed on site (IsLocale) lists repair orders in the plan list.
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Session.IsLocale = true;
+            Application.ThreadException += caught;
+            try
             {
-                plans.Show();
-                ((Control)Field(plans, "keyword_textBox")).Text = name;
-                Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
-                Dialogs.Answer<DeliverManagerDetailForm>(() => Call(plans, "一键发货ToolStripMenuItem_Click", null, EventArgs.Empty),
-                    form => form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "提交").PerformClick());
+                using (var plans = new ServicePlanListForm())
+                {
+                    plans.Show();
+                    ((Control)Field(plans, "keyword_textBox")).Text = name;
+                    Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
+                    // Its row clicked shows its preview, with no error in the layout.
+                    Call(plans, "gridView1_RowClick", null, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0));
+                    Application.DoEvents();
+                    Dialogs.Answer<DeliverManagerDetailForm>(() => Call(plans, "一键发货ToolStripMenuItem_Click", null, EventArgs.Empty),
+                        form => form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "提交").PerformClick());
+                }
             }
+            finally
+            {
+                Session.IsLocale = false;
+                Application.ThreadException -= caught;
+            }
+            Assert.Null(thrown);
             // Program 2's 发货管理 lists the task (its list's query), with the product and the order it ships.
             int total;
             var deliveries = SYLERO.CarProductAndRepair.BLL.DeliveBlls.DeliveBLL.GetDeliverManagerInfosByPage(1, int.MaxValue, name, DateTime.MinValue, DateTime.MaxValue, out total);

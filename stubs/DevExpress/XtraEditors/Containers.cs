@@ -88,6 +88,27 @@ namespace DevExpress.XtraEditors
             AppearanceHelper.Bind(this, Appearance);
         }
         public AppearanceObject Appearance { get; private set; }
+        // Mono: narrower than its vertical scroll bar, the panel gives the horizontal one a range of -1 to -1, and from
+        // then on each layout throws, putting the hidden bar back to 0. The range is put back to 0 first.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            MendScrollRange();
+            base.OnSizeChanged(e);
+        }
+        protected override void AdjustFormScrollbars(bool displayScrollbars)
+        {
+            MendScrollRange();
+            base.AdjustFormScrollbars(displayScrollbars);
+        }
+        private void MendScrollRange()
+        {
+            foreach (ScrollProperties bar in new ScrollProperties[] { HorizontalScroll, VerticalScroll })
+                if (bar.Maximum < 0)
+                {
+                    bar.Maximum = 0;
+                    bar.Minimum = 0;
+                }
+        }
         public bool FireScrollEventOnMouseWheel { get; set; }
         public bool AllowTouchScroll { get; set; }
         public new event XtraScrollEventHandler Scroll;
