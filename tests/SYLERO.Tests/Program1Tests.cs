@@ -765,6 +765,20 @@ namespace SYLERO.Tests
 
             OutStorageInfo taken = OutStore(device, 4, 0, Unique("T"));
             taken.OutMaterials[0].出库明细.Add(new PositionOfOutMateriaInfo { PositionOfDeviceStoreId = position.Id, Num = 6, OutNum = 4 });
+            // 审核出库: a second allotment row is deleted (删除) on the line's position grid before the review passes.
+            taken.OutMaterials[0].出库明细.Add(new PositionOfOutMateriaInfo { PositionOfDeviceStoreId = position.Id, Num = 6, OutNum = 2 });
+            using (var form = new Form())
+            {
+                var control = new Client.StorageListForm.OutStorage.OutStorageDetailControl();
+                form.Controls.Add(control);
+                form.Show();
+                control.SetTextEditValue(taken);
+                var positions = (GridView)Field(control, "gridView1");
+                ((DevExpress.XtraGrid.GridControl)Field(control, "gridControl")).FocusedView = positions;
+                positions.FocusedRowHandle = 1;
+                Call(control, "RepositoryItemButtonEdit2_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(4, taken.OutMaterials[0].出库明细.Single().OutNum);
             Reviewed(taken);
             Assert.Equal(2, inventory.GetPositionOfDeviceStoreInfosByDeviceId(device.Id).Single().Num);
         }
