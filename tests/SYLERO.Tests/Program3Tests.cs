@@ -168,6 +168,29 @@ namespace SYLERO.Tests
             Assert.Equal(config.CarNo, order.CarNo);
             Assert.Equal(customer, order.CustomerName);
 
+            // 派工 names the handler; 提交处理 keeps him and the assignment, and stores 处理信息 and 处理结果.
+            string handler = Unique("维修员");
+            Assert.Equal(1, new SYLERO.CarManager.BLL.UserBLLS.StaffListFormBLL().AddStaffInfo(new StaffInfo { No = Unique("S"), Name = handler }).result);
+            using (var form = new RepairOrderForm(order, ViewMode.Edit))
+            {
+                form.Show();
+                var deal = Named<ComboBox>(form, "comboBox_dealPerson");
+                deal.SelectedItem = deal.Items.Cast<StaffInfo>().Single(p => p.Name == handler);
+                Click(form, "button_submit");
+            }
+            RepairOrderInfo assigned = ReportRepairBLLS.Instance.QueryById(order.Id);
+            Assert.Equal(new object[] { RepairStatus.Assgined, handler }, new object[] { assigned.Status, assigned.DealStaffName });
+            using (var form = new RepairListDetailForm(assigned, ViewMode.Add))
+            {
+                form.Show();
+                Named<RichTextBox>(form, "textBox_dealremark").Text = "更换刹车片";
+                ((RichTextBox)Field(form, "richTextBox_solution")).Text = "试车正常";
+                Click(form, "button_submit");
+            }
+            RepairOrderInfo solved = ReportRepairBLLS.Instance.QueryById(order.Id);
+            Assert.Equal(new object[] { RepairStatus.Solved, "更换刹车片", "试车正常", assigned.DealStaffId, assigned.AssignorDate },
+                new object[] { solved.Status, solved.DealRemrk, solved.SolutionRemark, solved.DealStaffId, solved.AssignorDate });
+
             using (var location = new SetDeviceLocationForm(config))
             {
                 var nodes = (IEnumerable<SYLERO.CarManager.Model.TreeNode>)Field(location, "e_nodes");
@@ -399,12 +422,24 @@ namespace SYLERO.Tests
                 project.SelectedItem = project.Items.Cast<ProjectManagementInfo>().Single(p => p.Id == projectId);
                 var car = Named<ComboBox>(form, "textBox_carNo");
                 car.SelectedItem = car.Items.Cast<PlatformConfigInfo>().Single(c => c.Id == config.Id);
+                // A task group takes two rows through its grid's menu and gives one back.
+                var plan = (YearlyInspectionControl)Field(form, "yearlyInspectionControl1");
+                Dialogs.Answer<PlatFormDeviceTypeForm>(() => Named<Button>(plan, "button_add").PerformClick(), type =>
+                {
+                    Named<RadioButton>(type, "radioButton_Task").Checked = true;
+                    Named<Control>(type, "textBox1").Text = "任务";
+                    Named<Button>(type, "button_sure").PerformClick();
+                });
+                var tasks = Within(plan).OfType<DevExpress.XtraGrid.GridControl>().Single();
+                foreach (string item in new[] { "新增", "新增", "删除" })
+                    RightClick(tasks, item);
                 Click(form, "button_save");
                 Click(form, "button_submint");
             }
             PlanInfo stored = planBll.GetPlanInfosByPage(1, int.MaxValue, name, out total).Single();
             Assert.Equal(PlanStatus.Approving, stored.Status);
             Assert.Equal(config.CarNo, stored.CarNo);
+            Assert.Single(stored.PlanGroupInfos.Single().PlanTaskInfos);
         }
 
         [Fact]
@@ -669,10 +704,9 @@ namespace SYLERO.Tests
             var row = new PlatformDocmentInfo { Name = "说明" };
             var config = new PlatformConfigInfo { CarNo = Unique("车"), Name = Unique("平台"),
                 PlatformConfigGorupInfos = new List<PlatformConfigGorup> { new PlatformConfigGorup { Name = "文档", Type = PlatGroupType.Document, DocmentInfos = new List<PlatformDocmentInfo> { row } } } };
-            using (var form = new Form())
+            using (var form = new PlatformConfigForm())
             {
-                var control = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false };
-                form.Controls.Add(control);
+                var control = (PlatformConfigControl)Field(form, "platformConfigControl");
                 form.Show();
                 control.SetInstallPlanInfo(config, null, false);
                 var grid = Within(control).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Tag == config.PlatformConfigGorupInfos[0]);
@@ -712,6 +746,11 @@ namespace SYLERO.Tests
                 MethodInfo run = typeof(DownLoadForm).GetMethod("DownLoad", Hidden, null, new[] { typeof(string), typeof(string) }, null);
                 UntilClosed(download, () => run.Invoke(download, new object[] { saveDir, row.FTPPath }));
                 Assert.Equal("车辆配置文档", File.ReadAllText(Path.Combine(saveDir, "配置说明.txt")));
+
+                // The group's menu adds rows and removes the focused one.
+                foreach (string item in new[] { "新增", "新增", "删除" })
+                    RightClick(grid, item);
+                Assert.Equal(2, config.PlatformConfigGorupInfos[0].DocmentInfos.Count);
             }
         }
 

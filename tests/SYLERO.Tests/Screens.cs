@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace SYLERO.Tests
 {
@@ -31,6 +32,22 @@ namespace SYLERO.Tests
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, Hidden).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// A right-click on a grid's rows as the message loop hands it to the window under the mouse; the menu that
+        /// opens must name the grid as its source, and its item is clicked.
+        /// </summary>
+        public static void RightClick(Control grid, string item)
+        {
+            Control rows = grid.Controls[0];
+            foreach (int message in new[] { 0x204, 0x205 })
+                Call(rows, "WndProc", Message.Create(rows.Handle, message, (IntPtr)2, (IntPtr)(40 << 16 | 10)));
+            Application.DoEvents();
+            Assert.True(grid.ContextMenuStrip.Visible);
+            Assert.Same(grid, grid.ContextMenuStrip.SourceControl);
+            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+            grid.ContextMenuStrip.Close();
         }
 
         public static object Field(object target, string field)

@@ -19,7 +19,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         private readonly TextEdit textEdit_keyword = new TextEdit();
         private readonly ComboBox comboBox_product = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "No" };
         private readonly GridView gridView;
-        private readonly PlatformConfigControl platformConfigControl = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false };
+        private readonly PlatformConfigControl platformConfigControl = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false, Isrepair = true };
 
         public PlatformConfigForm()
         {

@@ -1,6 +1,7 @@
-// Stand-in for DevExpress.XtraGrid (DevExpress WinForms is not served here): the grid control is a panel
-// that hosts one DataGridView per shown view (its MainView, and below it the detail of the focused master
-// row). Mouse, key and drag events on those grids are raised again by the GridControl in its own coordinates.
+// Stand-in for DevExpress.XtraGrid (DevExpress WinForms is not served here): the grid control is a control (not a
+// Panel: menu handlers tell panels from grids) that hosts one DataGridView per shown view (its MainView, and below it
+// the detail of the focused master row). Mouse, key and drag events on those grids are raised again by the
+// GridControl in its own coordinates.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : Panel, ISupportInitialize
+    public class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         private object dataSource;
@@ -19,6 +20,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
+            SetStyle(ControlStyles.Selectable, false);
             ViewCollection = new ViewCollection(this);
             RepositoryItems = new RepositoryItemCollection();
             LevelTree = new GridLevelNode();
@@ -83,17 +85,24 @@ namespace DevExpress.XtraGrid
             if (Load != null) Load(this, EventArgs.Empty);
         }
 
-        // Hooks a view's grid so that what the user does on it reaches this control's events.
+        // Hooks a view's grid so that what the user does on it reaches this control's events. The grid
+        // has no menu of its own: a right-click on it opens this control's, whose SourceControl is this control.
         internal void Hook(ViewGrid grid, BaseView view)
         {
             grid.AllowDrop = AllowDrop;
-            grid.ContextMenuStrip = ContextMenuStrip;
             grid.MouseDown += (s, e) => { focusedView = view; OnMouseDown(grid.ToControl(e)); };
             grid.MouseUp += (s, e) => OnMouseUp(grid.ToControl(e));
             grid.MouseMove += (s, e) => OnMouseMove(grid.ToControl(e));
             grid.MouseClick += (s, e) => OnMouseClick(grid.ToControl(e));
             grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(grid.ToControl(e));
-            grid.Click += (s, e) => OnClick(e);
+            // Mono opens a right-click's menu after Click, through the window clicked: a Click handler that makes Mono
+            // create the grid's window again (a parent's BorderStyle) would leave it none, so that Click waits.
+            grid.Click += (s, e) =>
+            {
+                var mouse = e as MouseEventArgs;
+                if (mouse != null && mouse.Button == MouseButtons.Right) BeginInvoke(new Action(() => OnClick(e)));
+                else OnClick(e);
+            };
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.KeyDown += (s, e) => OnKeyDown(e);
             grid.KeyUp += (s, e) => OnKeyUp(e);
@@ -104,12 +113,6 @@ namespace DevExpress.XtraGrid
             grid.DragLeave += (s, e) => OnDragLeave(e);
             grid.Enter += (s, e) => focusedView = view;
             grid.GotFocus += (s, e) => OnGotFocus(e);
-        }
-
-        protected override void OnContextMenuStripChanged(EventArgs e)
-        {
-            base.OnContextMenuStripChanged(e);
-            foreach (Control c in Controls) c.ContextMenuStrip = ContextMenuStrip;
         }
 
         public override bool AllowDrop

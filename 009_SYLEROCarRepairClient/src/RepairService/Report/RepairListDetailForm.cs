@@ -37,6 +37,8 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         protected override RepairOrderInfo GetValue()
         {
             _order.SolutionRemark = richTextBox_solution.Text;
+            // 处理信息 is read from its box alone: the control's GetContentValue would record the user as the assignor.
+            _order.DealRemrk = repairOfApplyControl.Controls.Find("textBox_dealremark", true)[0].Text;
             _order.SolutionDate = DateTime.Now;
             return _order;
         }
