@@ -224,9 +224,9 @@ namespace AppServer
             bool near = action.Contains("near");
             bool one = spec.Contains(" one ") || near || !spec.Contains(" many ") && coll[0] != '@' && (action.EndsWith("byid") || action.EndsWith("no"));
             bool byId = one && !near && (action.EndsWith("byid") || p.ContainsKey("id"));
-            // Which plans a staff member sees (staffId, or the LoginStaffId of Data) is no field of a plan: see Sees.
+            // Which plans or repair orders a staff member sees (staffId, or the LoginStaffId of Data) is no field of them: see Sees.
             string staff = null;
-            if (key == "plan/getplaninfosbypage")
+            if (key == "plan/getplaninfosbypage" || key.StartsWith("repairorder/") && key.EndsWith("bypage"))
             {
                 staff = Param(p, "staffId") ?? (data as JObject)?["LoginStaffId"]?.ToString();
                 p.Remove("staffId");
@@ -237,6 +237,8 @@ namespace AppServer
                 rows = rows.Where(r => Sees(staff, r)).ToList();
             if (coll == "device")
                 rows = rows.Select(Typed).ToList();
+            if (coll == "outstorage")
+                rows = rows.Select(Returned).ToList();
             if (key == "repairorder/getrepairorderinfobyid")
                 rows = rows.Select(WithDevice).ToList();
             // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
@@ -384,14 +386,33 @@ namespace AppServer
         }
 
         /// <summary>
+        /// A borrow order (Type 1) with what has come back of each line (ReturnNum): the lines of the return
+        /// slips (in-orders of Type 1) that point at it (OutMaterialId), once submitted and while not rejected
+        /// (Rebacke 5) or voided (Tovoid 8).
+        /// </summary>
+        private JObject Returned(JObject order)
+        {
+            if (Store.Int(order, "Type") != 1)
+                return order;
+            var lines = _db.All("instorage").Where(o => Store.Int(o, "Type") == 1 && !new long[] { 0, 5, 8 }.Contains(Store.Int(o, "Statue")))
+                .SelectMany(o => (o["Materials"] as JArray ?? new JArray()).OfType<JObject>()).ToList();
+            var returned = (JObject)order.DeepClone();
+            foreach (JObject m in (returned["OutMaterials"] as JArray ?? new JArray()).OfType<JObject>())
+                m["ReturnNum"] = lines.Where(l => Store.Int(l, "OutMaterialId") == Store.Int(m, "Id")).Sum(l => Store.Int(l, "Num"));
+            return returned;
+        }
+
+        /// <summary>
         /// Whether a staff member sees a plan: he applied for it (AplicationId), or he is one of the persons in
         /// charge of its project (PersonInChargeId, staff ids separated by commas), as the plan screens offer
-        /// him its project.
+        /// him its project; a repair order: he submitted it, dispatched it (AssignorId) or handles it (DealStaffId).
         /// </summary>
-        private bool Sees(string staff, JObject plan)
+        private bool Sees(string staff, JObject record)
         {
-            return Store.Int(plan, "AplicationId").ToString() == staff
-                || ((string)_db.Find("project", Store.Int(plan, "ProjectId"))?["PersonInChargeId"] ?? "").Split(',').Contains(staff);
+            if (record["SubmitStaffId"] != null)
+                return new[] { "SubmitStaffId", "AssignorId", "DealStaffId" }.Any(f => Store.Int(record, f).ToString() == staff);
+            return Store.Int(record, "AplicationId").ToString() == staff
+                || ((string)_db.Find("project", Store.Int(record, "ProjectId"))?["PersonInChargeId"] ?? "").Split(',').Contains(staff);
         }
 
         /// <summary>
@@ -432,11 +453,15 @@ namespace AppServer
         }
 
         /// <summary>
-        /// The date and the serial that the next record of a collection takes.
+        /// The date and the serial that the next record of a collection takes: one above the highest
+        /// serial of that day that a stored number (No) has.
         /// </summary>
         private string NextNo(string coll)
         {
-            return DateTime.Now.ToString("yyyyMMdd") + (_db.All(coll).Count + 1).ToString("000");
+            string day = DateTime.Now.ToString("yyyyMMdd");
+            int last = _db.All(coll).Select(o => Regex.Match((string)o["No"] ?? "", day + @"(\d+)$")).Where(m => m.Success)
+                .Select(m => int.Parse(m.Groups[1].Value)).DefaultIfEmpty(0).Max();
+            return day + (last + 1).ToString("000");
         }
 
         private static string Option(string spec, string name)

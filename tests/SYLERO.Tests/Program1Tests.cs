@@ -295,7 +295,7 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void InStorageOrderIsNumberedSubmittedAndConfirmed()
+        public void InStorageOrderIsNumberedSubmittedAndConfirmed_TheNextAfterADeleteTakesANewNumber()
         {
             DeviceInfo device = NewDevice();
             InStorageInfo order = InStore(device, 10);
@@ -308,6 +308,11 @@ namespace SYLERO.Tests
             order.IsInput = true;
             Assert.True(new InStorageBLL().ChangeIsInput(order));
             Assert.True(new InStorageBLL().GetInStorageInfoById(order.Id).IsInput);
+
+            // A number stays with its order: the next order after a delete takes a new one.
+            InStorageInfo second = InStore(device, 1);
+            Assert.Equal(1, new InStorageBLL().DeleteInStorage(new List<InStorageInfo> { order }).result);
+            Assert.NotEqual(second.No, InStore(device, 1).No);
         }
 
         [Fact]
@@ -451,10 +456,21 @@ namespace SYLERO.Tests
             Assert.Contains(borrows, o => o.Id == borrow.Id);
             Assert.DoesNotContain(borrows, o => o.Id == plain.Id);
 
-            var back = new InStorageInfo { Type = 1, OutStorageId = borrow.Id, Materials = { Line(device, 1) } };
+            Material line = Line(device, 1);
+            line.OutMaterialId = borrow.OutMaterials[0].Id;
+            var back = new InStorageInfo { Type = 1, OutStorageId = borrow.Id, Materials = { line } };
             InStorageInfo saved = Data<InStorageInfo>(new InStorageBLL().SaveInStorage(back));
             Assert.StartsWith("HL", saved.No);
             Assert.Equal(saved.Id, new BorrowBll().GetReturnOrdersInfo(1, 25, "", borrow.Id, out total).Single().Id);
+
+            // Once submitted, the return counts on its borrow line (已归还数量), and a second return of that unit is refused.
+            saved.Statue = StatueType.待入库;
+            Assert.True(new InStorageBLL().Submit(saved));
+            Assert.Equal(1, outBll.GetOutStorageInfoById(borrow.Id).OutMaterials.Single().ReturnNum);
+            var again = new Client.BorrowDeviceForm.Return.ReturnInfoControl();
+            again.SetReturnInfo(null, borrow);
+            again.AddDevice(line);
+            Assert.False(Dialogs.Close(() => (bool)Call(again, "Checked", borrow)));
         }
 
         /// <summary>

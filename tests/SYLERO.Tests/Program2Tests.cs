@@ -218,13 +218,40 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void ScheduleFindsAProductRecordsChecksAndTheProductionsInStorage()
+        public void ScheduleFindsAProductRecordsChecksAndTheProductionsInStorage_ANewAcceptanceUploadsOnlyTheFilesLeftInItsList()
         {
             var checks = new CheckBll();
             int checkId = checks.AddCheckInfo(new CheckInfo { ChargerName = "Zhang", Customer = "HarborQA" });
             int recordId = 900000 + new Random().Next(99999);
             Assert.True(checks.AddRecordAndCheckInfo(new List<ProductionSystemRecode> { new ProductionSystemRecode { Id = recordId } }, checkId));
             Assert.Equal("HarborQA", checks.GetResCheckInfos(recordId).Single().Customer);
+
+            // A new acceptance with two files picked: the one removed from its list is not uploaded.
+            string kept = Path.Combine(fixture.Root, "验收单.txt"), dropped = Path.Combine(fixture.Root, "草稿.txt");
+            File.WriteAllText(kept, "验收");
+            File.WriteAllText(dropped, "草稿");
+            string charger = Unique("验收员");
+            Assert.Equal(1, new SYLERO.CarManager.BLL.UserBLLS.StaffListFormBLL().AddStaffInfo(new StaffInfo { No = Unique("S"), Name = charger }).result);
+            using (var form = new SYLERO.CarProductAndRepair.Client.ScheduleForm.CheckForm(new ProductionSystemInfo { Id = recordId }) { UIFunction = SYLERO.CarManager.Model.Enums.BtnFunctionType.add })
+            {
+                form.Show();
+                typeof(FileDialog).GetField("fileNames", Hidden).SetValue(Field(form, "openFileDialog"), new[] { dropped, kept });
+                Call(form, "SaveSelectedFileInfo");
+                var list = (ListView)Field(form, "listView");
+                list.Items[0].Selected = true;
+                Dialogs.Close(() => Call(form, "ToolStripMenuItem_remove_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "验收单.txt" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                var chargers = (ComboBox)Field(form, "comboBox_chager");
+                chargers.SelectedItem = chargers.Items.Cast<StaffInfo>().Single(s => s.Name == charger);
+                Dialogs.Close(() =>
+                {
+                    Named<Button>(form, "button_sure").PerformClick();
+                    for (DateTime until = DateTime.Now.AddSeconds(30); form.Visible && DateTime.Now < until;)
+                        Application.DoEvents();
+                    return 0;
+                });
+                Assert.Equal("验收单.txt", form.CkInfo.CheckFileInfos.Single().Name);
+            }
 
             ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo { Name = Unique("入库") });
             var inStorageBll = new InStorageBLL();

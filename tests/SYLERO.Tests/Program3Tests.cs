@@ -180,6 +180,8 @@ namespace SYLERO.Tests
             }
             RepairOrderInfo assigned = ReportRepairBLLS.Instance.QueryById(order.Id);
             Assert.Equal(new object[] { RepairStatus.Assgined, handler }, new object[] { assigned.Status, assigned.DealStaffName });
+            // The handler's list holds the orders given to him.
+            Assert.Equal(order.Id, ReportRepairBLLS.Instance.Query(name, RepairStatus.None, -1, 1, int.MaxValue, assigned.DealStaffId, out total).Single().Id);
             using (var form = new RepairListDetailForm(assigned, ViewMode.Add))
             {
                 form.Show();
@@ -190,6 +192,19 @@ namespace SYLERO.Tests
             RepairOrderInfo solved = ReportRepairBLLS.Instance.QueryById(order.Id);
             Assert.Equal(new object[] { RepairStatus.Solved, "更换刹车片", "试车正常", assigned.DealStaffId, assigned.AssignorDate },
                 new object[] { solved.Status, solved.DealRemrk, solved.SolutionRemark, solved.DealStaffId, solved.AssignorDate });
+            // 确认完成 finishes the order; opened again (返修单's 修改), it offers no step back, and 保存 keeps it finished.
+            using (var form = new RepairListDetailForm(solved, ViewMode.修改))
+            {
+                form.Show();
+                Click(form, "button_submit");
+            }
+            using (var form = new RepairListDetailForm(ReportRepairBLLS.Instance.QueryById(order.Id), ViewMode.修改))
+            {
+                form.Show();
+                Assert.False(Named<Button>(form, "button_submit").Visible);
+                Click(form, "button_save");
+            }
+            Assert.Equal(RepairStatus.Complete, ReportRepairBLLS.Instance.QueryById(order.Id).Status);
 
             using (var location = new SetDeviceLocationForm(config))
             {
@@ -422,7 +437,7 @@ namespace SYLERO.Tests
                 project.SelectedItem = project.Items.Cast<ProjectManagementInfo>().Single(p => p.Id == projectId);
                 var car = Named<ComboBox>(form, "textBox_carNo");
                 car.SelectedItem = car.Items.Cast<PlatformConfigInfo>().Single(c => c.Id == config.Id);
-                // A task group takes two rows through its grid's menu and gives one back.
+                // A task group takes two rows through its grid's menu and gives back the one right-clicked.
                 var plan = (YearlyInspectionControl)Field(form, "yearlyInspectionControl1");
                 Dialogs.Answer<PlatFormDeviceTypeForm>(() => Named<Button>(plan, "button_add").PerformClick(), type =>
                 {
@@ -431,8 +446,13 @@ namespace SYLERO.Tests
                     Named<Button>(type, "button_sure").PerformClick();
                 });
                 var tasks = Within(plan).OfType<DevExpress.XtraGrid.GridControl>().Single();
-                foreach (string item in new[] { "新增", "新增", "删除" })
-                    RightClick(tasks, item);
+                RightClick(tasks, "新增");
+                RightClick(tasks, "新增");
+                var rows = (GridView)tasks.MainView;
+                object first = rows.GetRow(0);
+                RightClick(tasks, "删除", 1);
+                Assert.Same(first, rows.GetRow(0));
+                Assert.Equal(1, rows.RowCount);
                 Click(form, "button_save");
                 Click(form, "button_submint");
             }
@@ -697,8 +717,24 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void PlatformConfigDocumentRowTakesAFileUpAndBackThroughItsGridButtons()
+        public void PlatformConfigMakesACarUnderThePlatformChosen_ADocumentRowTakesAFileUpAndBackThroughItsGridButtons()
         {
+            string platformName = Unique("平台"), carNo = Unique("车");
+            Assert.True(SYLERO.CarProductAndRepair.BLL.PlatformBlls.PlatformListFormBLL.AddPlatform(new PlatformCarInfo { Name = platformName, Model = "P1" }));
+            int total;
+            using (var form = new PlatformConfigForm())
+            {
+                form.Show();
+                var platforms = (ComboBox)Field(form, "comboBox_platform");
+                var platform = platforms.Items.Cast<PlatformCarInfo>().Single(p => p.Name == platformName);
+                platforms.SelectedItem = platform;
+                Within(form).OfType<Button>().Single(b => b.Text == "新增").PerformClick();
+                Named<Control>(form, "textBox_CarNo").Text = carNo;
+                Dialogs.Close(() => { Within(form).OfType<Button>().Single(b => b.Text == "保存").PerformClick(); return 0; });
+                // Both car trees list a platform's cars through this query.
+                Assert.Equal(platformName, new ConfigBLL().GetPlatformCarConfigsByPage(1, int.MaxValue, "", platform.Id, 0, out total).Single(c => c.CarNo == carNo).Name);
+            }
+
             string local = Path.Combine(fixture.Root, "配置说明.txt");
             File.WriteAllText(local, "车辆配置文档");
             var row = new PlatformDocmentInfo { Name = "说明" };
@@ -747,10 +783,12 @@ namespace SYLERO.Tests
                 UntilClosed(download, () => run.Invoke(download, new object[] { saveDir, row.FTPPath }));
                 Assert.Equal("车辆配置文档", File.ReadAllText(Path.Combine(saveDir, "配置说明.txt")));
 
-                // The group's menu adds rows and removes the focused one.
-                foreach (string item in new[] { "新增", "新增", "删除" })
-                    RightClick(grid, item);
+                // The group's menu adds rows and removes the one right-clicked.
+                RightClick(grid, "新增");
+                RightClick(grid, "新增");
+                RightClick(grid, "删除", 2);
                 Assert.Equal(2, config.PlatformConfigGorupInfos[0].DocmentInfos.Count);
+                Assert.Same(row, config.PlatformConfigGorupInfos[0].DocmentInfos[0]);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -35,14 +36,15 @@ namespace SYLERO.Tests
         }
 
         /// <summary>
-        /// A right-click on a grid's rows as the message loop hands it to the window under the mouse; the menu that
+        /// A right-click on a grid's row as the message loop hands it to the window under the mouse; the menu that
         /// opens must name the grid as its source, and its item is clicked.
         /// </summary>
-        public static void RightClick(Control grid, string item)
+        public static void RightClick(Control grid, string item, int row = 0)
         {
-            Control rows = grid.Controls[0];
+            var rows = (DataGridView)grid.Controls[0];
+            Rectangle cell = rows.GetCellDisplayRectangle(0, row, false);
             foreach (int message in new[] { 0x204, 0x205 })
-                Call(rows, "WndProc", Message.Create(rows.Handle, message, (IntPtr)2, (IntPtr)(40 << 16 | 10)));
+                Call(rows, "WndProc", Message.Create(rows.Handle, message, (IntPtr)2, (IntPtr)((cell.Y + 5) << 16 | (cell.X + 5))));
             Application.DoEvents();
             Assert.True(grid.ContextMenuStrip.Visible);
             Assert.Same(grid, grid.ContextMenuStrip.SourceControl);

@@ -631,7 +631,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 var selectedIndxs = listView.SelectedIndices.Cast<int>().OrderByDescending(i => i).ToList();
                 // For a record that is already saved, the server file is deleted first and the
                 // database record is rewritten once after the loop. For a new record, only the
-                // in-memory list changes.
+                // picked files (FileInfos and Images, which the upload reads) change.
                 if (UIFunction != BtnFunctionType.add)
                 {
                     foreach (int i in selectedIndxs)
@@ -649,7 +649,8 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 {
                     foreach (int i in selectedIndxs)
                     {
-                        CkInfo.CheckFileInfos.RemoveAt(i);
+                        FileInfos.RemoveAt(i);
+                        Images.RemoveAt(i);
                         listView.Items.RemoveAt(i);
                     }
                 }

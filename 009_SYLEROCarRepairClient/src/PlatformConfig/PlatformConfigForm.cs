@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using SYLERO.CarProductAndRepair.BLL.PlatformBlls;
 using SYLERO.CarProductAndRepair.Model;
 using SYLERO.CarRepair.BLL.CarConfig;
 using SYLERO.CarRepair.Client.Public;
@@ -18,6 +19,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         private readonly ConfigBLL _configBll = new ConfigBLL();
         private readonly TextEdit textEdit_keyword = new TextEdit();
         private readonly ComboBox comboBox_product = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "No" };
+        private readonly ComboBox comboBox_platform = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
         private readonly GridView gridView;
         private readonly PlatformConfigControl platformConfigControl = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false, Isrepair = true };
 
@@ -34,16 +36,19 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             splitContainer.Panel2.Controls.Add(platformConfigControl);
             var panel = new Panel { Dock = DockStyle.Top, Height = 34 };
             textEdit_keyword.SetBounds(8, 6, 160, 22);
-            comboBox_product.SetBounds(460, 6, 160, 22);
-            panel.Controls.AddRange(new Control[] { textEdit_keyword, comboBox_product,
-                Button("查询", 174, (s, e) => RefreshConfigs()), Button("新增", 240, (s, e) => ShowConfig(new PlatformConfigInfo())),
-                Button("保存", 306, button_save_Click), Button("删除", 372, button_delete_Click), Button("添加产品", 626, button_addProduct_Click) });
+            comboBox_platform.SetBounds(240, 6, 120, 22);
+            comboBox_product.SetBounds(566, 6, 160, 22);
+            panel.Controls.AddRange(new Control[] { textEdit_keyword, comboBox_platform, comboBox_product,
+                Button("查询", 174, (s, e) => RefreshConfigs()), Button("新增", 366, button_add_Click),
+                Button("保存", 432, button_save_Click), Button("删除", 498, button_delete_Click), Button("添加产品", 732, button_addProduct_Click) });
             Controls.Add(splitContainer);
             Controls.Add(panel);
             Text = "平台配置";
             Load += (s, e) =>
             {
                 comboBox_product.DataSource = _configBll.GetAllProductInfoOfCompleted() ?? new List<ProductionSystemInfo>();
+                int total;
+                comboBox_platform.DataSource = PlatformListFormBLL.QueryByKeyword(1, int.MaxValue, "", 0, out total);
                 RefreshConfigs();
             };
         }
@@ -66,6 +71,21 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         {
             if (config != null)
                 platformConfigControl.SetInstallPlanInfo(config.Id > 0 ? _configBll.GetPlatformCarConfigById(config.Id) : config, null, false);
+        }
+
+        /// <summary>
+        /// 新车辆配置属于选中的平台，名称、型号和厂家取自平台
+        /// </summary>
+        private void button_add_Click(object sender, EventArgs e)
+        {
+            var platform = comboBox_platform.SelectedItem as PlatformCarInfo;
+            if (platform == null)
+            {
+                XtraMessageBox.Show("请先选择平台!");
+                return;
+            }
+            ShowConfig(new PlatformConfigInfo { PlatformCarInfoId = platform.Id, TypeId = platform.TypeId, Name = platform.Name, Model = platform.Model,
+                FactoryId = platform.FactoryId, FactoryName = platform.FactoryName });
         }
 
         private void button_save_Click(object sender, EventArgs e)

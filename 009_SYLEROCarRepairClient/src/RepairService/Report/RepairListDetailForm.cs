@@ -22,6 +22,8 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             panel_button.SendToBack();
             repairOfApplyControl.BringToFront();
             button_submit.Text = _order.Status == RepairStatus.Solved ? "确认完成" : "提交处理";
+            // An order past 处理完成 (完成, 待发货…) has no step here: 提交处理 would set it back.
+            button_submit.Visible = viewMode != ViewMode.查看 && _order.Status <= RepairStatus.Solved;
         }
 
         protected override RepairStatus? SaveStatus()
