@@ -238,7 +238,7 @@ namespace AppServer
             if (coll == "device")
                 rows = rows.Select(Typed).ToList();
             if (coll == "outstorage")
-                rows = rows.Select(Returned).ToList();
+                rows = Returned(rows);
             if (key == "repairorder/getrepairorderinfobyid")
                 rows = rows.Select(WithDevice).ToList();
             // Borrow orders are the out orders of Type 1, return orders the in orders of Type 1.
@@ -386,20 +386,24 @@ namespace AppServer
         }
 
         /// <summary>
-        /// A borrow order (Type 1) with what has come back of each line (ReturnNum): the lines of the return
-        /// slips (in-orders of Type 1) that point at it (OutMaterialId), once submitted and while not rejected
+        /// Out orders, the borrow orders (Type 1) with what has come back of each line (ReturnNum): the lines of the
+        /// return slips (in-orders of Type 1) that point at it (OutMaterialId), once submitted and while not rejected
         /// (Rebacke 5) or voided (Tovoid 8).
         /// </summary>
-        private JObject Returned(JObject order)
+        private List<JObject> Returned(List<JObject> orders)
         {
-            if (Store.Int(order, "Type") != 1)
-                return order;
-            var lines = _db.All("instorage").Where(o => Store.Int(o, "Type") == 1 && !new long[] { 0, 5, 8 }.Contains(Store.Int(o, "Statue")))
-                .SelectMany(o => (o["Materials"] as JArray ?? new JArray()).OfType<JObject>()).ToList();
-            var returned = (JObject)order.DeepClone();
-            foreach (JObject m in (returned["OutMaterials"] as JArray ?? new JArray()).OfType<JObject>())
-                m["ReturnNum"] = lines.Where(l => Store.Int(l, "OutMaterialId") == Store.Int(m, "Id")).Sum(l => Store.Int(l, "Num"));
-            return returned;
+            ILookup<long, long> returns = _db.All("instorage").Where(o => Store.Int(o, "Type") == 1 && !new long[] { 0, 5, 8 }.Contains(Store.Int(o, "Statue")))
+                .SelectMany(o => (o["Materials"] as JArray ?? new JArray()).OfType<JObject>())
+                .ToLookup(l => Store.Int(l, "OutMaterialId"), l => Store.Int(l, "Num"));
+            return orders.Select(order =>
+            {
+                if (Store.Int(order, "Type") != 1)
+                    return order;
+                var returned = (JObject)order.DeepClone();
+                foreach (JObject m in (returned["OutMaterials"] as JArray ?? new JArray()).OfType<JObject>())
+                    m["ReturnNum"] = returns[Store.Int(m, "Id")].Sum();
+                return returned;
+            }).ToList();
         }
 
         /// <summary>
