@@ -234,7 +234,7 @@ namespace AppServer
             }
             List<JObject> rows = Filter(coll, p, data as JObject, one, byId, verb == "exists", spec);
             if (staff != null && !IsAny(staff))
-                rows = rows.Where(r => Sees(staff, r)).ToList();
+                rows = rows.Where(r => Sees(staff, coll, r)).ToList();
             if (coll == "device")
                 rows = rows.Select(Typed).ToList();
             if (coll == "outstorage")
@@ -411,9 +411,9 @@ namespace AppServer
         /// charge of its project (PersonInChargeId, staff ids separated by commas), as the plan screens offer
         /// him its project; a repair order: he submitted it, dispatched it (AssignorId) or handles it (DealStaffId).
         /// </summary>
-        private bool Sees(string staff, JObject record)
+        private bool Sees(string staff, string coll, JObject record)
         {
-            if (record["SubmitStaffId"] != null)
+            if (coll == "repairorder")
                 return new[] { "SubmitStaffId", "AssignorId", "DealStaffId" }.Any(f => Store.Int(record, f).ToString() == staff);
             return Store.Int(record, "AplicationId").ToString() == staff
                 || ((string)_db.Find("project", Store.Int(record, "ProjectId"))?["PersonInChargeId"] ?? "").Split(',').Contains(staff);
