@@ -386,13 +386,12 @@ namespace AppServer
         }
 
         /// <summary>
-        /// Out orders, the borrow orders (Type 1) with what has come back of each line (ReturnNum): the lines of the
-        /// return slips (in-orders of Type 1) that point at it (OutMaterialId), once submitted and while not rejected
-        /// (Rebacke 5) or voided (Tovoid 8).
+        /// Out orders, the borrow orders (Type 1) with what has come back into stock of each line (ReturnNum): the lines
+        /// of the return slips (in-orders of Type 1) that point at it (OutMaterialId), while the slip is in stock (Stocked).
         /// </summary>
         private List<JObject> Returned(List<JObject> orders)
         {
-            ILookup<long, long> returns = _db.All("instorage").Where(o => Store.Int(o, "Type") == 1 && !new long[] { 0, 5, 8 }.Contains(Store.Int(o, "Statue")))
+            ILookup<long, long> returns = _db.All("instorage").Where(o => Store.Int(o, "Type") == 1 && Stocked("instorage", o))
                 .SelectMany(o => (o["Materials"] as JArray ?? new JArray()).OfType<JObject>())
                 .ToLookup(l => Store.Int(l, "OutMaterialId"), l => Store.Int(l, "Num"));
             return orders.Select(order =>

@@ -89,9 +89,13 @@ namespace SYLERO.Tests
         /// </summary>
         private static InStorageInfo InStock(DeviceInfo device, int num, int qualified)
         {
-            InStorageInfo order = InStore(device, num);
+            return Stocked(InStore(device, num), qualified);
+        }
+
+        private static InStorageInfo Stocked(InStorageInfo order, int qualified)
+        {
             order.Materials[0].QualifiedNum = qualified;
-            order.Materials[0].BackNum = num - qualified;
+            order.Materials[0].BackNum = order.Materials[0].Num - qualified;
             foreach (StatueType step in new[] { StatueType.待调整, StatueType.生效 })
             {
                 order.Statue = step;
@@ -463,14 +467,27 @@ namespace SYLERO.Tests
             Assert.StartsWith("HL", saved.No);
             Assert.Equal(saved.Id, new BorrowBll().GetReturnOrdersInfo(1, 25, "", borrow.Id, out total).Single().Id);
 
-            // Once submitted, the return counts on its borrow line (已归还数量), and a second return of that unit is refused.
+            // 还料 opens the borrow's slip not yet in stock, else a new one; its lines are checked against what came back into stock (已归还数量).
+            Func<Func<Client.StorageListForm.Return.ReturnMainForm, bool>, bool> returnScreen = check =>
+            {
+                bool passed = false;
+                using (var list = new Client.BorrowDeviceForm.BorrowDeviceListForm())
+                {
+                    list.Show();
+                    Named<TextEdit>(list, "textEdit_Search").Text = borrow.No;
+                    Click(list, "simpleButton_Search");
+                    Dialogs.Answer<Client.StorageListForm.Return.ReturnMainForm>(() => Click(list, "simpleButton_Return"), form => passed = check(form));
+                }
+                return passed;
+            };
+            Func<Client.StorageListForm.Return.ReturnMainForm, bool> checkedLines = form => (bool)Call(Field(form, "returnInfoControl1"), "Checked", form.OutStorageInfo);
             saved.Statue = StatueType.待入库;
             Assert.True(new InStorageBLL().Submit(saved));
+            Assert.True(returnScreen(form => form.InStorageInfo.Id == saved.Id && checkedLines(form)));
+            Stocked(new InStorageBLL().GetInStorageInfoById(saved.Id), 1);
             Assert.Equal(1, outBll.GetOutStorageInfoById(borrow.Id).OutMaterials.Single().ReturnNum);
-            var again = new Client.BorrowDeviceForm.Return.ReturnInfoControl();
-            again.SetReturnInfo(null, borrow);
-            again.AddDevice(line);
-            Assert.False(Dialogs.Close(() => (bool)Call(again, "Checked", borrow)));
+            Assert.True(returnScreen(form => form.InStorageInfo == null
+                && ((Client.BorrowDeviceForm.Return.ReturnInfoControl)Field(form, "returnInfoControl1")).AddDevice(line) && !checkedLines(form)));
         }
 
         /// <summary>

@@ -722,6 +722,8 @@ namespace SYLERO.Tests
             string platformName = Unique("平台"), carNo = Unique("车");
             Assert.True(SYLERO.CarProductAndRepair.BLL.PlatformBlls.PlatformListFormBLL.AddPlatform(new PlatformCarInfo { Name = platformName, Model = "P1" }));
             int total;
+            Assert.True(new ConfigBLL().AddPlatformCarConfig(new PlatformConfigInfo { CarNo = Unique("车") }) > 0);
+            Func<List<int>> cars = () => new ConfigBLL().GetPlatformCarConfigsByPage(1, int.MaxValue, "", 0, 0, out total).Select(c => c.Id).ToList();
             using (var form = new PlatformConfigForm())
             {
                 form.Show();
@@ -732,7 +734,14 @@ namespace SYLERO.Tests
                 Named<Control>(form, "textBox_CarNo").Text = carNo;
                 Dialogs.Close(() => { Within(form).OfType<Button>().Single(b => b.Text == "保存").PerformClick(); return 0; });
                 // Both car trees list a platform's cars through this query.
-                Assert.Equal(platformName, new ConfigBLL().GetPlatformCarConfigsByPage(1, int.MaxValue, "", platform.Id, 0, out total).Single(c => c.CarNo == carNo).Name);
+                PlatformConfigInfo made = new ConfigBLL().GetPlatformCarConfigsByPage(1, int.MaxValue, "", platform.Id, 0, out total).Single(c => c.CarNo == carNo);
+                Assert.Equal(platformName, made.Name);
+
+                // 删除 removes the car shown, and only that one.
+                List<int> before = cars();
+                Dialogs.Answer<Form>(() => Within(form).OfType<Button>().Single(b => b.Text == "删除").PerformClick(),
+                    box => Within(box).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick());
+                Assert.Equal(before.Where(id => id != made.Id), cars());
             }
 
             string local = Path.Combine(fixture.Root, "配置说明.txt");

@@ -53,7 +53,8 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm
                 return;
             int total;
             OutStorageInfo order = _outStorageBLL.GetOutStorageInfoById(row.Id);
-            new ReturnMainForm(order, new BorrowBll().GetReturnOrdersInfo(1, 1, "", order.Id, out total).FirstOrDefault()).ShowDialog();
+            // 借料单尚未入库的还料单；都已入库或没有时，新建还料单
+            new ReturnMainForm(order, new BorrowBll().GetReturnOrdersInfo(1, int.MaxValue, "", order.Id, out total).FirstOrDefault(r => r.Statue != StatueType.已入库)).ShowDialog();
             RefreshGrid();
         }
 

@@ -22,6 +22,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         private readonly ComboBox comboBox_platform = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
         private readonly GridView gridView;
         private readonly PlatformConfigControl platformConfigControl = new PlatformConfigControl { Dock = DockStyle.Fill, IsReadOnly = false, Isrepair = true };
+        private PlatformConfigInfo _shownConfig;
 
         public PlatformConfigForm()
         {
@@ -61,16 +62,25 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             return button;
         }
 
+        /// <summary>
+        /// 刷新列表，选中右侧正在编辑的配置；已保存的配置不在列表中时（已删除），右侧显示选中的行
+        /// </summary>
         private void RefreshConfigs()
         {
             int total;
-            gridView.GridControl.DataSource = _configBll.GetPlatformCarConfigsByPage(1, int.MaxValue, textEdit_keyword.Text, 0, 0, out total);
+            var configs = _configBll.GetPlatformCarConfigsByPage(1, int.MaxValue, textEdit_keyword.Text, 0, 0, out total);
+            gridView.GridControl.DataSource = configs;
+            int index = configs?.FindIndex(c => c.Id == _shownConfig?.Id) ?? -1;
+            if (index >= 0)
+                gridView.FocusedRowHandle = gridView.GetRowHandle(index);
+            else if (_shownConfig == null || _shownConfig.Id > 0)
+                ShowConfig(gridView.GetFocusedRow() as PlatformConfigInfo);
         }
 
         private void ShowConfig(PlatformConfigInfo config)
         {
             if (config != null)
-                platformConfigControl.SetInstallPlanInfo(config.Id > 0 ? _configBll.GetPlatformCarConfigById(config.Id) : config, null, false);
+                platformConfigControl.SetInstallPlanInfo(_shownConfig = config.Id > 0 ? _configBll.GetPlatformCarConfigById(config.Id) : config, null, false);
         }
 
         /// <summary>
@@ -98,7 +108,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
 
         private void button_delete_Click(object sender, EventArgs e)
         {
-            var config = gridView.GetFocusedRow() as PlatformConfigInfo;
+            var config = _shownConfig;
             if (config == null || XtraMessageBox.Show("确认删除选中的配置吗？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             if (!_configBll.DeletePlatformCarConfig(new List<PlatformConfigInfo> { config }))
