@@ -63,7 +63,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         }
 
         /// <summary>
-        /// 刷新列表，选中右侧正在编辑的配置；已保存的配置不在列表中时（已删除），右侧显示选中的行
+        /// 刷新列表，选中右侧正在编辑的配置；已保存的配置不在列表中时（已删除或未查到），右侧显示选中的行
         /// </summary>
         private void RefreshConfigs()
         {
