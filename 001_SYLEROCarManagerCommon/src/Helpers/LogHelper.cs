@@ -34,7 +34,11 @@ namespace SYLERO.CarManager.Common.Helpers
                         Thread.Sleep(3000);
                         continue;
                     }
-                    var logInfo = LogQueue.Dequeue();
+                    IsonforLogInfo logInfo;
+                    lock (LogQueue)
+                    {
+                        logInfo = LogQueue.Dequeue();
+                    }
                     PersistentLogObject(logInfo);
                 }
             })
@@ -112,7 +116,10 @@ namespace SYLERO.CarManager.Common.Helpers
             //获取日志包装对象
             var logInfo = IsonforLogInfo.GetLogObject(logLevel, source, logText);
             //放入日志队列中
-            LogQueue.Enqueue(logInfo);
+            lock (LogQueue)
+            {
+                LogQueue.Enqueue(logInfo);
+            }
         }
     }
 }
