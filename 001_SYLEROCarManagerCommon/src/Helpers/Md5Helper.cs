@@ -31,7 +31,12 @@ namespace SYLERO.CarManager.Common.Helpers
         public string GenerateKey()
         {
             DESCryptoServiceProvider desCrypto = (DESCryptoServiceProvider)DES.Create();
-            return ASCIIEncoding.ASCII.GetString(desCrypto.Key);
+            byte[] key = desCrypto.Key;
+            for (int i = 0; i < key.Length; i++)
+            {
+                key[i] = (byte)(33 + key[i] % 94);
+            }
+            return ASCIIEncoding.ASCII.GetString(key);
         }
         /// <summary>
         /// DES密码加密
