@@ -19,6 +19,7 @@ namespace SYLERO.CarManager.Common.Helpers
         /// </summary>
         public static TcpClientHelper Instance { get; set; }
         private bool isConnected = false;
+        private volatile bool isDisconnecting = false;
         private Timer connectTimer;
 
         /// <summary>
@@ -29,6 +30,7 @@ namespace SYLERO.CarManager.Common.Helpers
         private TcpClientHelper()
         {
             connectTimer = new Timer(1000);
+            connectTimer.AutoReset = false;
             connectTimer.Elapsed += ConnectTimer_Elapsed;
             isConnected = Connect(Session.ServiceInfo.TcpIp, int.Parse(Session.ServiceInfo.Port) + 1);
         }
@@ -80,19 +82,27 @@ namespace SYLERO.CarManager.Common.Helpers
                 {
                     byte[] mess = new byte[1024];
                     int reslutlen = newclient.Receive(mess);
+                    if (reslutlen == 0)
+                        throw new SocketException((int)SocketError.ConnectionReset);
                     string str = Encoding.ASCII.GetString(mess, 0, reslutlen);
                     ParseMessage(str);
                 }
             }
             catch (Exception ex)
             {
-                connectTimer.Start();
+                if (!isDisconnecting)
+                    connectTimer.Start();
                 LogHelper.WriteLog(LogLevelEnum.Error, ex.Message);
             }
         }
 
         private void ParseMessage(string message)
         {
+            if (message.Length < 4)
+            {
+                ReceivedMessageEvent?.Invoke(message, null);
+                return;
+            }
             string headerCode = message.Substring(0, 4);
             string remainMessage = message.Substring(4);
             switch (headerCode)
@@ -151,6 +161,8 @@ namespace SYLERO.CarManager.Common.Helpers
         {
             try
             {
+                isDisconnecting = true;
+                connectTimer.Stop();
                 newclient.Shutdown(SocketShutdown.Both);
                 newclient.Close();
                 return true;
