@@ -30,10 +30,9 @@ namespace SYLERO.CarRepair.BLL.AssginPerson
         {
             try
             {
-                // keyword and staffId are formatted into the query string as given, with no URL
-                // escaping. A null keyword formats as an empty value. The keyword must not contain
-                // characters that carry meaning in a query string, such as '&' or '='.
-                string url = string.Format("Plan/GetPlanInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, staffId, Session.Token);
+                // keyword is URL-escaped into the query string; a null keyword becomes an empty
+                // value.
+                string url = string.Format("Plan/GetPlanInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), staffId, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 if (result.result != 1)
@@ -112,7 +111,7 @@ namespace SYLERO.CarRepair.BLL.AssginPerson
             {
                 // The staff id comes from the logged-in session. With no login, the null
                 // dereference throws and is caught below, giving null and a total of 0.
-                string url = string.Format("Plan/GetPlanInfosOfChagerByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, Session.LoginUser.StaffInfo.Id, Session.Token);
+                string url = string.Format("Plan/GetPlanInfosOfChagerByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.LoginUser.StaffInfo.Id, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 if (result.result != 1)
@@ -150,7 +149,7 @@ namespace SYLERO.CarRepair.BLL.AssginPerson
             {
                 // Same session requirement as GetPlanInfosOfChagerByPage. Only the endpoint
                 // differs.
-                string url = string.Format("Plan/GetPlanInfosOfTaskChagerByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, Session.LoginUser.StaffInfo.Id, Session.Token);
+                string url = string.Format("Plan/GetPlanInfosOfTaskChagerByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.LoginUser.StaffInfo.Id, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 if (result.result != 1)
@@ -186,7 +185,7 @@ namespace SYLERO.CarRepair.BLL.AssginPerson
                 // No paging values are set, so PageIndex and PageSize go out at whatever defaults
                 // QueryParam has.
                 QueryParam param = new QueryParam { Token = Session.Token, Data = argument };
-                CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Plan/GetPlanInfosByPage", param);
+                CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Plan/AddPlanInfo", param);
                 if (result.result != 1)
                 {
                     return false;
@@ -316,7 +315,7 @@ namespace SYLERO.CarRepair.BLL.AssginPerson
             {
                 // Same paging and escaping rules as the current-plan keyword query, but with no
                 // staff filter.
-                string url = string.Format("Plan/GetHistoryPlanInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyword, Session.Token);
+                string url = string.Format("Plan/GetHistoryPlanInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 if (result.result != 1)
@@ -560,9 +559,9 @@ namespace SYLERO.CarRepair.BLL.AssginPerson
         {
             try
             {
-                // Keyword paging for teams. The keyword is placed into the URL unescaped, as in
+                // Keyword paging for teams. The keyword is placed into the URL escaped, as in
                 // the plan queries.
-                string url = string.Format("PlanTeam/GetPlanTeamInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyword, Session.Token);
+                string url = string.Format("PlanTeam/GetPlanTeamInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 if (result.result != 1)
