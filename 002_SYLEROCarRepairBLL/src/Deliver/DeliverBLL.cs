@@ -27,6 +27,8 @@ namespace SYLERO.CarRepair.BLL.Deliver
                 Token = Session.Token
             };
             CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("RepairOrder/AddRepairDeliveryInfo", param);
+            if (result.result != 1)
+                return false;
             int object_result = JsonConvert.DeserializeObject<int>(result.data.ToString());
             if (result.result == 1)
                 return true;
