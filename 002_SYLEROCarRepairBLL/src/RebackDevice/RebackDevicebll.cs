@@ -27,6 +27,7 @@ namespace SYLERO.CarRepair.BLL.RebackDevice
             QueryParam requestPara = new QueryParam() { Data = argument, Token = Session.Token };
             CustomResult cr = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("RebackDeviceInfo/AddRebackDeviceInfo", requestPara);
             // The service's integer reply is returned when the result code is 1, otherwise -1.
+            if (cr.result != 1) return -1;
             int i = JsonConvert.DeserializeObject<int>(cr.data.ToString());
             
             if (cr.result == 1) return i;
@@ -43,6 +44,7 @@ namespace SYLERO.CarRepair.BLL.RebackDevice
 
             QueryParam requestPara = new QueryParam() { Data = argument, Token = Session.Token };
             CustomResult cr = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("RebackDeviceInfo/ModifyRebackDeviceInfo", requestPara);
+            if (cr.result != 1) return false;
 
             // data is unboxed straight to bool, so it must already be a boolean. A null or another
             // type throws, and with no try block the exception reaches the caller.
@@ -62,6 +64,7 @@ namespace SYLERO.CarRepair.BLL.RebackDevice
 
             QueryParam requestPara = new QueryParam() { Data = argument, Token = Session.Token };
             CustomResult cr = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("RebackDeviceInfo/DeleteRebackDeviceInfo", requestPara);
+            if (cr.result != 1) return false;
 
             // Same direct unboxing as the modify call. The result code is not consulted.
             bool i = (bool)cr.data;
