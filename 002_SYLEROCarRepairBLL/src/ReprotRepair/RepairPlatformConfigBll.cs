@@ -26,6 +26,7 @@ namespace SYLERO.CarRepair.BLL.ReprotRepair
 
             QueryParam requestPara = new QueryParam() { Data = argument, Token = Session.Token };
             CustomResult cr = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("RepairPlatformCarInfoConfig/SaveRepairPlatformCarInfoConfigInfo", requestPara);
+            if (cr.result != 1) return -1;
             // data must hold JSON text that parses as an integer. If it does not, the exception
             // escapes to the caller, because this method has no try block.
             int i = JsonConvert.DeserializeObject<int>(cr.data.ToString());
@@ -47,7 +48,7 @@ namespace SYLERO.CarRepair.BLL.ReprotRepair
 
             QueryParam requestPara = new QueryParam() { Data = model, Token = Session.Token };
             CustomResult cr = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("RepairPlatformCarInfoConfig/ChangeRepairPlatformCarInfoStatus", requestPara);
-            bool i = JsonConvert.DeserializeObject<bool>(cr.data.ToString());
+            bool i = cr.data != null && JsonConvert.DeserializeObject<bool>(cr.data.ToString());
 
             // Success depends only on the result code, not on the value carried in data.
             if (cr.result == 1) return true;
