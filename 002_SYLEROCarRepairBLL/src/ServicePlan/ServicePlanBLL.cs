@@ -124,9 +124,9 @@ namespace SYLERO.CarRepair.BLL.ServicePlan
         {
             try
             {
-                // The keyword is sent unencoded, and the logged-in staff id scopes the page to the
+                // The keyword is sent escaped, and the logged-in staff id scopes the page to the
                 // current user.
-                string url = string.Format("Plan/GetPlanInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyWord, Session.LoginUser.StaffInfo.Id, Session.Token);
+                string url = string.Format("Plan/GetPlanInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), Session.LoginUser.StaffInfo.Id, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != CustomResultStatus.Success)
                 {
@@ -210,10 +210,11 @@ namespace SYLERO.CarRepair.BLL.ServicePlan
                     return null;
                 }
 
-                // No PageIndex or PageSize is set, and pageIndex and pageSize are not used, so
-                // paging is left to the service or to the model.
+                // pageIndex and pageSize are sent as PageIndex and PageSize.
                 QueryParam param = new QueryParam()
                 {
+                    PageIndex = pageIndex,
+                    PageSize = pageSize,
                     Data = model,
                     Token = Session.Token,
                 };
@@ -326,7 +327,7 @@ namespace SYLERO.CarRepair.BLL.ServicePlan
         {
             // Unlike the other plan queries, this one has no try/catch, so network or JSON
             // exceptions reach the caller; no staff id is sent.
-            string url = string.Format("Plan/GetPlanInfosByPageOfApproved?pageIndex={0}&pageSize={1}&keyword={2}&token={3}", pageIndex, pageSize, keyword, Session.Token);
+            string url = string.Format("Plan/GetPlanInfosByPageOfApproved?pageIndex={0}&pageSize={1}&keyword={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             if (result.result != CustomResultStatus.Success)
             {
