@@ -61,14 +61,14 @@ namespace SYLERO.CarRepair.BLL.StaticRepair
         }
 
         /// <summary>
-        /// Same filters as the system query plus a keyword, which is placed in the URL without
-        /// encoding.
+        /// Same filters as the system query plus a keyword, which is escaped before it is placed
+        /// in the URL.
         /// </summary>
         public List<StaticRepairInfo> GetRepairOrderStaticBySystemRecode(int projectId,int systemId, DateTime sterDateTime, DateTime endDateTime, bool isWarranty, string keyword)
         {
             try
             {
-                string url = string.Format("Statistics/GetRepairOrderStaticBySystemRecode?projectId={0}&systemId={1}&startDateTime={2}&enDateTime={3}&isWarranty={4}&keyword={5}&token={6}", projectId,systemId,sterDateTime, endDateTime, isWarranty, keyword,Session.Token);
+                string url = string.Format("Statistics/GetRepairOrderStaticBySystemRecode?projectId={0}&systemId={1}&startDateTime={2}&enDateTime={3}&isWarranty={4}&keyword={5}&token={6}", projectId,systemId,sterDateTime, endDateTime, isWarranty, Uri.EscapeDataString(keyword ?? string.Empty),Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != CustomResultStatus.Success)
                 {
