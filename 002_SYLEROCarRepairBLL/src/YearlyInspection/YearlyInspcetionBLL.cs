@@ -57,9 +57,9 @@ namespace SYLERO.CarRepair.BLL.YearlyInspection
         /// <returns></returns>
         public List<YearlySpectionOfTemplateInfo> Query(int pageIndex, int pageSize, int systemId, string keyword, out int total)
         {
-            // The keyword goes into the query string as is, without URL-encoding, and the
+            // The keyword goes into the query string URL-encoded, and the
             // logged-in staff id is sent so the service can scope the list to that user.
-            string url = string.Format("YearlySpectionOfTemplate/GetYearlySpectionOfTemplateInfosByPage?pageIndex={0}&pageSize={1}&systemId={2}&staffId={3}&key={4}&token={5}", pageIndex, pageSize, systemId, Session.LoginUser.StaffInfo.Id, keyword, Session.Token);
+            string url = string.Format("YearlySpectionOfTemplate/GetYearlySpectionOfTemplateInfosByPage?pageIndex={0}&pageSize={1}&systemId={2}&staffId={3}&key={4}&token={5}", pageIndex, pageSize, systemId, Session.LoginUser.StaffInfo.Id, System.Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             // On failure total is 0 and the list is null, not empty; callers must null-check
             // before binding.
@@ -188,7 +188,7 @@ namespace SYLERO.CarRepair.BLL.YearlyInspection
         {
             // Unlike the template query, no staff id is sent, so this list is not scoped to the
             // logged-in user.
-            string url = string.Format("YearlySpectionOfTemplate/GetHistoryYearlySpectionOfTemplateInfosByPage?pageIndex={0}&pageSize={1}&yearlySpectionOfTemplateId={2}&key={3}&token={4}", pageIndex, pageSize, yearlySpectionOfTemplateId, keyword, Session.Token);
+            string url = string.Format("YearlySpectionOfTemplate/GetHistoryYearlySpectionOfTemplateInfosByPage?pageIndex={0}&pageSize={1}&yearlySpectionOfTemplateId={2}&key={3}&token={4}", pageIndex, pageSize, yearlySpectionOfTemplateId, System.Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             if (result.result != CustomResultStatus.Success)
             {
