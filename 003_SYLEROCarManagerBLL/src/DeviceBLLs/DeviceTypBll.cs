@@ -187,15 +187,15 @@ namespace SYLERO.CarManager.BLL.DeviceBLLs
             try
             {
                 // typeId is sent together with the keyword, and the server applies both filters.
-                string url = string.Format("Device/GetDevicesByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&token={4}", pageIndex, pageSize, keyWorld, typeId, Session.Token);
+                string url = string.Format("Device/GetDevicesByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), typeId, Session.Token);
 
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 
 
                 // total is copied before the checks. The catch sets it to -1.
                 total = customResult.total;
-                // The empty list is returned only when data is null and result is not 1 together.
-                if (customResult.data == null && customResult.result != 1)
+                // The empty list is returned when data is null or result is not 1.
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<DeviceInfo>();
                 }
@@ -224,9 +224,9 @@ namespace SYLERO.CarManager.BLL.DeviceBLLs
 
             CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);               
             
-            // If data is null and result is 1, the parse below throws, and with no try/catch the
-            // exception reaches the caller.
-            if (customResult.data == null && customResult.result != 1)
+            // A failure code or a null data returns 0. There is no try/catch, so other errors
+            // reach the caller.
+            if (customResult.data == null || customResult.result != 1)
             {
                 return 0;
             }
