@@ -25,7 +25,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
                 // total is read from the reply before the data check, so the server's count comes
                 // through even when the list returned is empty.
                 total = result.total;
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<OutStorageInfo>();
                 }
@@ -118,9 +118,8 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             {
                 var url = string.Format("Stock/GetApproveOutStorageRenewInfoByOutStorageId?outStorageId={0}&token={1}", outStorageId, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                // Unlike GetInStorageInfoById, this check needs both conditions to hold before it
-                // returns null.
-                if (result.data == null && result.result != 1)
+                // This check returns null if either condition holds.
+                if (result.data == null || result.result != 1)
                 {
                     return null;
                 }
