@@ -82,7 +82,7 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             {
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage<StorageQueryParam>("Stock/QueryAllOutStarageByStatus", param);
                 total = result.total;
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<OutStorageInfo>();
                 }
