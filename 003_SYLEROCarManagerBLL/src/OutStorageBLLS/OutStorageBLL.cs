@@ -409,10 +409,10 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             // Only committed orders of type 0 count toward the sequence, so uncommitted drafts do
             // not use up a number.
             var paritems = items.Where(s => s.Statue > StatueType.NotCommit && s.Type == 0);
-            // Characters from index 11 onward form the sequence ("CK" is 2 characters, the date is
-            // 8, so 10 would be the start). Max compares the numbers as strings, so 1000 sorts
+            // Characters from index 10 onward form the sequence ("CK" is 2 characters, the date is
+            // 8). Max compares the numbers as strings, so 1000 sorts
             // below 999.
-            if (paritems.Count() > 0) total = int.Parse(paritems.Max(s => s.No).Substring(11)) + 1;
+            if (paritems.Count() > 0) total = int.Parse(paritems.Max(s => s.No).Substring(10)) + 1;
 
 
             // Pads to at least three digits; a value of 1000 or more is used as is, which makes
@@ -448,9 +448,9 @@ namespace SYLERO.CarManager.BLL.OutStorageBLLS
             var dayStr = day < 10 ? string.Format("0{0}", day) : day.ToString();
             total = 1;
             var paritems = items.Where(s => s.Statue == StatueType.NotCommit && s.Type == 0);
-            // Characters from index 13 onward form the sequence (the 4-character prefix plus the
+            // Characters from index 12 onward form the sequence (the 4-character prefix plus the
             // 8-digit date is 12 characters).
-            if (paritems.Count() > 0) total = int.Parse(paritems.Max(s => s.No).Substring(13)) + 1;
+            if (paritems.Count() > 0) total = int.Parse(paritems.Max(s => s.No).Substring(12)) + 1;
 
 
             string totalStr = total < 10 ? string.Format("00{0}", total) : total < 100? string.Format("0{0}", total) : total.ToString();
