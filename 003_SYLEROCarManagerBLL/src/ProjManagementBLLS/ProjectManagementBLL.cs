@@ -87,14 +87,12 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
                 {
                     statusS += stat.ToString() + ",";
                 }
-                // The keyword is formatted into the URL without encoding, so characters such as
-                // '&' or '#' in it change the query string the server receives.
+                // The keyword is formatted into the URL escaped.
                 var url = string.Format("Project/GetProjectsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&status={3}&token={4}",
-                                         pageIndex, pageSize, keyword,statusS, Session.Token);
+                                         pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty),statusS, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                // The empty result is only taken when both conditions hold. A failed call that
-                // still carries data falls through and is deserialized as if it had succeeded.
-                if (result.result != 1 && result.data == null)
+                // The empty result is taken when data is null or result is not 1.
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<ProjectManagementInfo>();
@@ -128,9 +126,9 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
             try
             {
                 var url = string.Format("Project/GetProjectsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}",
-                                         pageIndex, pageSize, keyword, Session.Token);
+                                         pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<ProjectManagementInfo>();
@@ -166,7 +164,7 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // This returns null both when nothing is found and after an exception, so callers
                 // cannot tell those two apart.
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return null;
                 }
@@ -189,7 +187,7 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
             {
                 var url = string.Format("Project/GetProjectInfosOfNoConcluded?token={0}", Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<ProjectManagementInfo>();
                 }
@@ -216,13 +214,12 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
         {
             try
             {
-                // test is built with the paging values and the token, but the post sends only
-                // param.
+                // test carries the paging values, the token and param, and is what the post sends.
                 QueryParam test = new QueryParam() { PageIndex = pageIndex, PageSize = pageSize, Data = param, Token = Session.Token };
-                var result = HttpClientHelper.Instance.PostHttpResponseMessage<ProjectManagementInfo>("Project/QueryProjectsByPage", param);
+                var result = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("Project/QueryProjectsByPage", test);
                 // Unlike QueryByKeyword, this method returns null rather than an empty list when
                 // it finds nothing or fails.
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return null;
@@ -332,7 +329,7 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
             {
                 var url = string.Format("Project/GetProjectSystemInfosById?&id={0}&token={1}", id, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return null;
                 }
@@ -356,7 +353,7 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
             {
                 var url = string.Format("Project/GetProjectSystemInfosByprojecId?&pageIndex={0}&pageSize={1}&projectId={2}&token={3}", pageIndex, pageSize, projectId, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return null;
                 }
@@ -380,7 +377,7 @@ namespace SYLERO.CarManager.BLL.ProjManagementBLLS
                 // The bool is formatted as "True" or "False".
                 var url = string.Format("Project/GetProjectInfosOfNoConcludedBySystemId?&systemId={0}&isNoConcluded={1}&token={2}", systemId, isNoConcluded, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return null;
                 }
