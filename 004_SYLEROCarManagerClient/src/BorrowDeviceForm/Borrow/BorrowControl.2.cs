@@ -38,7 +38,8 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             // 5, the last table column. The lowercase totalRow further down is the running sheet
             // row and is a different variable.
             int TotalRow = 0;
-            Microsoft.Office.Interop.Excel.Application EXCEL = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application EXCEL = null;
+            try { EXCEL = new Microsoft.Office.Interop.Excel.Application(); } catch (Exception) { }
             if (EXCEL == null)
             {
                 XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -256,7 +257,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                 EXCEL.Cells[totalRow, 4].Font.Name = "宋体";
                 EXCEL.Cells[totalRow, 4].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                 totalRow++;
-                worksheet.Range[worksheet.Cells[totalRow, 1], worksheet.Cells[totalRow, 2]].Merge();
+                worksheet.Range[worksheet.Cells[totalRow, 1], worksheet.Cells[totalRow, 1]].Merge();
                 EXCEL.Cells[totalRow, 1] = "收货地址";
                 EXCEL.Cells[totalRow, 1].Font.Size = 11;
                 EXCEL.Cells[totalRow, 1].Font.Name = "宋体";
