@@ -26,7 +26,15 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             // Table columns run from 1 to num_cols - 1, so the item grid spans columns A to E.
             // Only the department-head merge reaches column num_cols.
             int num_cols = 6;
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            try
+            {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                excelApp = null;
+            }
 
             if (excelApp == null)
             {
@@ -98,7 +106,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                     excelApp.Cells[5, 5].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                     excelApp.Cells[5, 5].VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignTop;
 
-                    range = wksheet.Range[wksheet.Cells[5, 6], wksheet.Cells[5, num_cols - 1]];
+                    range = wksheet.Range[wksheet.Cells[5, 6], wksheet.Cells[5, num_cols]];
                     range.Merge(Type.Missing);
                     excelApp.Cells[5, 6] = _mainViewSource.FactoryName;
                     excelApp.Cells[5, 6].Font.Size = 11;
@@ -279,7 +287,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                     rg = null;
 
                     row = row + 1;
-                    range = wksheet.Range[wksheet.Cells[row, 1], wksheet.Cells[row, 2]];
+                    range = wksheet.Range[wksheet.Cells[row, 1], wksheet.Cells[row, 1]];
                     range.Merge(Type.Missing);
                     excelApp.Cells[row, 1] = "收货地址";
                     excelApp.Cells[row, 1].Font.Size = 11;
