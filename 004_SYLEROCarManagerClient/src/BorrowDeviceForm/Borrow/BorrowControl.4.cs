@@ -23,23 +23,25 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
         public void PrintView()
         {
             Microsoft.Office.Interop.Excel.Application exApp = null;
+            bool waitFormOpen = true;
             SplashScreenManager.ShowDefaultWaitForm("正在执行", "请稍后");
-            // Borrow exports the loan sheet; every other type exports the dispatch sheet.
-            if (_mainViewSource.Type == LargeEquipmentSourceType.Borrow)
-            {
-                exApp = GetBorrowExportExcel();
-            }
-            else
-            {
-                exApp = GetSendItExportExcel();
-            }
             try
             {
+                // Borrow exports the loan sheet; every other type exports the dispatch sheet.
+                if (_mainViewSource.Type == LargeEquipmentSourceType.Borrow)
+                {
+                    exApp = GetBorrowExportExcel();
+                }
+                else
+                {
+                    exApp = GetSendItExportExcel();
+                }
                 Worksheet ws = exApp.ActiveSheet;
                 ws.PageSetup.Orientation = XlPageOrientation.xlLandscape;
                 ws.PageSetup.CenterHorizontally = true;
                 // The wait form is closed before PrintOut, so it does not stay on screen while
                 // printing holds the thread.
+                waitFormOpen = false;
                 SplashScreenManager.CloseDefaultWaitForm();
                 ws.PrintOut();
             }
@@ -51,7 +53,14 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             {
                 // In finally, so Excel is ended through its window handle whether or not printing
                 // failed.
-                CommonHelper.Instance.KillProcess(new IntPtr(exApp.Hwnd));
+                if (waitFormOpen)
+                {
+                    SplashScreenManager.CloseDefaultWaitForm();
+                }
+                if (exApp != null)
+                {
+                    CommonHelper.Instance.KillProcess(new IntPtr(exApp.Hwnd));
+                }
                 GC.Collect();
             }
         }
