@@ -175,13 +175,13 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
             this.labelControl1.TabIndex = 183;
             this.labelControl1.Text = "生 产 令";
             this.return_dateEdit.EditValue = null;
-            this.return_dateEdit.Location = new System.Drawing.Point(842, 88);
+            this.return_dateEdit.Location = new System.Drawing.Point(74, 88);
             this.return_dateEdit.Name = "return_dateEdit";
             this.return_dateEdit.Properties.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.return_dateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.return_dateEdit.Properties.ReadOnly = true;
-            this.return_dateEdit.Size = new System.Drawing.Size(200, 24);
+            this.return_dateEdit.Size = new System.Drawing.Size(166, 24);
             this.return_dateEdit.TabIndex = 40;
             this.labelControl17.Location = new System.Drawing.Point(755, 90);
             this.labelControl17.Name = "labelControl17";
