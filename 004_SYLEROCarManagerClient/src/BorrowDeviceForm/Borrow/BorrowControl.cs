@@ -129,6 +129,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                 return;
             }
             e.Value = e.Value.ToString();
+            e.Handled = true;
         }
         /// <summary>
         /// 选择库位
@@ -351,6 +352,11 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                 // Created before the try so that the catch and finally blocks can always reach the
                 // Excel instance to quit it and end its process.
                 var excel = GetBorrowExportExcel();
+                if (excel == null)
+                {
+                    SplashScreenManager.CloseDefaultWaitForm();
+                    return;
+                }
                 try
                 {
                     var filename = saveFileDialog1.FileName;
@@ -378,7 +384,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                             var p = newPdf.Pages.Add(new SizeF(1800, 1000), new PdfMargins(50, 50));
                             page.CreateTemplate().Draw(p, new PointF(0, 0));
                         }
-                        pdf.SaveToFile(filename + ".pdf");
+                        newPdf.SaveToFile(filename + ".pdf");
                     }
 
                     File.Delete(filename + ".xls");
@@ -392,6 +398,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Borrow
                 }
                 catch (Exception exc)
                 {
+                    SplashScreenManager.CloseDefaultWaitForm();
                     excel.Quit();
                     File.Delete(_fileName + ".xls");
                     File.Delete(_fileName + ".pdf");
