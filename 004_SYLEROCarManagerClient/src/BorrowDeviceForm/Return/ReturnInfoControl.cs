@@ -393,11 +393,12 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Return
         {
             if (iStorageInfo != null)
             {
-                iStorageInfo = _inStorageBLL.GetInStorageInfoById(iStorageInfo.Id);
-                if (iStorageInfo != null)
+                var loaded = _inStorageBLL.GetInStorageInfoById(iStorageInfo.Id);
+                if (loaded != null)
                 {
-                    _instorages = iStorageInfo;
+                    iStorageInfo = loaded;
                 }
+                _instorages = iStorageInfo;
             }
             else
             {
@@ -466,7 +467,7 @@ namespace SYLERO.CarManager.Client.BorrowDeviceForm.Return
             var  borrowStaff = comboBox_borrow.SelectedItem as StaffInfo;
             // A borrower with Id 0, such as the empty placeholder, falls back to the logged-in
             // user.
-            _instorages.BorrowId = borrowStaff.Id == 0 ? Session.LoginUser.StaffInfo.Id : borrowStaff.Id;
+            _instorages.BorrowId = borrowStaff == null || borrowStaff.Id == 0 ? Session.LoginUser.StaffInfo.Id : borrowStaff.Id;
 
             decimal amount, taxAmount;
             // Totals that do not parse are stored as 0.
