@@ -116,10 +116,12 @@ namespace SYLERO.CarManager.Client.CustomerForm
                 if (!ContentIsEmpty())
                 {
                     if (Modify())
+                    {
                         XtraMessageBox.Show("修改客户信息成功!");
-                    // Closes whether or not the save succeeded; Modify has already shown any
-                    // failure message.
-                    Close();
+                        // Closes only after a successful save; Modify has already shown any
+                        // failure message.
+                        Close();
+                    }
                 }
             }
         }
@@ -129,10 +131,12 @@ namespace SYLERO.CarManager.Client.CustomerForm
         /// </summary>
         private bool Modify()
         {
+            CustomerInfo original = new CustomerInfo();
+            CopyFields(CustomerInfomation, original);
             try
             {
-                // Fields are written onto the caller's record before saving, so after a failed
-                // save it still holds the edited values.
+                // Fields are written onto the caller's record before saving and are restored if
+                // the save fails.
                 if (CustomerInfomation.Address != textEdit_Address.Text)
                     CustomerInfomation.Address = textEdit_Address.Text.Trim();
                 if (CustomerInfomation.Contacts != textEdit_Contacts.Text)
@@ -160,15 +164,29 @@ namespace SYLERO.CarManager.Client.CustomerForm
                 }
                 else
                 {
+                    CopyFields(original, CustomerInfomation);
                     MessageBox.Show(c.msg);
                     return false;
                 }
             }
             catch (Exception e)
             {
+                CopyFields(original, CustomerInfomation);
                 XtraMessageBox.Show(e.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
+        }
+
+        private static void CopyFields(CustomerInfo from, CustomerInfo to)
+        {
+            to.Address = from.Address;
+            to.Contacts = from.Contacts;
+            to.MobilePhone = from.MobilePhone;
+            to.Name = from.Name;
+            to.Phone = from.Phone;
+            to.No = from.No;
+            to.QQ = from.QQ;
+            to.WeiXin = from.WeiXin;
         }
 
         /// <summary>
