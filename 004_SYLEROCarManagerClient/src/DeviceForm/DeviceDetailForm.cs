@@ -163,8 +163,10 @@ namespace SYLERO.CarManager.Client.DeviceForm {
             }
 
             // Pads the supplier list to at least three entries so three supplier rows are always
-            // drawn. A null list skips the padding.
-            while (_currentDevice.DeviceFactoryInfos != null && _currentDevice.DeviceFactoryInfos.Count < 3)
+            // drawn. A null list is replaced by an empty one before padding.
+            if (_currentDevice.DeviceFactoryInfos == null)
+                _currentDevice.DeviceFactoryInfos = new List<DeviceFactoryInfo>();
+            while (_currentDevice.DeviceFactoryInfos.Count < 3)
                 _currentDevice.DeviceFactoryInfos.Add(new DeviceFactoryInfo());
             CreateFactroyInfo(_currentDevice.DeviceFactoryInfos);
         }
