@@ -79,6 +79,7 @@ namespace Microsoft.Office.Interop.Excel
         private Workbook Keep(Workbook book)
         {
             _app.ActiveWorkbook = book;
+            book.Application = _app;
             return book;
         }
     }
@@ -92,6 +93,7 @@ namespace Microsoft.Office.Interop.Excel
             Book = book;
         }
 
+        public Application Application { get; internal set; }
         public bool Saved { get; set; }
         public Sheets Worksheets { get { return new Sheets(this); } }
         public Sheets Sheets { get { return Worksheets; } }

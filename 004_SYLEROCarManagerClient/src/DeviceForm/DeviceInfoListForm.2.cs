@@ -13,6 +13,8 @@ namespace SYLERO.CarManager.Client.DeviceForm
         #region 导入设备
         private void toolStripMenuItem_import_Click(object sender, EventArgs e)
         {
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
+            Microsoft.Office.Interop.Excel.Application app = null;
             try
             {
                 // Yes imports into _currentType, No imports into a newly created temporary type,
@@ -27,7 +29,7 @@ namespace SYLERO.CarManager.Client.DeviceForm
                 // below, or it stays on screen.
                 DevExpress.XtraSplashScreen.SplashScreenManager.ShowDefaultWaitForm("正在导入", "正在导入数据中.请稍后....");
                 String strFileName = op.FileName;
-                Microsoft.Office.Interop.Excel.Workbook workbook = OpenExcel(strFileName);
+                workbook = OpenExcel(strFileName);
                 // A null workbook means Excel could not be created or returned nothing; the wait
                 // form must be closed before the warning.
                 if (workbook == null)
@@ -36,6 +38,8 @@ namespace SYLERO.CarManager.Client.DeviceForm
                     DevExpress.XtraEditors.XtraMessageBox.Show("选定Excel文件为空!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                // Taken before Import, which closes the workbook.
+                app = workbook.Application;
                 Microsoft.Office.Interop.Excel.Worksheet sheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];
                 // Only a first sheet whose used range spans exactly 15 columns is taken as the
                 // standard template; any other width is rejected, whatever the user chose.
@@ -56,6 +60,20 @@ namespace SYLERO.CarManager.Client.DeviceForm
             {
                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseDefaultWaitForm();
             }
+            finally
+            {
+                if (app != null)
+                {
+                    try
+                    {
+                        workbook.Close(false, Type.Missing, Type.Missing);
+                    }
+                    catch
+                    {
+                    }
+                    app.Quit();
+                }
+            }
         }
 
         /// <summary>
@@ -63,10 +81,12 @@ namespace SYLERO.CarManager.Client.DeviceForm
         /// </summary>
         private Microsoft.Office.Interop.Excel.Workbook OpenExcel(string strFileName)
         {
+            Microsoft.Office.Interop.Excel.Application firstApp = null;
             try
             {
                 object Nothing = System.Reflection.Missing.Value;
                 Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+                firstApp = xlApp;
 
                 if (xlApp == null)
                 {
@@ -85,6 +105,17 @@ namespace SYLERO.CarManager.Client.DeviceForm
             }
             catch (Exception)
             {
+                if (firstApp != null)
+                {
+                    try
+                    {
+                        firstApp.Quit();
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(firstApp);
+                    }
+                    catch
+                    {
+                    }
+                }
 
                 // On any failure the whole open is retried once with a new Excel instance made
                 // visible while opening; an exception here is caught by the caller.
