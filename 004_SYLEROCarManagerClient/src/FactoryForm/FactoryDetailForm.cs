@@ -99,8 +99,8 @@ namespace SYLERO.CarManager.Client.FactoryForm {
                     if (this.Modify()) {
                         XtraMessageBox.Show("修改厂商信息成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
-                    // The form closes after the attempt whether or not Modify succeeded. Only
-                    // success shows a message.
+                    // The form closes after the attempt whether or not Modify succeeded. Modify
+                    // reports a failure itself.
                     this.Close();
                     return;
                 } else {
@@ -135,8 +135,8 @@ namespace SYLERO.CarManager.Client.FactoryForm {
         }
 
         /// <summary>
-        /// Copies the editors into the shared record and saves it. A non-success result returns
-        /// false without a message, and an exception shows its message and also returns false.
+        /// Copies the editors into the shared record and saves it. A non-success result shows a
+        /// message and returns false, and an exception shows its message and also returns false.
         /// </summary>
         private bool AddNew() {
             try {
@@ -159,6 +159,7 @@ namespace SYLERO.CarManager.Client.FactoryForm {
                 if (c.result == (int)Model.Enums.OprationResultFlag.SUCCESS) {
                     return true;
                 } else {
+                    XtraMessageBox.Show("添加厂商信息失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             } catch (Exception ex) {
@@ -210,6 +211,7 @@ namespace SYLERO.CarManager.Client.FactoryForm {
                 if (c.result == (int)Model.Enums.OprationResultFlag.SUCCESS) {
                     return true;
                 } else {
+                    XtraMessageBox.Show("修改厂商信息失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             } catch (Exception ex) {
