@@ -357,6 +357,7 @@ namespace SYLERO.CarManager.Client.FactoryForm
         /// </summary>
         private void SetAdvanceValue()
         {
+            _Advacne = new FactoryInfo();
             if (!string.IsNullOrEmpty(textEdit_FactoryNo.Text.Trim()))
                 _Advacne.FactoryNo = textEdit_FactoryNo.Text.Trim();
             if (!string.IsNullOrEmpty(textEdit_FactoryName.Text.Trim()))
