@@ -83,9 +83,9 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
             // of 1000, giving 4 digits and 56 pixels.
             this.DrawRowIndicator(this.gridView, Math.Max(35, ((pageIndex*pageSize).ToString().Length*14)));
 
-            // Paging always passes an empty keyword, so turning a page drops any search typed into
-            // the box and pages the full list.
-            RefreshStores("");
+            // Paging passes the keyword in the search box, so turning a page keeps the search and
+            // pages the filtered list.
+            RefreshStores(textEdit_Search.Text);
 
         }
 
