@@ -236,12 +236,14 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 System.Reflection.Missing miss = System.Reflection.Missing.Value;
-                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                Microsoft.Office.Interop.Excel.Application excel = null;
+                try { excel = new Microsoft.Office.Interop.Excel.Application(); } catch (Exception) { }
 
                 if (excel == null)
                 {
+                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseDefaultWaitForm();
                     DevExpress.XtraEditors.XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-
+                    return;
                 }
                 try
                 {
@@ -271,7 +273,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                     // Data rows start at sheet row 2 because row 1 holds the titles. Each sheet
                     // row i reads from stocks[i - 2].
                     int lastline = stocks.Count + 1;
-                    for (int i = 2; i < lastline; i++)
+                    for (int i = 2; i <= lastline; i++)
                     {
                         long id = 0;
                         // A leading apostrophe makes Excel store the value as text. This keeps
@@ -307,8 +309,8 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                         {
                             var stock = _devideTypeBll.GetDeviceInfoByNo(stocks[i - 2].DeviceCode);  //库位
                             excel.Cells[i, 7] = stock == null ? "" : stock.ExtendEx;
-                            if (long.TryParse(stocks[i - 2].Loaction, out id))
-                                excel.Cells[i, 7] = string.Format("'{0}", stocks[i - 2].Loaction);
+                            if (stock != null && long.TryParse(stock.ExtendEx, out id))
+                                excel.Cells[i, 7] = string.Format("'{0}", stock.ExtendEx);
                             sheet.Cells[i, 7].WrapText = true;
                         }
 
@@ -360,6 +362,7 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
                 }
                 catch (Exception ex)
                 {
+                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseDefaultWaitForm();
                     excel.Quit();
                     System.IO.File.Delete(sfd.FileName + ".xls");
                     System.IO.File.Delete(sfd.FileName + ".pdf");
@@ -418,13 +421,14 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
         List<SYLERO.CarManager.Model.StockInfoEx> ImProExcel(string filePath)
         {
             var allStocks = new List<SYLERO.CarManager.Model.StockInfoEx>();
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
             {
                 // The wait form is closed in the finally block, so it is also closed on every
                 // early return and on exceptions.
                 DevExpress.XtraSplashScreen.SplashScreenManager.ShowDefaultWaitForm("正在导入", "正在导入数据中.请稍后....");
                 //打开Excel
-                var workbook = OpenExcel(filePath);
+                workbook = OpenExcel(filePath);
                 if (workbook == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("选定Excel文件为空!", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -530,6 +534,12 @@ namespace SYLERO.CarManager.Client.InventoryQueryListForm
             finally
             {
                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
+                if (workbook != null)
+                {
+                    var app = workbook.Application;
+                    workbook.Close(false);
+                    app.Quit();
+                }
             }
             return allStocks;
         }
