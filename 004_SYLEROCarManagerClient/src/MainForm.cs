@@ -817,8 +817,8 @@ namespace SYLERO.CarManager.Client
         public class ChEditLocalizer : DevExpress.XtraEditors.Controls.Localizer
         {
             /// <summary>
-            /// Gives the Chinese text for the listed editor strings; any other id returns an empty
-            /// string, which leaves that caption blank.
+            /// Gives the Chinese text for the listed editor strings; any other id returns the base
+            /// localizer text.
             /// </summary>
             public override string GetLocalizedString(DevExpress.XtraEditors.Controls.StringId id)
             {
@@ -863,7 +863,7 @@ namespace SYLERO.CarManager.Client
                     case DevExpress.XtraEditors.Controls.StringId.AbortButtonText:
                         return "关于";
                 }
-                return "";
+                return base.GetLocalizedString(id);
             }
         }
 
@@ -874,7 +874,7 @@ namespace SYLERO.CarManager.Client
         {
             /// <summary>
             /// Gives the Chinese text for the listed tree list column menu entries; every other id
-            /// returns an empty string.
+            /// returns the base localizer text.
             /// </summary>
             public override string GetLocalizedString(TreeListStringId id)
             {
@@ -891,7 +891,7 @@ namespace SYLERO.CarManager.Client
                     case TreeListStringId.MenuColumnColumnCustomization:
                         return "自定义列";
                     default:
-                        return "";
+                        return base.GetLocalizedString(id);
                 }
             }
         }
