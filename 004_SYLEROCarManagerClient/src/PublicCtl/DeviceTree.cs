@@ -376,6 +376,23 @@ namespace SYLERO.CarManager.Client.PublicCtl
             // final states.
             SetCheckedChildNodes(e.Node, e.Node.CheckState);
             SetCheckedParentNodes(e.Node, e.Node.CheckState);
+            SyncCheckedChildRecords(e.Node);
+            for (TreeListNode parent = e.Node.ParentNode; parent != null; parent = parent.ParentNode)
+                SyncCheckedRecord(parent);
+        }
+        private void SyncCheckedRecord(TreeListNode node)
+        {
+            TreeNode record = this.treeList1.GetDataRecordByNode(node) as TreeNode;
+            if (record != null)
+                record.Checked = node.CheckState == CheckState.Checked;
+        }
+        private void SyncCheckedChildRecords(TreeListNode node)
+        {
+            for (int i = 0; i < node.Nodes.Count; i++)
+            {
+                SyncCheckedRecord(node.Nodes[i]);
+                SyncCheckedChildRecords(node.Nodes[i]);
+            }
         }
         #endregion
         /// <summary>
