@@ -231,8 +231,8 @@ namespace SYLERO.CarManager.Client.PublicCtl
             if (PageIndex != index)
                 c = true;
             PageIndex = index;
-            // This clamps only the upper bound. 0 or negative input is kept as typed.
-            PageIndex = Math.Min(TotlePage, PageIndex);
+            // This clamps the index to the range from 1 to the last page.
+            PageIndex = Math.Max(1, Math.Min(TotlePage, PageIndex));
             this.SetFormLable();
             if (c)
                 this.DrawControl(true);
