@@ -172,8 +172,8 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
         public void ViewDisplay(ViewMode vm)
         {
             // ViewDisplay is called after the constructor, so it overrides the position-based
-            // visibility. The default branch shows price, supplier and device type columns for any
-            // position.
+            // visibility. The default branch shows the device type column for any position, and
+            // price, total and supplier columns only for staff at position 5.
             switch (vm)
             {
                 // New, Edit and RewriteNew are handled the same way. Header fields and grid cells
@@ -248,11 +248,14 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
                     this.depatment_comboBox.Enabled = false;
                     
 
-                    gridColumn_Price.Visible = true;
-                    gridColumn_TotalPrice.Visible = true;
-                    gridColumn_PotentialSuppliers.Visible = true;
-                    gridColumn_PotentialSuppliersContact.Visible = true;
-                    gridColumn_PotentialSuppliersPhone.Visible = true;
+                    if (Session.LoginUser.StaffInfo.Position == 5)
+                    {
+                        gridColumn_Price.Visible = true;
+                        gridColumn_TotalPrice.Visible = true;
+                        gridColumn_PotentialSuppliers.Visible = true;
+                        gridColumn_PotentialSuppliersContact.Visible = true;
+                        gridColumn_PotentialSuppliersPhone.Visible = true;
+                    }
                     gridColumn_DeviceType.Visible = true;
 
                     this.simpleButton_AddNewRows.Hide();
@@ -279,6 +282,10 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
             // The combo's items are StaffInfo objects loaded in Init, so SelectedItem is cast
             // straight to that type.
             StaffInfo staffInfo = (StaffInfo)(sender as ComboBoxEdit).SelectedItem;
+            if (staffInfo == null)
+            {
+                return;
+            }
             var gridview = (gridControl_Materials.MainView as GridView);
             PurchasePlanDeviceInfo purchaseDetail =
                 gridview.GetRow(gridview.FocusedRowHandle) as PurchasePlanDeviceInfo;
@@ -292,6 +299,10 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
         {
             // Items here are the FactoryInfo objects added in Init.
             FactoryInfo factoryInfo = (FactoryInfo)(sender as ComboBoxEdit).SelectedItem;
+            if (factoryInfo == null)
+            {
+                return;
+            }
             var gridview = (gridControl_Materials.MainView as GridView);
             PurchasePlanDeviceInfo purchaseDetail =
                 gridview.GetRow(gridview.FocusedRowHandle) as PurchasePlanDeviceInfo;
@@ -305,6 +316,10 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
             // Items here are the ProjectManagementInfo objects added in Init. Both the project
             // name and the project number are copied onto the row.
             ProjectManagementInfo projectManagementInfo = (ProjectManagementInfo)(sender as ComboBoxEdit).SelectedItem;
+            if (projectManagementInfo == null)
+            {
+                return;
+            }
             var gridview = (gridControl_Materials.MainView as GridView);
             PurchasePlanDeviceInfo purchaseDetail =
                 gridview.GetRow(gridview.FocusedRowHandle) as PurchasePlanDeviceInfo;
@@ -328,6 +343,7 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
                 return;
             }
             e.Value = e.Value.ToString();
+            e.Handled = true;
 
         }
 

@@ -53,6 +53,7 @@ namespace DevExpress.XtraEditors.Controls
     public class ConvertEditValueEventArgs : EventArgs
     {
         public object Value { get; set; }
+        public bool Handled { get; set; }
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
 
