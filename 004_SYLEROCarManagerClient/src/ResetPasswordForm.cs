@@ -73,6 +73,11 @@ namespace SYLERO.CarManager.Client
             UserListFormBLL ulbll = new UserListFormBLL();
             if (ulbll.ResetPwd(user))
                 XtraMessageBox.Show("修改密码成功,请重新登录.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else
+            {
+                XtraMessageBox.Show("修改密码失败,请重试.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             System.Diagnostics.Process cp = System.Diagnostics.Process.GetCurrentProcess();
             System.Diagnostics.Process.Start(CommonHelper.Instance.GetCurrentDirectory() + "SYLERO.CarManager.Client.exe");
             cp.Kill();
