@@ -85,9 +85,9 @@ namespace SYLERO.CarManager.Client.StaffForm
                         DialogResult r = XtraMessageBox.Show("添加员工成功!\n\n是否继续添加员工?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (r == DialogResult.Yes)
                         {
-                            // Clearup resets the controls but not StaffInfo. The same instance is
-                            // reused for the next add, so values AddNew does not reassign, such as
-                            // SignImage, carry over to it.
+                            // Clearup resets the controls, and a fresh StaffInfo is used for the
+                            // next add so no values carry over to it.
+                            StaffInfo = new StaffInfo();
                             Clearup();
                             // The event is raised with a null sender and null args, and only on
                             // the "continue adding" path. Subscribers must not depend on either
@@ -113,8 +113,13 @@ namespace SYLERO.CarManager.Client.StaffForm
                     {
                         XtraMessageBox.Show("修改员工信息成功...", "提示", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
-                    // The form closes whether or not Modify succeeded. Only a successful save
-                    // shows a confirmation.
+                    else
+                    {
+                        XtraMessageBox.Show("修改员工信息失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    // The form closes only when Modify succeeded. A failure shows a message and
+                    // keeps the form open.
                     this.Close();
                 }
             }
