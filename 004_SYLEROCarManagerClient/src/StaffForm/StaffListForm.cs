@@ -69,6 +69,7 @@ namespace SYLERO.CarManager.Client.StaffForm
         {
             // Fills the shared _Advance model from the filter controls. Later page changes and
             // refreshes reuse this model until the next advanced query.
+            _Advance = new StaffInfo();
             int age;
             //名称不为空则赋值  传参时表单清空
             int.TryParse(textEdit_Age.Text.Trim(), out age);
@@ -254,6 +255,7 @@ namespace SYLERO.CarManager.Client.StaffForm
         private void simpleButton_AddNew_Click(object sender, EventArgs e)
         {
             staffForm.BtnFunction = BtnFunctionType.Add;
+            staffForm.StaffInfo = new StaffInfo();
             staffForm.ShowDialog();
         }
 
