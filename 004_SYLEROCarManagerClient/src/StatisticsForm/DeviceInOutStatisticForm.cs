@@ -114,10 +114,9 @@ namespace SYLERO.CarManager.Client.StatisticsForm
             gridControl_InHistory.RefreshDataSource();
             pageCtrl_RK.SetPageCtrl(_inPageIndex, _inPageSize, _intotle);
             comboBoxEdit_RKQueryYear.Properties.Items.Clear();
-            // Each year is added by stepping forward from the start date with its month and day
-            // kept. So the end year appears only if that same month and day in the end year is not
-            // after the end date.
-            for (DateTime timeIndex = _startTime; timeIndex <= _endTime; timeIndex = timeIndex.AddYears(1))
+            // Each year from the start date's year through the end date's year is added, whatever
+            // their month and day.
+            for (DateTime timeIndex = _startTime; timeIndex.Year <= _endTime.Year; timeIndex = timeIndex.AddYears(1))
             {
                 comboBoxEdit_RKQueryYear.Properties.Items.Add(string.Format("{0}年", timeIndex.Year));
             }
@@ -140,7 +139,7 @@ namespace SYLERO.CarManager.Client.StatisticsForm
             pageCtrl_CK.SetPageCtrl(_outPageIndex, _outPageSize, _outtotle);
 
             comboBoxEdit_CKQueryYear.Properties.Items.Clear();
-            for (DateTime timeIndex = _startTime; timeIndex <= _endTime; timeIndex = timeIndex.AddYears(1))
+            for (DateTime timeIndex = _startTime; timeIndex.Year <= _endTime.Year; timeIndex = timeIndex.AddYears(1))
             {
                 comboBoxEdit_CKQueryYear.Properties.Items.Add(string.Format("{0}年", timeIndex.Year));
             }
@@ -238,7 +237,7 @@ namespace SYLERO.CarManager.Client.StatisticsForm
                 switch (charType)
                 {
                     case HistoryCharType.Year:
-                        for (DateTime timeIndex = startTime; timeIndex <= endTime; timeIndex = timeIndex.AddYears(1))
+                        for (DateTime timeIndex = startTime; timeIndex.Year <= endTime.Year; timeIndex = timeIndex.AddYears(1))
                         {
                             DateTime start = timeIndex;
                             // Each yearly bucket runs from 1 January up to, but not including, 1
