@@ -37,6 +37,10 @@ namespace SYLERO.CarManager.Client.StatisticsForm
         /// 统计数据
         /// </summary>
         List<OutDeviceStatistic> _outDeviceStatistics = new List<OutDeviceStatistic>();
+        /// <summary>
+        /// 所选物料的全部统计数据（图表用）
+        /// </summary>
+        List<OutDeviceStatistic> _allOutDeviceStatistics = new List<OutDeviceStatistic>();
 
         public DeviceOutStatisticForm()
         {
@@ -89,9 +93,13 @@ namespace SYLERO.CarManager.Client.StatisticsForm
             _pageIndex = 1;
             _pageSize = 25;
             RefreshDeviceOutStatistic();
-            // The charts are built after RefreshDeviceOutStatistic because both group whatever
-            // rows it just loaded into _outDeviceStatistics, so they reflect only the current
-            // page.
+            if (_selectDeviceInfo != null)
+            {
+                int total;
+                _allOutDeviceStatistics = _deviceInOutStatisticsBll.GetOrderAndProjectOfDeviceStatistic(1, Math.Max(_totle, 1), _selectDeviceInfo.Id, out total);
+            }
+            // The charts are built after RefreshDeviceOutStatistic because it sets the record
+            // count used to load all rows of the material, so they cover every page.
             InitProjectCharPie();
             InitOrderCharPie();
         }
@@ -112,7 +120,7 @@ namespace SYLERO.CarManager.Client.StatisticsForm
             {
                 List<pieVieKey> charXYs = new List<pieVieKey>();
                 // Rows are summed by key, so several rows with the same key become one pie slice.
-                _outDeviceStatistics.ForEach(o =>
+                _allOutDeviceStatistics.ForEach(o =>
                 {
                     var c = charXYs.FirstOrDefault(t => (string)t.Key == o.ProjectName);
                     if (c == null)
@@ -137,7 +145,7 @@ namespace SYLERO.CarManager.Client.StatisticsForm
             try
             {
                 List<pieVieKey> charXYs = new List<pieVieKey>();
-                _outDeviceStatistics.ForEach(o =>
+                _allOutDeviceStatistics.ForEach(o =>
                 {
                     var c = charXYs.FirstOrDefault(t => (string)t.Key == o.ProjectNo);
                     if (c == null)
