@@ -158,9 +158,14 @@ namespace SYLERO.CarManager.Client.StorageListForm.Borrow
                 _mainViewSource.OutPersonId = Session.LoginUser.StaffInfo.Id;
             }
             var res = Save(_mainViewSource);
+            if (res == -1)
+            {
+                XtraMessageBox.Show("保存借料单失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // Only a slip that had no Id yet takes the one Save returned; a slip that already has
-            // an Id keeps it even when Save gives back -1.
+            // an Id keeps it.
             if (_mainViewSource.Id <= 0)
             {
                 _mainViewSource.Id = res;
@@ -220,6 +225,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.Borrow
             if (arg.Id == 0)
             {
                 res = new OutStorageBLL().SaveOutStorage(arg);
+                if (res == null || res.data == null) return -1;
 
                 // A new slip takes its Id from the server reply: res.data is serialized to a
                 // string and read back as an OutStorageInfo, so the reply must carry the saved
