@@ -75,10 +75,11 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
        public static InStorageInfo ReadExcel(string filePath)
        {
            InStorageInfo form = new InStorageInfo();
+           Excel.Workbook workBook = null;
            try
            {
                DevExpress.XtraSplashScreen.SplashScreenManager.ShowDefaultWaitForm("正在导入", "正在导入数据中.请稍后....");
-               Excel.Workbook workBook = OpenExcel(filePath);
+               workBook = OpenExcel(filePath);
                //文件为null
                if (workBook == null)
                {
@@ -91,6 +92,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                int Count = 1;// 总行数
                string IsStr = "";
                string cellData = "";
+               int lastRow = worksheet.UsedRange.Rows.Count;
                //循环所有行
                do
                {
@@ -135,10 +137,14 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                        }
                    }
                    Count++;
-               } while (!IsStr.Contains("经办人："));
+               } while (!IsStr.Contains("经办人：") && Count <= lastRow);
                //循环导入
-               for (int i = SignPoint; i < Count; i++)
+               for (int i = SignPoint; SignPoint > 0 && i < Count; i++)
                {
+                   if (Convert.ToString((worksheet.Cells[i, 1] as Excel.Range).Text).Contains("经办人：") || string.IsNullOrEmpty(Convert.ToString((worksheet.Cells[i, 2] as Excel.Range).Text).Trim()))
+                   {
+                       continue;
+                   }
                    Material mater = new Material();
                    // Only columns 2, 3, 4 and 6 are read; column 5 holds header labels above the
                    // detail block and is not part of an item.
@@ -179,6 +185,12 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                // CloseForm is used here while the early-return path also calls
                // CloseDefaultWaitForm, so the wait form gets a close call twice on that path.
                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
+               if (workBook != null)
+               {
+                   var app = workBook.Application;
+                   workBook.Close(false);
+                   app.Quit();
+               }
            }
        }
 
@@ -190,10 +202,11 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
        public static List<SYLERO.CarManager.Model.Material> ReadExcelOfMaterials(string filePath)
        {
            List<SYLERO.CarManager.Model.Material> form = new List<Model.Material>();
+           Excel.Workbook workBook = null;
            try
            {
                DevExpress.XtraSplashScreen.SplashScreenManager.ShowDefaultWaitForm("正在导入", "正在导入数据中.请稍后....");
-               Excel.Workbook workBook = OpenExcel(filePath);
+               workBook = OpenExcel(filePath);
                //文件为null
                if (workBook == null)
                {
@@ -253,17 +266,16 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                    string numRow = Convert.ToString((worksheet.Cells[i, materialNoColumn] as Excel.Range).Text).Trim();
                    DeviceInfo Device = _deviceTypBll.GetDeviceInfoByNo(numRow);//查找物料编码对应系统中是否存在
                    // annoAmountColumn, taxAmountColumn, describeColumn and unitColmumn may still
-                   // be 0 when their header is absent; Cells[i, 0] then throws and the catch
-                   // returns whatever rows were collected so far.
-                   String amountStr = Convert.ToString((worksheet.Cells[i, annoAmountColumn] as Excel.Range).Text);
+                   // be 0 when their header is absent; those fields are then left empty or zero.
+                   String amountStr = annoAmountColumn == 0 ? "" : Convert.ToString((worksheet.Cells[i, annoAmountColumn] as Excel.Range).Text);
                    // decimal.Parse fails on an empty price cell, so every data row must carry both
                    // totals.
-                   decimal annoAmount = decimal.Parse(amountStr);
-                   object cellValue = Convert.ToString((worksheet.Cells[i, taxAmountColumn] as Excel.Range).Text);
-                   decimal taxAmount = decimal.Parse(cellValue.ToString());
-                   String describe = Convert.ToString((worksheet.Cells[i, describeColumn] as Excel.Range).Text);// 物料描述
+                   decimal annoAmount = annoAmountColumn == 0 ? 0 : decimal.Parse(amountStr);
+                   object cellValue = taxAmountColumn == 0 ? "" : Convert.ToString((worksheet.Cells[i, taxAmountColumn] as Excel.Range).Text);
+                   decimal taxAmount = taxAmountColumn == 0 ? 0 : decimal.Parse(cellValue.ToString());
+                   String describe = describeColumn == 0 ? "" : Convert.ToString((worksheet.Cells[i, describeColumn] as Excel.Range).Text);// 物料描述
                    int num = int.Parse(Convert.ToString((worksheet.Cells[i, amountColumn] as Excel.Range).Text));// 数量
-                   String unit = Convert.ToString((worksheet.Cells[i, unitColmumn] as Excel.Range).Text);
+                   String unit = unitColmumn == 0 ? "" : Convert.ToString((worksheet.Cells[i, unitColmumn] as Excel.Range).Text);
                    info.Amount = annoAmount;
                    // Catalogue values take precedence over the sheet for description and unit; the
                    // sheet text is kept only for unknown codes.
@@ -302,6 +314,12 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
            finally
            {
                DevExpress.XtraSplashScreen.SplashScreenManager.CloseDefaultWaitForm();
+               if (workBook != null)
+               {
+                   var app = workBook.Application;
+                   workBook.Close(false);
+                   app.Quit();
+               }
            }
        }
 
