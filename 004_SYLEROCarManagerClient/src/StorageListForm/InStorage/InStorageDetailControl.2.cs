@@ -24,7 +24,15 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
         {
             int mergerColumnCount = 0;
             //创建Excel对象
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            try
+            {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                excelApp = null;
+            }
             if (excelApp == null)
             {
                 XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
