@@ -27,7 +27,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             // Price, amount and tax amount become editable in three cases: right 2 with position 1
             // at OrderChecked, any user before the request is created, or right 0 at OrderChecked.
             // In every other case all three are locked together.
-            if (Session.LoginUser.Right == 2 && Session.LoginUser.StaffInfo.Position == 1 && status == StatueType.OrderChecked)
+            if (Session.LoginUser.Right == 2 && Session.LoginUser.StaffInfo?.Position == 1 && status == StatueType.OrderChecked)
                 gridColumn_Price.OptionsColumn.AllowEdit = gridColumn_Amount.OptionsColumn.AllowEdit =
                     gridColumn_TaxAmount.OptionsColumn.AllowEdit = true;
             //总经理更改金额
@@ -268,7 +268,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                else if (gridColumn.Name == "gridColumn_recode")
                 {
                     //质检记录
-                    if (!(Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
                     {
                         gridColumn.Visible = false;
                     }
@@ -276,7 +276,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                 else if (gridColumn.Name == "gridColumn_Add")
                 {
                     //不合格详细
-                    if (!(Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
                     {
                         gridColumn.Visible = false;
                     }
@@ -286,7 +286,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                     // Qualified quantities can be typed only by a user with position 6 while the
                     // request is OrderChecked. This branch never turns editing on, so it keeps
                     // whatever state the column already had.
-                    if (!(Session.LoginUser.StaffInfo.Position == 6 && _instorages.Statue == StatueType.OrderChecked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 6 && _instorages.Statue == StatueType.OrderChecked))
                     {
                         //质检人进行数量的填写
                         gridColumn.OptionsColumn.AllowEdit = false;
@@ -296,7 +296,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                 {
                     // The returned quantity follows the same rule as the qualified quantity. It is
                     // locked unless the user has position 6 and the request is OrderChecked.
-                    if (!(Session.LoginUser.StaffInfo.Position == 6 && _instorages.Statue == StatueType.OrderChecked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 6 && _instorages.Statue == StatueType.OrderChecked))
                     {
                         //质检人进行数量的填写
                         gridColumn.OptionsColumn.AllowEdit = false;
@@ -317,7 +317,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                 if (gridColumn.Name == "gridColumn_delete")
                 {
                     //删除列
-                    if (!(Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
                     {
                         gridColumn.Visible = false;
                     }
@@ -325,14 +325,14 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                 //职位
                 if (gridColumn.Name == "gridColumn_Postion")
                 {
-                    if (!(Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
                     {
                         gridColumn.OptionsColumn.AllowEdit = false;
                     }
                 }
                 if (gridColumn.Name == "gridColumn_LevelNum")
                 {
-                    if (!(Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
+                    if (!(Session.LoginUser.StaffInfo != null && Session.LoginUser.StaffInfo.Position == 1 && _instorages.Statue == StatueType.Checked))
                     {
                         gridColumn.OptionsColumn.AllowEdit = false;
                     }
