@@ -144,14 +144,14 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             #endregion  
             _inStorageBLL = new InStorageBLL();
             // Only position 1 sees the QR code column and the add-position button.
-            if (Session.LoginUser.StaffInfo.Position != 1)//如果登陆的不是采购员
+            if (Session.LoginUser.StaffInfo?.Position != 1)//如果登陆的不是采购员
             {
                 gridColumn_recode.Visible = false;
                 gridColumn_Add.Visible = false; //隐藏加行按钮
             }
             // Only position 6 may edit the passed and returned counts, which matches the
             // returned-count calculation in gridView_CellValueChanged.
-            if (Session.LoginUser.StaffInfo.Position != 6)
+            if (Session.LoginUser.StaffInfo?.Position != 6)
             {
                 gridColumn_BackNum.OptionsColumn.AllowEdit = false;
                 gridColumn_QualifiedNum.OptionsColumn.AllowEdit = false;
@@ -285,7 +285,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                 // The returned count is only worked out for position 6 while the receipt is still
                 // in the Generated state, as Num minus QualifiedNum; for example 10 received and 8
                 // passed gives 2 returned.
-                if (Session.LoginUser.StaffInfo.Position == 6 && _instorages.Statue == StatueType.Generated)
+                if (Session.LoginUser.StaffInfo?.Position == 6 && _instorages.Statue == StatueType.Generated)
                 {
                     var s = _instorages.Materials[0].Num -
                         _instorages.Materials[0].QualifiedNum;
@@ -318,21 +318,20 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                     sunAmount = _instorages.Materials[i].Price.ToString("#0.00");
                     decimal.TryParse(sunAmount, out Price);
                     _instorages.Materials[i].Price = Price;
-                    // The returned count is worked out for the focused row, not for line i, so it
-                    // runs once per line on the same row, and a negative result shows the warning
-                    // once per line.
-                    if (Session.LoginUser.StaffInfo.Position == 6 && _instorages.Statue == StatueType.Generated)
+                    // The returned count is worked out for line i, and a negative result shows the
+                    // warning for that line.
+                    if (Session.LoginUser.StaffInfo?.Position == 6 && _instorages.Statue == StatueType.Generated)
                     {
-                        var s = _instorages.Materials[gridView.FocusedRowHandle].Num -
-                            _instorages.Materials[gridView.FocusedRowHandle].QualifiedNum;
+                        var s = _instorages.Materials[i].Num -
+                            _instorages.Materials[i].QualifiedNum;
                         if (s<0)
                         {
                             MessageBox.Show("质检合格是大于了入库数量，打回数为负数,请重新填写");
-                            // continue leaves the focused row's BackNum as it was and goes on to
+                            // continue leaves line i's BackNum as it was and goes on to
                             // the remaining lines, so the totals are still refreshed.
                             continue;
                         }
-                        _instorages.Materials[gridView.FocusedRowHandle].BackNum =s;
+                        _instorages.Materials[i].BackNum =s;
 
                     }
 
