@@ -205,8 +205,10 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             DialogResult result = XtraMessageBox.Show("确定要提交吗", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.No) return;
 
-            // Only a result of 1 is reported here. A -1 from Save falls through to the submit.
-            if (Save(true) == 1)
+            // Only a result of 1 is reported here. A -1 from Save stops the submit silently.
+            var saveResult = Save(true);
+            if (saveResult == -1) return;
+            if (saveResult == 1)
             {
                 XtraMessageBox.Show("保存入库单失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -286,10 +288,10 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                         {
                             _isFormClose = true;
                             IsCancel = false;
-                            // When Save gives -1 the close is cancelled, but the failure message
-                            // is shown as well, because -1 is also not 0.
+                            // When Save does not give 0 the close is cancelled, and the failure
+                            // message is shown as well.
                             var result = Save();
-                            if (result == -1)
+                            if (result != 0)
                             {
                                 e.Cancel = true;
                             }
@@ -336,11 +338,11 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             // Only states ordered after New are counted, so draft orders never move the committed
             // sequence forward.
             var committed = inStorages.Where(s => s.Statue > StatueType.New);
-            // Serial is the part of the greatest committed number from index 11 on, plus one; for
-            // "RK20240105007" that part is "07", so the next serial is 8, formatted as "008". The
+            // Serial is the part of the greatest committed number from index 10 on, plus one; for
+            // "RK20240105007" that part is "007", so the next serial is 8, formatted as "008". The
             // largest number is picked by string order, so this holds only while serials keep a
             // fixed width. An empty query result leaves the serial at 1.
-            if (committed.Count() > 0) count = int.Parse(committed.Max(s => s.No).Substring(11)) + 1;
+            if (committed.Count() > 0) count = int.Parse(committed.Max(s => s.No).Substring(10)) + 1;
             // Pads the serial to three digits: 7 becomes "007" and 42 becomes "042". From 1000 on,
             // the serial is longer than three digits.
             string serial = count < 10 ? string.Format("00{0}", count) : count < 100 ? string.Format("0{0}", count) : count.ToString();
@@ -372,9 +374,9 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             count = 1;
             var localItems = inStorages.Where(s => s.Statue == StatueType.New);
             // Local numbers carry the "BDRK" prefix, two letters longer than "RK", so the serial
-            // is read from index 13. Only orders still in the New state for today's creation date
+            // is read from index 12. Only orders still in the New state for today's creation date
             // are counted.
-            if (localItems.Count() > 0) count = int.Parse(localItems.Max(s => s.No).Substring(13)) + 1;
+            if (localItems.Count() > 0) count = int.Parse(localItems.Max(s => s.No).Substring(12)) + 1;
             string serial = count < 10 ? string.Format("00{0}", count) : count < 100 ? string.Format("0{0}", count) : count.ToString();
             return string.Format("BDRK{0}{1}{2}{3}", DateTime.Now.Year, monthText, dayText, serial);
 
