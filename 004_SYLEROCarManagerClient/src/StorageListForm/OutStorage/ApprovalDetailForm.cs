@@ -235,9 +235,9 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             }
             else
             {
-                // The stock and per-location checks run only when OutStorageId is zero or less.
-                // For any other id the choice goes straight to the status change below.
-                if (OutInfo.OutStorageId <= 0)
+                // The stock and per-location checks run for every order, whatever its id, before
+                // the status change below.
+                if (radioButton_Pass.Checked || radioButton_Reback.Checked)
                 {
                     if (_isBorrow)
                     {
