@@ -15,7 +15,15 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             // unsaved. The caller owns the instance and has to show, save or quit it. The table
             // uses columns 1 to 5, so most merges end at totalCol - 1.
             int totalCol = 6;//总列数
-            var objApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application objApp = null;
+            try
+            {
+                objApp = new Microsoft.Office.Interop.Excel.Application();
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                objApp = null;
+            }
             if (objApp == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示",
@@ -73,7 +81,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
                 objApp.Cells[5, 5].Font.Name = "宋体";
                 objApp.Cells[5, 5].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                 objApp.Cells[5, 5].VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignTop;
-                sheet.Range[sheet.Cells[5, 6], sheet.Cells[5, totalCol - 1]].Merge(Type.Missing);
+                sheet.Range[sheet.Cells[5, 6], sheet.Cells[5, totalCol]].Merge(Type.Missing);
                 objApp.Cells[5, 6] = _outStorages.FactoryName;
                 objApp.Cells[5, 6].Font.Size = 11;
                 objApp.Cells[5, 6].Font.Name = "宋体";
@@ -259,7 +267,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 
                 // Address row: the address is merged over columns 2 to 5.
                 rows += 1;
-                sheet.Range[sheet.Cells[rows, 1], sheet.Cells[rows, 2]].Merge(Type.Missing);
+                sheet.Range[sheet.Cells[rows, 1], sheet.Cells[rows, 1]].Merge(Type.Missing);
                 objApp.Cells[rows, 1] = "收货地址";
                 objApp.Cells[rows, 1].Font.Size = 11;
                 objApp.Cells[rows, 1].Font.Name = "宋体";
