@@ -259,9 +259,8 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             // If the total text cannot be parsed, TotalAmount becomes 0.
             decimal.TryParse(this.textEdit_Total.Text.Trim(), out total);
             _outStorages.TotalAmount = total;
-            // This replaces the date taken from the picker, so the returned ApplicatDate is always
-            // the current time.
-            _outStorages.ApplicatDate = DateTime.Now;
+            // The current time is used only when the picker holds no date.
+            if (_outStorages.ApplicatDate == DateTime.MinValue) _outStorages.ApplicatDate = DateTime.Now;
             return _outStorages;
         }
         /// <summary>
@@ -287,7 +286,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             simpleButton_DelLine.Visible = flag;
             // Staff in positions 1 and 7 can always edit the production number, whatever flag is
             // passed.
-            if (Session.LoginUser.StaffInfo.Position == 1 || Session.LoginUser.StaffInfo.Position == 7)
+            if (Session.LoginUser.StaffInfo?.Position == 1 || Session.LoginUser.StaffInfo?.Position == 7)
             {
                 textBox_ProductionNo.ReadOnly = false;
             }
@@ -525,7 +524,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             this.textEdit_Address.ReadOnly = !flag;
             // Positions 1 and 7 keep the production number editable here too, matching
             // EnableControl.
-            if (Session.LoginUser.StaffInfo.Position == 1 || Session.LoginUser.StaffInfo.Position == 7)
+            if (Session.LoginUser.StaffInfo?.Position == 1 || Session.LoginUser.StaffInfo?.Position == 7)
             {
                 textBox_ProductionNo.ReadOnly = false;
             }
@@ -603,7 +602,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 
                             page.CreateTemplate().Draw(pageNew, new PointF(0, 0));
                         }
-                        pdf.SaveToFile(_fileName);
+                        pdf1.SaveToFile(_fileName);
                         pdf.Close();
 
                     }
@@ -704,7 +703,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
 
                             page.CreateTemplate().Draw(pageNew, new PointF(0, 0));
                         }
-                        pdf.SaveToFile(_fileName);
+                        pdf1.SaveToFile(_fileName);
                         pdf.Close();
                     }
                     File.Delete(path);
