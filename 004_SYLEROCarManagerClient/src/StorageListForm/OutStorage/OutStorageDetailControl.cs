@@ -203,6 +203,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             // The parsed value is turned into its string, so the cell stores the text of the
             // chosen item rather than the item object. A null value passes through unchanged.
             e.Value = e.Value.ToString();
+            e.Handled = true;
         }
         /// <summary>
         /// 分配出库明细
@@ -301,6 +302,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             }
 
             e.Value = e.Value.ToString();
+            e.Handled = true;
         }
         /// <summary>
         /// 领料单位
@@ -316,6 +318,10 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             // OutMaterials. Without this, a sorted or filtered grid would write the customer onto
             // the wrong line.
             int dataSourceRowIndex = gridview.GetDataSourceRowIndex(gridview.FocusedRowHandle);
+            if (select == null || dataSourceRowIndex < 0)
+            {
+                return;
+            }
 
             _outStorages.OutMaterials[dataSourceRowIndex].CustomerName = select.Name;
             _outStorages.OutMaterials[dataSourceRowIndex].CustomerId = select.ID;
