@@ -126,9 +126,9 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
         /// </summary>
         private int Save(bool isSubmit = false)
         {
-            // The tag holds the staff number set when a staff member is chosen. When it is null,
-            // no valid staff member was picked, so the name is cleared and saving stops.
-            if (staffNameText_OutPersonName.Tag == null)
+            // The tag holds the staff number set when a staff member is chosen. When it or the
+            // Staffer is null, no valid staff member was picked, so the name is cleared and saving stops.
+            if (staffNameText_OutPersonName.Tag == null || staffNameText_OutPersonName.Staffer == null)
             {
                 XtraMessageBox.Show("经办人非内部员工,请重新填写", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 staffNameText_OutPersonName.Text = "";
@@ -141,7 +141,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             OutInfo = outStorageDetailControl.GetOutStorageInfo();
             OutInfo.OutPersonNo = this.staffNameText_OutPersonName.Tag.ToString();
             // The handler's Staffer is set from the login user in Load, so Save relies on Load
-            // having run first; the Tag check above does not cover Staffer being null.
+            // having run first; the check above stops saving when Staffer is null.
             OutInfo.OutPersonId = this.staffNameText_OutPersonName.Staffer.Id;
             OutInfo.OutPersonName = this.staffNameText_OutPersonName.Text;
             OutInfo.ChargerName = staffNameText_ChargerName.Text;
