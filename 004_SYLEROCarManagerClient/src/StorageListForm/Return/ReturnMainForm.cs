@@ -128,9 +128,10 @@ namespace SYLERO.CarManager.Client.StorageListForm.Return
 
             if (XtraMessageBox.Show("确定要提交吗", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-            // Only result 1 counts as failure here. A -1 from Save still falls through to Submit
-            // with the current InStorageInfo.
+            // A -1 from Save means nothing was saved, so nothing is submitted. Result 1 reports
+            // a failed save.
             int result = Save(isSubmint: true);
+            if (result == -1) return;
             if (result == 1)
                 XtraMessageBox.Show("保存入库单失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
