@@ -146,12 +146,13 @@ namespace SYLERO.CarManager.Model
                     // of its normal status.
                     if (Type == 1 && (int)Statue >= 2 && (int)Statue < 5)
                     {
-                        // Overdue is counted from ApprovalDate plus 7 days, not from RebackDate.
-                        // For example, approval on the 1st makes the slip overdue from the 8th, as
-                        // long as RetrunStatus is below 2, meaning not fully returned. An unset
-                        // ApprovalDate (DateTime.MinValue) makes any matching slip overdue at
+                        // Overdue is counted from the day after RebackDate when it is set,
+                        // otherwise from ApprovalDate plus 7 days. For example, with no
+                        // RebackDate, approval on the 1st makes the slip overdue from the 8th, as
+                        // long as RetrunStatus is below 2, meaning not fully returned. With
+                        // neither date set (DateTime.MinValue), any matching slip is overdue at
                         // once.
-                        var date = ApprovalDate.AddDays(7);
+                        var date = RebackDate > DateTime.MinValue ? RebackDate.Date.AddDays(1) : ApprovalDate.AddDays(7);
                         if (date <= DateTime.Today && RetrunStatus < 2)
                         {
                             // The getter has a side effect: it sets Notify to 2 whenever it
