@@ -328,12 +328,12 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 // unless the call succeeds.
                 total = 0;
 
-                // keyword is inserted unencoded, so spaces, '&' or '#' in it would corrupt the
-                // query. start and end are formatted with the current culture's DateTime format,
+                // keyword is escaped before it is inserted into the query.
+                // start and end are formatted with the current culture's DateTime format,
                 // so the service must parse that same format. The logged-in staff id is also sent,
                 // which Session.LoginUser must be non-null to supply.
                 string url = string.Format("Deliver/GetDeliverManagerInfosByPage?pageIndex={0}&pageSize={1}&loginStaffId={2}&keyword={3}&start={4}&end={5}&token={6}",
-                    pageIndex, pageSize, Session.LoginUser.StaffId, keyword, start, end, Session.Token);
+                    pageIndex, pageSize, Session.LoginUser.StaffId, Uri.EscapeDataString(keyword ?? string.Empty), start, end, Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != (int)CheckStudentEnum.Success)
@@ -432,7 +432,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
 
                 // Same paging contract as GetDeliverManagerInfosByPage: total is the service's
                 // full count and dates use the current culture's format.
-                string url = string.Format("Deliver/GetDeliverStaticInfos?pageIndex={0}&pageSize={1}&keyword={2}&start={3}&end={4}&token={5}", pageIndex, pageSize, keyword, start, end, Session.Token);
+                string url = string.Format("Deliver/GetDeliverStaticInfos?pageIndex={0}&pageSize={1}&keyword={2}&start={3}&end={4}&token={5}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), start, end, Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != (int)CheckStudentEnum.Success)
@@ -464,9 +464,9 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
         {
             try
             {
-                // VoidReason is free text placed unencoded in the query string, so '&', '=' or '#'
-                // in it would split or truncate the parameter.
-                string url = string.Format("Deliver/ApplicantionToVoid?id={0}&VoidReason={1}&token={2}", id, VoidReason, Session.Token);
+                // VoidReason is free text, so it is escaped before being placed in the query
+                // string.
+                string url = string.Format("Deliver/ApplicantionToVoid?id={0}&VoidReason={1}&token={2}", id, Uri.EscapeDataString(VoidReason ?? string.Empty), Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != (int)CheckStudentEnum.Success)
@@ -531,7 +531,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 // The status enum is sent as its integer value, so enum numbering must stay in
                 // step with the service.
-                string url = string.Format("Deliver/ApproveTovoid?id={0}&status={1}&VoidReback={2}&token={3}",id,(int)status,VoidReback, Session.Token);
+                string url = string.Format("Deliver/ApproveTovoid?id={0}&status={1}&VoidReback={2}&token={3}",id,(int)status,Uri.EscapeDataString(VoidReback ?? string.Empty), Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != (int)CheckStudentEnum.Success)
