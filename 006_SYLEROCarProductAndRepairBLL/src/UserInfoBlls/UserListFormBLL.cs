@@ -21,7 +21,7 @@ namespace SYLERO.CarProductAndRepair.BLL.UserInfoBlls
         {
             try
             {
-                string url = string.Format("User/GetUsersByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWorld, Session.Token);
+                string url = string.Format("User/GetUsersByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
                 if (result.data == null) return new List<UserInfo>();
@@ -43,12 +43,12 @@ namespace SYLERO.CarProductAndRepair.BLL.UserInfoBlls
         /// <returns>用户</returns>
         public UserInfo QueryByKeyWord(string keyWorld)
         {
-            string url = string.Format("User/GetUsersByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}",  1, int.MaxValue, keyWorld, Session.Token);
+            string url = string.Format("User/GetUsersByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}",  1, int.MaxValue, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             if (result.data == null) return new UserInfo();
-            var user = JsonConvert.DeserializeObject<UserInfo>(result.data.ToString());
-            if (user == null) return new UserInfo();
-            return user;
+            var list = JsonConvert.DeserializeObject<List<UserInfo>>(result.data.ToString());
+            if (list == null || list.Count == 0) return new UserInfo();
+            return list[0];
         }
         /// <summary>
         /// 高级查询
@@ -146,7 +146,7 @@ namespace SYLERO.CarProductAndRepair.BLL.UserInfoBlls
         {
             try
             {
-                string url = string.Format("Staff/GetStaffsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWorld, Session.Token);
+                string url = string.Format("Staff/GetStaffsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != 1) return new List<StaffInfo>();
                 var list = JsonConvert.DeserializeObject<List<StaffInfo>>(result.data.ToString());
