@@ -1462,6 +1462,8 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
         {
             //复制导出
             Microsoft.Office.Interop.Excel.Application m_objExcel = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook book = m_objExcel.Workbooks._Open(filepath);
             Microsoft.Office.Interop.Excel.Worksheet sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Sheets[1];
             //F3采购编号
@@ -1552,6 +1554,11 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
             }
             book.SaveAs(saveFilepath);
             book.Close();
+            }
+            finally
+            {
+                m_objExcel.Quit();
+            }
             XtraMessageBox.Show(@"生成交货单成功!", @"提示", MessageBoxButtons.OK);
         }
         #endregion
@@ -1683,7 +1690,7 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
                 // called by the download.
                 do//阻塞一下，等下载完成后再隐藏进度条
                 {
-                    progressBar.Position = (int)((downloadProcess / fileInfo.FileSize) * 100);//获取当前进度
+                    progressBar.Position = fileInfo.FileSize > 0 ? (int)(downloadProcess * 100 / fileInfo.FileSize) : 0;//获取当前进度
                 } while (downloadProcess <= 100 && !downloadTask.IsCompleted);
                 progressBar.Hide();
             }
