@@ -93,9 +93,10 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
                     label_OutStore.LableBackColor = processingOfColor;
                     break;
 
-                // Submit and New look the same: only the first step is in progress.
+                // A submitted order shows submission done and approval in progress.
                 case Model.Enum.DeliverStatus.Submit:
-                    label_Submit.LableBackColor = processingOfColor;
+                    label_Submit.LableBackColor = successColor;
+                    label_approve.LableBackColor = processingOfColor;
                     break;
 
                 case Model.Enum.DeliverStatus.InStore:
