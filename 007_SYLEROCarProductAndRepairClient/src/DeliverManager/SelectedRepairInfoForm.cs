@@ -37,9 +37,9 @@ namespace SYLERO.CarProductAndRepair.Client.DeliverManager
             this.textEdit_customOrder.Text = info.Name;
             // Type 1 shows PlatformSystemName as the part name and type 0 as the product name. Any
             // other type fills neither box.
-            if (info.Type == 1) this.textEdit_Beijian.Text = info.PlatformSystemName;
+            this.textEdit_Beijian.Text = info.Type == 1 ? info.PlatformSystemName : string.Empty;
             this.textEdit_Model.Text = info.SysteamModel;
-            if (info.Type == 0) this.textEdit_systemName.Text = info.PlatformSystemName;
+            this.textEdit_systemName.Text = info.Type == 0 ? info.PlatformSystemName : string.Empty;
             this.textEdit_Project.Text = info.ProjectName;
             this.textEdit_RepairDate.Text = info.ReworkDate.ToShortDateString();
             this.textEdit_checkeDate.Text = info.DeliveryDate.ToShortDateString();
