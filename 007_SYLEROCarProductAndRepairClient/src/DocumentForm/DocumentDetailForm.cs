@@ -202,9 +202,9 @@ namespace SYLERO.CarProductAndRepair.Client.DocumentForm
             try
             {
                //权限限制
-                if (Document.StaffId != 0 && !(Session.LoginUser.ProductRight.Contains(((int)PermissionId.Admin).ToString()))
-                    && !(Session.LoginUser.ProductRight.Contains(((int)PermissionId.DocumentManage).ToString()))
-                    && !(Session.LoginUser.ProductRight.Contains(((int)PermissionId.MyselfDocumentManage).ToString()) && Session.LoginUser.StaffId == Document.StaffId))
+                if (Document.StaffId != 0 && !(Session.LoginUser.RepairRight.Contains(((int)PermissionId.Admin).ToString()))
+                    && !(Session.LoginUser.RepairRight.Contains(((int)PermissionId.DocumentManage).ToString()))
+                    && !(Session.LoginUser.RepairRight.Contains(((int)PermissionId.MyselfDocumentManage).ToString()) && Session.LoginUser.StaffId == Document.StaffId))
                 {
                     Close();
                     return;
