@@ -417,7 +417,8 @@ namespace SYLERO.CarProductAndRepair.Client
                 e.Cancel = false;
             // Cancelling the token does not stop a download already running, because the task body
             // never checks it; it only prevents a task that has not yet started from running.
-            cancelTolen.Cancel();
+            if (!e.Cancel)
+                cancelTolen.Cancel();
 
         }
 
