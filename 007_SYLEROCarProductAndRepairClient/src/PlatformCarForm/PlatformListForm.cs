@@ -331,7 +331,7 @@ namespace SYLERO.CarProductAndRepair.Client.PlatformCarForm
         {
             _pageIndex = 1;
             _keyword = textBox_Query.Text.Trim();
-            _isAdvanceQuery = false;
+            _isAdvanceQuery = true;
             // A keyword search ignores the selected type: it passes 0 and searches every type.
             _listBuffer = QueryDatabases(_isAdvanceQuery, 0);
             if (_listBuffer == null)
@@ -532,7 +532,7 @@ namespace SYLERO.CarProductAndRepair.Client.PlatformCarForm
             {
                 // Shown only when the grid has no rows.
                 Font fnt = new Font("微软雅黑", 10, FontStyle.Bold);
-                Rectangle rect = new Rectangle(e.Bounds.Top - 20, e.Bounds.Left + 25, e.Bounds.Right - 5, e.Bounds.Height);
+                Rectangle rect = new Rectangle(e.Bounds.Left + 25, e.Bounds.Top + 20, e.Bounds.Width - 5, e.Bounds.Height);
                 e.Graphics.DrawString("没有查询到数据！", fnt, Brushes.Black, rect);
             }
         }
@@ -574,10 +574,17 @@ namespace SYLERO.CarProductAndRepair.Client.PlatformCarForm
             }
             if (XtraMessageBox.Show(string.Format("您确定要将【{0}】移动到【{1}】下吗", list[0].Name, _currentType.TypeName), "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
-            // The vehicle's type is changed in memory first, then saved. Afterwards the grid
-            // switches to the target type's vehicles.
+            // The vehicle's type is changed in memory first, then saved. If the save succeeds, the
+            // grid switches to the target type's vehicles.
+            int oldTypeId = list[0].TypeId;
             list[0].TypeId = _currentType.Id;
             bool Res = PlatformListFormBLL.ModifyPlatform(list[0]);
+            if (!Res)
+            {
+                list[0].TypeId = oldTypeId;
+                XtraMessageBox.Show("修改失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             sTypeId = _currentType.Id;
             _isAdvanceQuery = false;
             _listBuffer = QueryDatabases(_isAdvanceQuery, sTypeId);
