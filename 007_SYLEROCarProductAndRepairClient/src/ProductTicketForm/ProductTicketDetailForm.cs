@@ -365,6 +365,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductTicketForm
             }
             // Uploads happen after the Id is known and before the modify call, so the file paths
             // set by UploadFile are saved with the order.
+            _productTicketInfo = productTicketInfo;
             if (productTicktekControl1.TicketFileInfo != null)
             {
                 UploadFile(productTicktekControl1.TicketFileInfo, 0);
