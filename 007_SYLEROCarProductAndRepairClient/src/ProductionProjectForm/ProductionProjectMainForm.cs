@@ -408,7 +408,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
             if (gridView.RowCount == 0)
             {
                 Font font = new Font("微软雅黑", 10f, FontStyle.Bold);
-                Rectangle r = new Rectangle(e.Bounds.Top - 20, e.Bounds.Left + 25, e.Bounds.Right - 5, e.Bounds.Height);
+                Rectangle r = new Rectangle(e.Bounds.Left + 25, e.Bounds.Top + 20, e.Bounds.Width - 5, e.Bounds.Height);
                 e.Graphics.DrawString("没有查询到数据！", font, Brushes.Black, r);
             }
         }
@@ -611,6 +611,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
         {
             if (DevExpress.XtraEditors.XtraMessageBox.Show("确认执行撤回操作吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
             var model = gridView.GetRow(gridView.FocusedRowHandle) as ProductionInfo;
+            if (model == null) return;
             model.Status = ProjectStatusEnum.生产中;
             if (!ProductBLL.ChangeProductInfomationStatus(model))
             {
@@ -623,6 +624,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
         {
             if (DevExpress.XtraEditors.XtraMessageBox.Show("确认执行撤回操作吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
             var model = gridView.GetRow(gridView.FocusedRowHandle) as ProductionInfo;
+            if (model == null) return;
             // The record is reloaded so that the step back is based on the stored status, not the
             // grid's copy.
             model = ProductionBLL.GetSelfByID(model.Id);
@@ -694,6 +696,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
         {
             if (DevExpress.XtraEditors.XtraMessageBox.Show("确认执行打回到生产操作吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
             var model = gridView.GetRow(gridView.FocusedRowHandle) as ProductionInfo;
+            if (model == null) return;
             model = ProductionBLL.GetSelfByID(model.Id);
             if (model == null)
             {
@@ -715,6 +718,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
         {
             if (DevExpress.XtraEditors.XtraMessageBox.Show("确认执行撤回操作吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
             var model = gridView.GetRow(gridView.FocusedRowHandle) as ProductionInfo;
+            if (model == null) return;
             model = ProductionBLL.GetSelfByID(model.Id);
             if (model == null)
             {
@@ -913,7 +917,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
                         // Non-software projects get this bar only when at least one knot exists.
                         if (checkInfos.Count > 0)
                         {
-                            var mintime = inStorages.Max(t => t.DateTime);
+                            var mintime = inStorages.Select(t => t.DateTime).DefaultIfEmpty().Max();
                             var mintime2 = checkInfos.Min(t => t.CreatDate);
                             var max = checkInfos.Max(t => t.ApprovedDate);
                             if (model.AllSureTime == DateTime.MinValue)
