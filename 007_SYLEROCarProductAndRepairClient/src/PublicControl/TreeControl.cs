@@ -130,7 +130,7 @@ namespace SYLERO.CarProductAndRepair.Client.PublicControl
                     }
                     else
                     {
-                        node = treeList1.AppendNode(nod, 0);
+                        node = treeList1.AppendNode(nod, (TreeListNode)null);
                     }
                 }
                 // Column values are copied from nod so the row shows the new name and keeps
