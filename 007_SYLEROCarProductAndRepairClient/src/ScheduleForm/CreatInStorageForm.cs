@@ -73,6 +73,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
         private int index = 1;
         private void simpleButton_Pre_Click(object sender, EventArgs e)
         {
+            this.simpleButton_next.Enabled = true;
             index--;
             if (index < 1)
             {
@@ -322,7 +323,8 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                     }
                     // The saved receipt is read back from the service reply, so the submitted
                     // object carries the values the server assigned.
-                    inStorageInfo = JsonConvert.DeserializeObject<InStorageInfo>(result.data.ToString());
+                    if (result != null)
+                        inStorageInfo = JsonConvert.DeserializeObject<InStorageInfo>(result.data.ToString());
                     // The receipt is moved to the Check status with an empty return reason before
                     // it is submitted.
                     inStorageInfo.Statue = CarManager.Model.Enums.StatueType.Check;
