@@ -101,18 +101,14 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
             }
             else
             {
+                this.ToolStripMenuItem_AddMatera.Enabled = true;
                 // Withdraw is offered only for approved records.
-                if (info.Statue != StatueType.Pass)
-                {
-                    this.ToolStripMenuItem_reback.Enabled = false;
-                }
+                this.ToolStripMenuItem_reback.Enabled = info.Statue == StatueType.Pass;
                 // Edit and delete are offered only for draft or refused records; approved records
                 // must be withdrawn first.
-                if ((info.Statue != StatueType.Create) && (info.Statue != StatueType.Refuse))
-                {
-                    this.ToolStripMenuItem_ModifyMata.Enabled = false;
-                    this.ToolStripMenuItem_DeletMatera.Enabled = false;
-                }
+                bool editable = (info.Statue == StatueType.Create) || (info.Statue == StatueType.Refuse);
+                this.ToolStripMenuItem_ModifyMata.Enabled = editable;
+                this.ToolStripMenuItem_DeletMatera.Enabled = editable;
             }
         }
 
