@@ -324,6 +324,11 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
                 // marshalled back through Invoke.
                 Task.Factory.StartNew(() => {
                     if (!FTPClientHelper.Instance.UploadFile(file, FTP, UploadProcess)) {
+                        UploadingAndDownloading = false;
+                        this.Invoke(new Action(() => {
+                            label10.Hide();
+                            progressBar.Hide();
+                        }));
                         XtraMessageBox.Show("文件上传失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     } else {
                         // The record is saved only after the file is on the server, so the stored
