@@ -47,6 +47,9 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
         /// </summary>
         int _total;
 
+        // Type filter of the last query, which a page change repeats.
+        int _queryTypeId;
+
         /// <summary>
         /// Software业务逻辑类
         /// </summary>
@@ -287,7 +290,7 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
             if (this.gridView.RowCount == 0)
             {
                 System.Drawing.Font font = new System.Drawing.Font("微软雅黑", 10, System.Drawing.FontStyle.Bold);
-                System.Drawing.Rectangle r = new System.Drawing.Rectangle(e.Bounds.Top - 20, e.Bounds.Left + 25, e.Bounds.Right - 5, e.Bounds.Height);
+                System.Drawing.Rectangle r = new System.Drawing.Rectangle(e.Bounds.Left + 25, e.Bounds.Top + 20, e.Bounds.Width - 5, e.Bounds.Height);
                 e.Graphics.DrawString("没有查询到数据！", font, System.Drawing.Brushes.Black, r);
             }
         }
@@ -303,7 +306,7 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
             this._pageSize = this.pageCtrl.Pagesize;
             this.DrawRowIndicator(this.gridView, Math.Max(35, ((_pageIndex * _pageSize).ToString().Length) * 14));
             //数据库查询
-            this._software = QueryDatabases(this._isAdvanceQuery, 0);
+            this._software = QueryDatabases(this._isAdvanceQuery, _queryTypeId);
 
             this.gridControl.DataSource = _software;
             this.gridControl.RefreshDataSource();
@@ -562,6 +565,7 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
         {
             // Advanced queries return null here, and every caller treats null as "leave the grid
             // as is". A normal query also writes the total row count into _total for the pager.
+            _queryTypeId = typeID;
             if (IsAdvance)
             {
                 return null;
@@ -640,6 +644,7 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
             else
             {
                 this._currentType = obj as DeviceType;
+                this._pageIndex = 1;
                 typeId = this._currentType.Id;
                 NodeName = this._currentType.TypeName;
                 //查询数据库
@@ -815,8 +820,15 @@ namespace SYLERO.CarProductAndRepair.Client.SoftwareForm
                 return;
 
             //修改数据库
+            int oldTypeId = softwares[0].TypeId;
             softwares[0].TypeId = this._currentType.Id;
             bool flag = this._softwareObj.ModifyData(softwares[0]);
+            if (!flag)
+            {
+                softwares[0].TypeId = oldTypeId;
+                XtraMessageBox.Show("修改失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             // After a move, the list switches to the target type from page 1 with no keyword, so
             // the moved record is shown in its new place.
             _isAdvanceQuery = false;
