@@ -586,7 +586,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             {
                 Font f = new Font("微软雅黑", 10f, System.Drawing.FontStyle.Bold);
                 //这个Rectangel就是提示文字的区域，也就是Text所在的区域，而其他外界的位置灰色都显示为灰色
-                Rectangle r = new Rectangle(e.Bounds.Top - 20, e.Bounds.Left + 25, e.Bounds.Right - 5, e.Bounds.Height);
+                Rectangle r = new Rectangle(e.Bounds.Left + 25, e.Bounds.Top + 20, e.Bounds.Width - 5, e.Bounds.Height);
                 e.Graphics.DrawString("没有查询到数据！", f, Brushes.Black, r);
             }
 
@@ -804,6 +804,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
         private void contextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             SystemInfo selectRow = gridView1.GetRow(gridView1.FocusedRowHandle) as SystemInfo;
+            创建产品模版修改ToolStripMenuItem.Visible = false;
             if (selectRow == null)
                 return;
             //仅撤回 就是 发回
