@@ -50,7 +50,10 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             pls.Add(ProductionFormHelper.Instance.CreateSystemInfoPanel(newSystem, oldSystem, type, isTitleCenter));
             // Clearing first makes a repeated call replace the shown panel rather than stack
             // another one under it.
+            Control[] oldControls = new Control[xtraScrollableControl1.Controls.Count];
+            xtraScrollableControl1.Controls.CopyTo(oldControls, 0);
             xtraScrollableControl1.Controls.Clear();
+            foreach (Control oldControl in oldControls) oldControl.Dispose();
 
             //添加
             for (int i = pls.Count - 1; i >= 0; i--)
