@@ -99,6 +99,10 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
                         this.label_Tip.Text = "当前节点为:" + TypeName;
                     this.label_Tip.ForeColor = System.Drawing.Color.Tomato;
                     this.label_Tip.Font = new System.Drawing.Font(this.label_Tip.Font, this.label_Tip.Font.Style | System.Drawing.FontStyle.Bold);   
+                    // Callers showing the tip pass the parent's name in TypeName; the box itself starts empty.
+                    // The modify callers that leave btnFunction at its default keep the name they set.
+                    if (this.LabelVisible)
+                        this.textBox_TypeName.Text = string.Empty;
                     SetWatermarking("请在此输入 [新增] 类型名称");//小水印
                     break;
                 case BtnFunctionType.edit:
