@@ -92,13 +92,14 @@ namespace SYLERO.CarRepair.Client.Public
         private void DeleteProjectMenber()
         {
             int[] rowHandles = gridView_right.GetSelectedRows();//已选择的ROW
-            foreach (int rowHandle in rowHandles)
+            List<ProjectMenber> selectedRows = rowHandles.Select(h => gridView_right.GetRow(h) as ProjectMenber).ToList();
+            foreach (ProjectMenber selected in selectedRows)
             {
-                ProjectMenber staff = gridView_right.GetRow(rowHandle) as ProjectMenber;
+                ProjectMenber staff = selected;
                 // This resolves the selected row to the instance with the same StaffId in the team
                 // list. Removal then acts on the backing list even when the grid shows a filtered
                 // copy.
-                staff = _teamMenbers.FirstOrDefault(t => t.StaffId == staff.StaffId);
+                staff = staff == null ? null : _teamMenbers.FirstOrDefault(t => t.StaffId == selected.StaffId);
                 if (staff == null)
                 {
                     continue;
