@@ -100,9 +100,9 @@ namespace SYLERO.CarRepair.Client.Public
                         break;
                 }
             }
-            // When a PlanTaskInfo is passed, m_planTaskFileInfo stays null, so this condition
-            // never lets the m_singleFile branch run.
-            if (m_planTaskFileInfo != null && m_planTaskFileInfo.Count > 0)
+            // When a PlanTaskInfo is passed, m_planTaskFileInfo stays null, so the condition also
+            // accepts m_planTaskInfo for the m_singleFile branch.
+            if (m_planTaskInfo != null || (m_planTaskFileInfo != null && m_planTaskFileInfo.Count > 0))
             {
                 if (m_singleFile)
                     RefreshListView(m_planTaskInfo);
@@ -120,13 +120,19 @@ namespace SYLERO.CarRepair.Client.Public
             m_savePath = folder.SelectedPath;
 
             // A string Tag is only set by the public-directory constructor path. Otherwise the
-            // whole plan list is downloaded.
+            // plan file, or the whole plan list, is downloaded.
             if(Tag is string)
             {
                 string path = Tag as string;
                 button_down.Enabled = false;
                 button_down.Text = "下载中";
                 DownLoad(m_savePath , path);
+            }
+            else if (m_planTaskInfo != null)
+            {
+                button_down.Enabled = false;
+                button_down.Text = "下载中";
+                DownLoad(m_savePath, m_planTaskInfo);
             }
             else
             {
@@ -283,6 +289,7 @@ namespace SYLERO.CarRepair.Client.Public
             // 10,485,760-byte file gives 50.00. A size of 0 makes the float division return
             // Infinity or NaN.
             float result = (float)value / (float)m_fileSize * 100;
+            result = float.IsNaN(result) ? 0 : Math.Min(result, 100);
             string content = string.Empty;
             if (!m_singleFile)
             {
@@ -291,14 +298,13 @@ namespace SYLERO.CarRepair.Client.Public
                 // keeps progress ordered, but it also ties transfer speed to UI responsiveness.
                 this.Invoke(new Action(() => {
                     labelControl_tip.Text = content;
-                    // This assignment happens before the >= 100 check, and ProgressBar.Value
-                    // throws when it is given more than Maximum (100 by default), for example when
-                    // the reported bytes exceed the stored size.
+                    // This assignment happens before the >= 100 check; result was already kept
+                    // within 0-100 above, since ProgressBar.Value throws outside its range.
                     progressBar.Value = (int)result;
                     if (result >= 100)
                     {
-                        // Only the captured local is clamped; the bar and label have already been
-                        // set by this point.
+                        // The local was already clamped above; the bar and label are set by this
+                        // point.
                         result = 100;
                         // m_running goes false only when a file reaches 100%.
                         // ButtonEdit_colse_Click relies on it to decide whether to warn before
