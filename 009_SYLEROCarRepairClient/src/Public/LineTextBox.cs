@@ -41,10 +41,10 @@ namespace SYLERO.CarRepair.Client.Public
         /// <summary>
         /// 背景颜色
         /// </summary>
-        public Color BgColor { get { return _bgcolor; } set { _bgcolor = value; } }
+        public Color BgColor { get { return _bgcolor; } set { _bgcolor = value; textBox.BackColor = value; } }
         /// <summary>
         /// 字体颜色
         /// </summary>
-        public Color FontColor { get { return _fontcolor; } set { _fontcolor = value; } }
+        public Color FontColor { get { return _fontcolor; } set { _fontcolor = value; textBox.ForeColor = value; } }
     }
 }
