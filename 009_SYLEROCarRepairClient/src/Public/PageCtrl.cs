@@ -187,7 +187,7 @@ namespace SYLERO.CarRepair.Client.Public
                 changed = true;
             this.PageIndex = inputIndex;
             //如果输入数据大于总页数
-            this.PageIndex = Math.Min(this.TotlePage, this.PageIndex);
+            this.PageIndex = Math.Max(1, Math.Min(this.TotlePage, this.PageIndex));
             this.SetFormLable();
             if(changed)
             this.DrawControl(true);
