@@ -630,7 +630,7 @@ namespace SYLERO.CarRepair.Client.Public
                 textBox_Name.BackColor = CommonControlHelper.Instance.GetTextColorOfCompare(type);
             // A null old model is replaced with an empty string on the old object itself before
             // comparing, so a later read of that object sees the empty string.
-            if (oldProductionSystem != null && !newProductionSystem.SystemInfo.Model.Equals((oldProductionSystem.SystemInfo.Model = oldProductionSystem.SystemInfo.Model == null ? "" : oldProductionSystem.SystemInfo.Model)))
+            if (oldProductionSystem != null && !(newProductionSystem.SystemInfo.Model ?? "").Equals((oldProductionSystem.SystemInfo.Model = oldProductionSystem.SystemInfo.Model == null ? "" : oldProductionSystem.SystemInfo.Model)))
                 textBox_TypeModel.BackColor = CommonControlHelper.Instance.GetTextColorOfCompare(type);
             if (oldProductionSystem != null && !newProductionSystem.SystemInfo.TypeName.Equals(oldProductionSystem.SystemInfo.TypeName))
                 textBox_SystemType.BackColor = CommonControlHelper.Instance.GetTextColorOfCompare(type);
