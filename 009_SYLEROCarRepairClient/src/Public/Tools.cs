@@ -33,7 +33,7 @@ namespace SYLERO.CarRepair.Client.Public
             if (gv.RowCount == 0)
             {
                 Font f = new Font("微软雅黑", 10f, FontStyle.Bold);
-                Rectangle r = new Rectangle(args.Bounds.Top - 20, args.Bounds.Left + 25, args.Bounds.Right - 5, args.Bounds.Height);
+                Rectangle r = new Rectangle(args.Bounds.Left + 25, args.Bounds.Top + 20, args.Bounds.Width - 5, args.Bounds.Height);
                 args.Graphics.DrawString(tipStr, f, Brushes.Black, r);
             }
         }
