@@ -168,7 +168,7 @@ namespace SYLERO.CarRepair.Client.Public {
       if (m_planTaskInfo == null) {
         return;
       }
-      if (m_planTaskInfo != null && m_planTaskInfo.FilePath == string.Empty) {
+      if (m_planTaskInfo != null && !string.IsNullOrEmpty(m_planTaskInfo.FilePath)) {
         RefreshListView(m_planTaskInfo.FileName, m_planTaskInfo.FileSize, m_planTaskInfo.FileIcon);
       }
     }
@@ -224,7 +224,7 @@ namespace SYLERO.CarRepair.Client.Public {
         int fileStartNum = 0;
         listView.Items.Clear();
         this.m_imgList.Images.Clear();
-        if (m_planTaskFileInfos.Count > 0 || m_planTaskFileInfos != null) {
+        if (m_planTaskFileInfos != null && m_planTaskFileInfos.Count > 0) {
           for (int i = 0, len = m_planTaskFileInfos.Count; i < len; i++) {
             RefreshListView(m_planTaskFileInfos[i].FileName,
                             m_planTaskFileInfos[i].FileSize, 
@@ -624,7 +624,7 @@ namespace SYLERO.CarRepair.Client.Public {
             temPlanTaskFileInfos.Add(m_planTaskFileInfos[i]);
           }
           else {
-            temLocationPaths.Add(this.m_locationPaths[i]);
+            temLocationPaths.Add(this.m_locationPaths[i - m_planTaskFileInfos.Count]);
             items.Add(listView.Items[i]);
           }
         }
@@ -671,10 +671,12 @@ namespace SYLERO.CarRepair.Client.Public {
         }
         foreach (FileInfo file in files) {
           s_fileName = file.Name;
-          // A failed upload only shows a message. The record is still added below and the loop
+          // A failed upload shows a message. No record is added for it and the loop
           // continues.
           if (!FTPClientHelper.Instance.UploadFile(file, dirPath, UploadProcess)) {
             XtraMessageBox.Show("文件上传失败!");
+            s_currentIndex++;
+            continue;
           }
           s_currentIndex++;
           Icon icon = Icon.ExtractAssociatedIcon(file.FullName);
