@@ -182,6 +182,7 @@ namespace SYLERO.CarRepair.Client.RepairService
                 return;
             }
             this._totalFileSize = info.Length;
+            this._curProcess = 0;
             // Only one attachment is kept, so the list is cleared before the new file is shown.
             listView.Items.Clear();
             listView.Items.Add(info.Name);
@@ -269,7 +270,14 @@ namespace SYLERO.CarRepair.Client.RepairService
         {
             // EndInvoke completes the asynchronous call. Any exception thrown by Upload is raised
             // again here, on the pool thread.
-            OnUpLoadDeleagteHandler.EndInvoke(result);
+            try
+            {
+                OnUpLoadDeleagteHandler.EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(LogLevelEnum.Error, ex.Message, ex);
+            }
         }
         #endregion
 
@@ -336,6 +344,7 @@ namespace SYLERO.CarRepair.Client.RepairService
             // not the size of the local file.
             _curProcess = value;
             float percent = ((float)_curProcess / (float)_delivery.FileSize) * 100;
+            percent = float.IsNaN(percent) ? 0 : Math.Min(percent, 100);
             string content = String.Format("下载进度：{0}%,当前文件{1}/{2}", percent.ToString("0.00"), 1, 1);
             //因为异步多线程下载，所以用接口调用
             this.Invoke(new Action(() =>
