@@ -150,8 +150,9 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             this.m_pageIndexL = 1;
             this.keyword = string.Empty;
 
-            // The customer fields of condition are overwritten only when a customer is selected.
-            // Otherwise, they keep whatever the previous precise search set.
+            // The condition starts fresh for each search. The customer fields are set only when a
+            // customer is selected; otherwise, they keep their default values.
+            condition = new RepairOrderInfo();
             if (comboBox_customer.SelectedIndex != -1)
             {
                 CustomerInfo model = comboBox_customer.SelectedItem as CustomerInfo;
@@ -236,10 +237,12 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
                 else
                     this.button_delete.Enabled = false;
 
-                // The detail panel is rebuilt only while the chart is hidden. The switch button
-                // rebuilds it later if its container is still empty.
+                // The detail panel is rebuilt only while the chart is hidden. Otherwise, its
+                // container is emptied so the switch button rebuilds it later.
                 if (!chart1.Visible)
                     ShowInstallPlanDetail(m_repairOrder);
+                else
+                    this.xtraScrollableControl1.Controls.Clear();
                 ProgressStatus(m_repairOrder);
                 DetailInfosDisplay(m_repairOrder);
                 InitGantChart(m_repairOrder);
