@@ -249,11 +249,11 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
                 // Assigning or changing a task puts the whole plan back to InProgress before the
                 // task itself is written.
                 m_plan.Status = PlanStatus.InProgress;
-                if (m_plan.EndTime != DateTime.MinValue || m_plan.EndTime != new DateTime(1900, 1, 1))
+                if (m_plan.EndTime == DateTime.MinValue || m_plan.EndTime == new DateTime(1900, 1, 1))
                 {
                     m_plan.EndTime = DateTime.Now;
                 }
-                if (!m_blls.ChangeStatus(m_plan) && !m_blls.Modify(m_plan))
+                if (!m_blls.ChangeStatus(m_plan) & !m_blls.Modify(m_plan))
                 {
                     splashScreenManager1.CloseWaitForm();
                     XtraMessageBox.Show("提交失败!", "提示", MessageBoxButtons.OK,
@@ -290,7 +290,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
                 m_planTask = m_planTaskControl.GetPlanTaskInfo();
                 m_plan.Status = PlanStatus.InProgress;
                 // The error shows only when all three calls return false.
-                if (!m_blls.AssginPerson(m_planTask) && !m_blls.ChangeStatus(m_planTask) &&
+                if (!m_blls.AssginPerson(m_planTask) & !m_blls.ChangeStatus(m_planTask) &
                       !m_blls.ChangeStatus(m_plan))
                 {
                     splashScreenManager1.CloseWaitForm();
@@ -300,6 +300,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
                 }
                 foreach (var item in m_planTask.RepairEquipmentInfos)//保存设备
                 {
+                    item.PlanTaskId = m_planTask.Id;
                     m_blls.SavePlanChangeEquipMent(item);
 
                 }
