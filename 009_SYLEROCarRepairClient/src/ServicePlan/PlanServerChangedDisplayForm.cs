@@ -510,6 +510,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             // reach the plan only through the task's RepairEquipmentInfos list that the grid is
             // bound to.
             var obj = byChangeEquipmentControl.GridView.GetRow(byChangeEquipmentControl.GridView.FocusedRowHandle) as RepairEquipmentInfo;
+            if (obj == null) return;
             if (treeControl.Name == treeControl_device.Name)
             {
                 // A material can only replace a system device or a test device row. Rows of other
