@@ -26,7 +26,14 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         #region 导出Excel
         private void Buton_Excel_Click(object sender, EventArgs e)
         {
-            Excel.Application excelApp = new Excel.Application();
+            Excel.Application excelApp = null;
+            try
+            {
+                excelApp = new Excel.Application();
+            }
+            catch (Exception)
+            {
+            }
             if (excelApp == null)
             {
                 XtraMessageBox.Show("无法创建Excel对象,您的计算机未安装Excel!");
