@@ -316,8 +316,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                 jieTi_button.Text = "确认结题";
                 jieTi_button.Show();
             }
-            // The applicant of a pending closure instead sees a withdraw label. This text has no
-            // matching branch in jieTi_ButtonEdit_Click.
+            // The applicant of a pending closure instead sees a withdraw label, handled in
+            // jieTi_ButtonEdit_Click.
             if(_selectedPlanInfo.Status == PlanStatus.结题申请中 && _selectedPlanInfo.AplicationId == Session.LoginUser.StaffInfo.Id)
             {
                 jieTi_button.Show();
@@ -633,6 +633,20 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                 if (!_servicePlanBLL.ChangePlanInfoStatus(_selectedPlanInfo))
                 {
                     XtraMessageBox.Show("确认结题操作失败！");
+                }
+                RefreshPlanInfos();
+            }
+            else if (this.jieTi_button.Text == "撤回申请")
+            {
+                if (XtraMessageBox.Show("是否确认[撤回申请]？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                {
+                    return;
+                }
+
+                _selectedPlanInfo.Status = PlanStatus.任务完成;
+                if (!_servicePlanBLL.ChangePlanInfoStatus(_selectedPlanInfo))
+                {
+                    XtraMessageBox.Show("撤回申请操作失败！");
                 }
                 RefreshPlanInfos();
             }
