@@ -94,10 +94,14 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                 return;
             }
 
-            // If no row is focused, info is null and reading Status throws.
+            // If no row is focused, nothing is revoked.
             RepairOrderInfo info = new RepairOrderInfo();
 
             info = gridView_repair.GetRow(gridView_repair.FocusedRowHandle) as RepairOrderInfo;
+            if (info == null)
+            {
+                return;
+            }
 
             if (info.Status == RepairStatus.审核通过)
             {
@@ -140,15 +144,14 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         /// <returns></returns>
         private bool DeleteOrders()
         {
-            // With one selected row the focused row is used rather than the selection, so both
-            // agree only when the focus sits on the selected row.
+            // The selected rows are deleted, whether there is one or several.
             int[] sel = gridView_repair.GetSelectedRows();
             List<RepairOrderInfo> rs = new List<RepairOrderInfo>();
 
             if (sel.Length == 1)
             {
                 RepairOrderInfo r = new RepairOrderInfo();
-                r = gridView_repair.GetRow(gridView_repair.FocusedRowHandle) as RepairOrderInfo;
+                r = gridView_repair.GetRow(sel[0]) as RepairOrderInfo;
                 rs.Clear();
                 rs.Add(r);
             }
