@@ -292,6 +292,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                 return;
             RepairOrderInfo order = new RepairOrderInfo();
             order = gridView_repair.GetRow(gridView_repair.FocusedRowHandle) as RepairOrderInfo;
+            if (order == null)
+                return;
             SerialNumForm f = new SerialNumForm();
             f.ShowDialog();
             // A cancelled or blank serial entry leaves the order unchanged.
@@ -319,6 +321,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         {
             RepairOrderInfo order = new RepairOrderInfo();
             order = gridView_repair.GetRow(gridView_repair.FocusedRowHandle) as RepairOrderInfo;
+            if (order == null)
+                return;
             // The menu caption alone selects the branch, so it must read exactly 申请暂停 or 恢复维修. Any
             // other text leaves PauseStaute as loaded and still writes it back.
             if (ToolStripMenuItem_Pause.Text == "申请暂停")
@@ -394,20 +398,23 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                     RepairId = order.Id
                 };
                 DeviceInfo d = new DeviceInfo();
-                // Unlike the pause branch, resume looks up the device without the id > 0 guards
-                // and always adds one material line, even when the lookup found no device.
+                // Like the pause branch, resume looks up the device only for a set id and adds a
+                // material line only when a device was found.
                 if (order.Type == 0)
                 {
                     var establishBll = new SystemBll();
                     var systemInfo = establishBll.GetSystemInfoById(order.PlatformSystemId);
                     var bll = new DeviceTypBll();
-                    d = bll.GetDeviceInfoById(systemInfo.DeviceId);
+                    if (systemInfo.DeviceId > 0)
+                        d = bll.GetDeviceInfoById(systemInfo.DeviceId);
                 }
                 if (order.Type == 1)
                 {
                     var bll = new DeviceTypBll();
-                    d = bll.GetDeviceInfoById(order.PlatformSystemId);
+                    if (order.PlatformSystemId > 0)
+                        d = bll.GetDeviceInfoById(order.PlatformSystemId);
                 }
+                if (d != null && d.Id > 0)
                 oo.OutMaterials.Add(new OutMaterialInfo
                 {
                     DeviceId = d.Id,
@@ -434,6 +441,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         {
             RepairOrderInfo order = new RepairOrderInfo();
             order = gridView_repair.GetRow(gridView_repair.FocusedRowHandle) as RepairOrderInfo;
+            if (order == null)
+                return;
             // The focused order is re-read by Id so the delivery is built from stored data,
             // including DeviceInfo.
             order = ReportRepairBLLS.Instance.QueryById(order.Id);
