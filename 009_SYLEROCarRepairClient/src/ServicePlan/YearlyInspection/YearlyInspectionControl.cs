@@ -29,7 +29,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
 
         public event ScrollOverHander ScrollOverEvent;
 
-        private GroupBox SelectedGroupBox = null;
+        private GroupControl SelectedGroupBox = null;
 
         private bool _isReadOnly = true;
   
@@ -443,7 +443,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
                 if (item == null)
                     return;
 
-                GroupBox group = item.Parent as GroupBox;
+                GroupControl group = item.Parent as GroupControl;
                 if (group == null)
                     return;
                 SetSelectedBorder(group);
@@ -462,7 +462,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
         /// Clears the border and blue caption from every group panel, then marks only the chosen
         /// group, so at most one group appears selected.
         /// </summary>
-        private void SetSelectedBorder(GroupBox group)
+        private void SetSelectedBorder(GroupControl group)
         {
             foreach (var itme in panel_Yearly.Controls)
             {
@@ -472,7 +472,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
 
                 panel.BorderStyle = BorderStyle.None;
                 // Each group panel is expected to hold its group box as its first child control.
-                GroupBox box = panel.Controls[0] as GroupBox;
+                GroupControl box = panel.Controls[0] as GroupControl;
                 box.ForeColor = System.Drawing.Color.Black;
             }
 
@@ -488,7 +488,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
 
             try
             {
-                GroupBox group = sender as GroupBox;
+                GroupControl group = sender as GroupControl;
                 if (group == null)
                     return;
 
@@ -515,9 +515,9 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
 
                 foreach (var obj in panel.Controls)
                 {
-                    if (obj is TextBox)
+                    if (obj is TextEdit)
                     {
-                        TextBox textBox = obj as TextBox;
+                        TextEdit textBox = obj as TextEdit;
                         if (textBox == null)
                             continue;
                         switch (textBox.Name)
@@ -559,18 +559,18 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
                                 break;
                         }
                     }
-                    if (obj is DateTimePicker)
+                    if (obj is DateEdit)
                     {
-                        DateTimePicker time = obj as DateTimePicker;
+                        DateEdit time = obj as DateEdit;
                         if (time == null)
                             continue;
                         switch (time.Name)
                         {
                             case "textBox_PlanStart":
-                                _planInfo.PlanStartTime = time.Value;
+                                _planInfo.PlanStartTime = time.DateTime;
                                 break;
                             case "textBox_PlanEnd":
-                                _planInfo.PlanEndTime = time.Value;
+                                _planInfo.PlanEndTime = time.DateTime;
                                 break;
                         }
                     }
@@ -849,6 +849,10 @@ namespace SYLERO.CarRepair.Client.ServicePlan.YearlyInspection
             // The panel height is reduced by the removed group's height so scrolling matches the
             // remaining groups.
             panel_Yearly.Height -= groupPanel.Height;
+            DevExpress.XtraGrid.GridControl groupGrid = SelectedGroupBox.Controls.OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
+            if (groupGrid != null)
+                _planInfo.PlanGroupInfos.Remove(groupGrid.Tag as PlanGroupInfo);
+            SelectedGroupBox = null;
         }
         private void 新增行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
