@@ -144,7 +144,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                             // name in different folders share one local path.
                             string tempPicLocal = tempPicPath + row.FilePath.Substring(row.FilePath.LastIndexOf('/') + 1);
                             //将图片文件下载到临时目录下，第二个参数只需指定文件在服务器上的路径即可
-                            if (FTPClientHelper.Instance.ftpIsExistsFile(tempPicLocal))
+                            if (!File.Exists(tempPicLocal))
                                 FTPClientHelper.Instance.FTPDownloadFile(tempPicLocal, row.FilePath, FTPDownloadProcess);
                             // The screenshot is anchored in column H of the current repair's row,
                             // which is why column 8 is the widest.
