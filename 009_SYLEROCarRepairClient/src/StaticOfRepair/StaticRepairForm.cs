@@ -424,7 +424,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         dic.Add("model", form.Product == null ? "" : (string.IsNullOrEmpty( form.Product.Model) ? "--" : form.Product.Model));//产品型号
                         // SerNo is tested through ToString(), so a non-null SerNo always yields
                         // its text rather than "--".
-                        dic.Add("serno", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.SerNo.ToString()) ? "--" : form.Product.SerNo.ToString()));//产品序号
+                        dic.Add("serno", form.Product == null ? "" : (string.IsNullOrEmpty(Convert.ToString(form.Product.SerNo)) ? "--" : Convert.ToString(form.Product.SerNo)));//产品序号
                         dic.Add("import", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.Import) ? "--" : form.Product.Import));//生产厂家
                         dic.Add("Num", form.Product == null ? "" : ((form.Product.Num!=null&&form.Product.Num>0) ? form.Product.Num.ToString() : "--"));//定置数量
                         dic.Add("year", form.Year);//年
@@ -513,6 +513,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
 
                                 // Columns 0 to 10 are merged over the whole block so each record's
                                 // fixed data appears once beside its serial and date rows.
+                                int startRow = i;
                                 excelHelper.RenderCell(i, 0, i + rowSpan - 1, 0, o.Code, HorizontalAlignment.Center);
                                 excelHelper.RenderCell(i, 1, i + rowSpan - 1, 1, name, HorizontalAlignment.Left);
                                 excelHelper.RenderCell(i, 2, i + rowSpan - 1, 2, o.Begin + "-" + o.End, HorizontalAlignment.Center);
@@ -602,7 +603,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                                     }
                                 }
 
-                                i = i++ + rowSpan - 1;
+                                i = Math.Max(i, startRow + rowSpan);
                             }
                         }
 
@@ -623,7 +624,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         dic1.Add("head",headname);//标题
                         dic1.Add("productName", form.Product == null ? "" : form.Product.Name);//产品定义
                         dic1.Add("model", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.Model) ? "--" : form.Product.Model));//产品型号
-                        dic1.Add("serno", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.SerNo.ToString()) ? "--" : form.Product.SerNo.ToString()));//产品序号
+                        dic1.Add("serno", form.Product == null ? "" : (string.IsNullOrEmpty(Convert.ToString(form.Product.SerNo)) ? "--" : Convert.ToString(form.Product.SerNo)));//产品序号
                         dic1.Add("import", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.Import) ? "--" : form.Product.Import));//生产厂家
                         dic1.Add("Num", form.Product == null ? "" : ((form.Product.Num != null && form.Product.Num > 0) ? form.Product.Num.ToString() : "--"));//定置数量
                         dic1.Add("year", form.Year);//年
@@ -697,6 +698,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                                     }
                                 }
 
+                                int startRow = i;
                                 excelHelper2.RenderCell(i, 0, i + rowSpan - 1, 0, o.Code, HorizontalAlignment.Center);
                                 excelHelper2.RenderCell(i, 1, i + rowSpan - 1, 1, name, HorizontalAlignment.Left);
                                 excelHelper2.RenderCell(i, 2, i + rowSpan - 1, 2, o.Begin + "-" + o.End, HorizontalAlignment.Center);
@@ -780,7 +782,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                                     }
                                 }
 
-                                i = i++ + rowSpan - 1;
+                                i = Math.Max(i, startRow + rowSpan);
                             }
                         }
 
@@ -796,7 +798,7 @@ namespace SYLERO.CarRepair.Client.StaticOfRepair
                         dic2.Add("head", headname);//标题
                         dic2.Add("productName", form.Product == null ? "" : form.Product.Name);//产品定义
                         dic2.Add("model", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.Model) ? "--" : form.Product.Model));//产品型号
-                        dic2.Add("serno", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.SerNo.ToString()) ? "--" : form.Product.SerNo.ToString()));//产品序号
+                        dic2.Add("serno", form.Product == null ? "" : (string.IsNullOrEmpty(Convert.ToString(form.Product.SerNo)) ? "--" : Convert.ToString(form.Product.SerNo)));//产品序号
                         dic2.Add("import", form.Product == null ? "" : (string.IsNullOrEmpty(form.Product.Import) ? "--" : form.Product.Import));//生产厂家
                         dic2.Add("Num", form.Product == null ? "" : ((form.Product.Num!=null&&form.Product.Num>0) ? form.Product.Num.ToString() : "--"));//定置数量
                         dic2.Add("year", form.Year);//年
