@@ -298,12 +298,12 @@ namespace SYLERO.CarRepair.Client.YearlyInspection
                 if (info.Count > 0)
                 {
                     // The number is "BDNJJHS", then a four-digit year, a two-digit month and a
-                    // two-digit day, which is 7+4+2+2 = 15 characters. Substring(15) is therefore
-                    // the sequence part. For example, a highest existing sequence of "041" gives
-                    // 42 here. Max compares the numbers as strings. Numbers created on the same
-                    // day share the prefix, so the longest-equal-length sequences order correctly
-                    // up to 999.
-                    page_total = int.Parse(info.Max(p => p.No).Substring(15)) + 1;
+                    // two-digit day. A leading "BD" is dropped before comparing, so the rest is
+                    // 5+4+2+2 = 13 characters and Substring(13) is the sequence part. For example,
+                    // a highest existing sequence of "041" gives 42 here. Max compares the numbers
+                    // as strings. Numbers created on the same day then share the prefix, so the
+                    // longest-equal-length sequences order correctly up to 999.
+                    page_total = int.Parse(info.Max(p => p.No != null && p.No.StartsWith("BD") ? p.No.Substring(2) : p.No).Substring(13)) + 1;
                 }
                 // Pads the sequence to three digits: 7 gives "007", 42 gives "042", and 123 stays
                 // "123". From 1000 on the number gets longer by one character.
