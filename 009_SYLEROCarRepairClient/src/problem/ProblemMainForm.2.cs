@@ -599,6 +599,7 @@ namespace SYLERO.CarRepair.Client.problem
             }
             labelControl_tip.Text = string.Empty;
             labelControl_tip.Visible = false;
+            labelControl_up.Tag = null;
             richTextBox_message.Text = string.Empty;
             InitBottom(m_selected_problem);
             xtraScrollableControl_message.Refresh();
