@@ -400,6 +400,7 @@ namespace SYLERO.CarRepair.Client.problem
             // Clearing resets the scope to the user's own problems and turns off filtered paging.
             this.RightType = 0;
             this.textBox_title.Text = string.Empty;
+            this.b_filter = false;
             this.comboBox_status.SelectedIndex = -1;
             this.comboBox_staff.SelectedIndex = -1;
             this.Query();
@@ -572,7 +573,7 @@ namespace SYLERO.CarRepair.Client.problem
                 if (item == null)
                     problem.StaffId = Session.LoginUser.StaffInfo.Id;
                 else
-                    problem.StaffId = this.StaffId;
+                    problem.StaffId = item.Id;
                 problem.Title = this.textBox_title.Text;
                 result = this.m_problemBll.GetProblem(problem, this.m_pageIndex, this.m_pageSize, out this.m_total);
                 // Sorting happens after paging, so rows are ordered by status only within the
