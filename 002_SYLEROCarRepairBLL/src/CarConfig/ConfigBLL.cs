@@ -180,7 +180,7 @@ namespace SYLERO.CarRepair.BLL.CarConfig
         {
             try
             {
-                string url = string.Format("PlatformCarConfig/GetPlatformCarConfigsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&carId={3}&staffId={4}&token={5}", pageIndex, pageSize, keyWord, carId, staffid, Session.Token);
+                string url = string.Format("PlatformCarConfig/GetPlatformCarConfigsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&carId={3}&staffId={4}&token={5}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), carId, staffid, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != 1)
                 {
@@ -256,7 +256,7 @@ namespace SYLERO.CarRepair.BLL.CarConfig
         {
             try
             {
-                string url = string.Format("PlatformCarConfig/GetPlatformConfigsOfAgreedByPage?pageIndex={0}&pageSize={1}&keyWord={2}&carId={3}&staffId={4}&token={5}", pageIndex, pageSize, keyword,carId,staffId, Session.Token);
+                string url = string.Format("PlatformCarConfig/GetPlatformConfigsOfAgreedByPage?pageIndex={0}&pageSize={1}&keyWord={2}&carId={3}&staffId={4}&token={5}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty),carId,staffId, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != 1)
                 {

@@ -103,7 +103,7 @@ namespace SYLERO.CarRepair.BLL.Problem
             string token = Session.Token;
             // The staff id comes from the current session, so a user must be logged in. Otherwise
             // the property chain throws.
-            string url = string.Format("Dispatch/GetDispatchsOfRepairBypage?pageIndex={0}&pageSize={1}&keWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, SYLERO.CarManager.Common.Session.LoginUser.StaffInfo.Id, token);
+            string url = string.Format("Dispatch/GetDispatchsOfRepairBypage?pageIndex={0}&pageSize={1}&keWord={2}&staffId={3}&token={4}", pageIndex, pageSize, System.Uri.EscapeDataString(keyword ?? string.Empty), SYLERO.CarManager.Common.Session.LoginUser.StaffInfo.Id, token);
 
             CustomResult cr = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 

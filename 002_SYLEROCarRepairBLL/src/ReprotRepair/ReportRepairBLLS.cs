@@ -83,12 +83,12 @@ namespace SYLERO.CarRepair.BLL.ReprotRepair
         public List<RepairOrderInfo> Query(string argument, RepairStatus status,int pay, int pageIndex, int pageSize,int staffId, out int total)
         {
             // status is cast to int, so it is sent as a number. Keyword text goes into the query
-            // string as given.
+            // string escaped.
             try
             {
                 //将id传过去
                 string url = string.Format("RepairOrder/GetRepairOrderInfoByPage?pageIndex={0}&pageSize={1}&staffId={2}&keyWord={3}&status={4}&pay={5}&token={6}", pageIndex, 
-                                           pageSize, staffId, argument, (int)status, pay, Session.Token);
+                                           pageSize, staffId, Uri.EscapeDataString(argument ?? string.Empty), (int)status, pay, Session.Token);
                 CustomResult cr = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 
                 List<RepairOrderInfo> list = JsonConvert.DeserializeObject<List<RepairOrderInfo>>(cr.data.ToString());

@@ -39,17 +39,14 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
                     borrowId = 0;
                 }
 
-                // The keyword is placed into the query string without URL encoding, so a keyword
-                // that contains '&', '=' or '#' changes the parameters the server receives.
+                // The keyword is URL-escaped into the query string.
                 string url =
-                    $"Borrow/GetBorrowDevicesByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyword}&borrowPersonId={borrowId}&isShowHistory={isShowHistory}&token={Session.Token}";
+                    $"Borrow/GetBorrowDevicesByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyword ?? string.Empty)}&borrowPersonId={borrowId}&isShowHistory={isShowHistory}&token={Session.Token}";
 
                 Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
-                // The early return happens only when data is null and result is also not 1. If
-                // result is 1 with null data, or data is present with a failing result, the code
-                // goes on to deserialize, and a null data ends up in the catch below.
-                if (result.data == null && result.result != 1)
+                // The early return happens when data is null or result is not 1.
+                if (result.data == null || result.result != 1)
                 {
                     return new List<Model.BorrowDeviceInfo>();
                 }
@@ -91,11 +88,11 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
                 // Here the keyword is sent as keyWord, while the history query below sends it as
                 // key. Each name has to match what its endpoint reads.
                 string url =
-                    $"Borrow/GetBorrowOrderInfosByDeviceId?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyword}&staffId={borrowId}&deviceId={deviceId}&token={Session.Token}";
+                    $"Borrow/GetBorrowOrderInfosByDeviceId?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyword ?? string.Empty)}&staffId={borrowId}&deviceId={deviceId}&token={Session.Token}";
 
                 Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<Model.OutStorageInfo>();
                 }
@@ -134,11 +131,11 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
             {
                 // This endpoint reads the keyword from the key parameter, not from keyWord.
                 string url =
-                    $"Borrow/GetHistoryBorrowOrderInfosByDeviceId?pageIndex={pageIndex}&pageSize={pageSize}&key={keyword}&staffId={borrowId}&deviceId={deviceId}&token={Session.Token}";
+                    $"Borrow/GetHistoryBorrowOrderInfosByDeviceId?pageIndex={pageIndex}&pageSize={pageSize}&key={Uri.EscapeDataString(keyword ?? string.Empty)}&staffId={borrowId}&deviceId={deviceId}&token={Session.Token}";
 
                 Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<Model.OutStorageInfo>();
                 }
@@ -188,7 +185,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
                 string url =
                     $"Borrow/DeviceInStorageHistory?pageIndex={pageIndex}&pageSize={pageSize}&deviceId={deviceId}&borrowPersonNo={borrowPersonNo}&token={Session.Token}";
                 Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<Model.DeviceHistory>();
@@ -225,7 +222,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
                 string url =
                     $"Borrow/DeviceOutStorageHistory?pageIndex={pageIndex}&pageSize={pageSize}&deviceId={deviceId}&borrowPersonId={borrowPersonId}&token={Session.Token}";
                 Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<Model.DeviceHistory>();
@@ -261,7 +258,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
             // None of the Stock queries from here down catch exceptions. Network or JSON errors
             // reach the caller, and the result can be null when data is the JSON "null".
             string url =
-                $"Stock/GetBorrowOrderInfos?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyword}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
+                $"Stock/GetBorrowOrderInfos?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyword ?? string.Empty)}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
 
             Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
@@ -289,7 +286,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
 
         {
             string url =
-                $"Stock/GetOldeBorrowOrderInfos?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyword}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
+                $"Stock/GetOldeBorrowOrderInfos?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyword ?? string.Empty)}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
 
             Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
@@ -316,7 +313,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
             // Unlike the two queries above, this one sets total to 0 on failure instead of keeping
             // the server's value.
             string url =
-                $"Stock/GetHistoryBorrowOrderInfos?pageSize={pageSize}&pageIndex={pageIndex}&key={key}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
+                $"Stock/GetHistoryBorrowOrderInfos?pageSize={pageSize}&pageIndex={pageIndex}&key={Uri.EscapeDataString(key ?? string.Empty)}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
             Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
             if (result.result != 1)
@@ -334,7 +331,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
 
         {
             string url =
-                $"Stock/GetAllBorrowOrderInfos?pageSize={pageSize}&pageIndex={pageIndex}&key={keyword}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
+                $"Stock/GetAllBorrowOrderInfos?pageSize={pageSize}&pageIndex={pageIndex}&key={Uri.EscapeDataString(keyword ?? string.Empty)}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
             Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
             if (result.result != 1)
@@ -354,7 +351,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
             // borrowId selects the borrow order whose returns are listed, and staffId is always
             // the logged-in user.
             string url =
-                $"Stock/GetReturnOrderInfos?pageIndex={pageIndex}&pageSize={pageSize}&key={keyword}&borrowId={id}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
+                $"Stock/GetReturnOrderInfos?pageIndex={pageIndex}&pageSize={pageSize}&key={Uri.EscapeDataString(keyword ?? string.Empty)}&borrowId={id}&staffId={Session.LoginUser.StaffInfo.Id}&token={Session.Token}";
             Common.CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
             if (result.result != 1)
@@ -397,7 +394,7 @@ namespace SYLERO.CarManager.BLL.BorrowBLLs
             {
                 Common.CustomResult result = HttpClientHelper.Instance.PostHttpResponseMessage("Stock/QueryBorrowNum",
                     param);
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<Model.OutStorageInfo>();
                 }

@@ -93,7 +93,7 @@ namespace SYLERO.CarManager.BLL.ContractBLLS
                     // with total = -1.
                     statu += item.ToString()+",";
                 }
-                string url = string.Format("Contract/GetContractInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&status={3}&token={4}", pageIndex, pageSize, keyWord,statu, Common.Session.Token);
+                string url = string.Format("Contract/GetContractInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&status={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty),statu, Common.Session.Token);
                 var ret = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Total is taken before the result check, so a rejected request still passes back
                 // whatever total the server sent.
@@ -125,7 +125,7 @@ namespace SYLERO.CarManager.BLL.ContractBLLS
         {
             try
             {
-                string url = string.Format("Contract/GetContractInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWord, Common.Session.Token);
+                string url = string.Format("Contract/GetContractInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), Common.Session.Token);
                 var ret = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Set before the result check, as in the status-filtered overload; this one sends
                 // no status parameter at all.

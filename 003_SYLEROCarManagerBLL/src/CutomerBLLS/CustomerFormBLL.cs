@@ -23,17 +23,16 @@ namespace SYLERO.CarManager.BLL.CutomerBLLS
         {
             try
             {
-                // The keyword and the token go into the query string without encoding.
-                string url = string.Format("Customer/GetCustomersByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWorld, Session.Token);
+                // The keyword goes into the query string escaped, the token as it is.
+                string url = string.Format("Customer/GetCustomersByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
 
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 // total is taken from the response before any check. The exception path sets it to
                 // -1 so the caller can spot a failure.
                 total = customResult.total;
-                // The empty list is returned only when data is null and result is not 1. Any other
-                // response goes on to deserialize data.
-                if (customResult.data == null && customResult.result != 1)
+                // The empty list is returned when data is null or result is not 1.
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<CustomerInfo>();
                 }

@@ -27,16 +27,15 @@ namespace SYLERO.CarManager.BLL.FactoryBLLS
             {
                 // The keyword is placed in the query string as it is, with no URL encoding. The
                 // session token travels in the URL on every call.
-                string url = string.Format("Factory/GetFactorysByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWorld, Session.Token);
+                string url = string.Format("Factory/GetFactorysByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
 
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);                
 
                 // total is copied from the response before any check, so a reply that yields an
                 // empty list can still report a nonzero count to the caller.
                 total = customResult.total;
-                // The empty list is returned here only when data is null and result is not 1 at
-                // the same time; any other combination goes on to deserialize data.
-                if (customResult.data == null && customResult.result != 1)
+                // The empty list is returned when data is null or result is not 1.
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<FactoryInfo>();
                 }
@@ -180,9 +179,8 @@ namespace SYLERO.CarManager.BLL.FactoryBLLS
 
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);               
                 
-                // The same either-or test is used here. If data is null and result is 1, line 168
-                // dereferences null and the exception path returns null.
-                if (customResult.data == null && customResult.result != 1)
+                // The same either-or test is used here.
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return null;
                 }
@@ -219,7 +217,7 @@ namespace SYLERO.CarManager.BLL.FactoryBLLS
 
                 
 
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return null;
                 }

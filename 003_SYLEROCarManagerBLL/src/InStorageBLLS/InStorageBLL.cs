@@ -125,11 +125,8 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(path);
 
                 total = response.total;
-                // This uses &&, unlike the || in the paged POST queries. If data is null but
-                // result is 1, or data is set but result is not 1, the code goes on to
-                // deserialize. A null data then throws, and the catch returns an empty list with
-                // total -1.
-                if (response.data == null && response.result != 1)
+                // As in the paged POST queries, null data or a non-1 result returns an empty list.
+                if (response.data == null || response.result != 1)
                 {
                     return new List<InStorageInfo>();
                 }
@@ -151,11 +148,11 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
             try
             {
                 var path = string.Format("Stock/GetInstorageInfosByKeys?pageIndex={0}&pageSize={1}&keywords={2}&token={3}"
-                    , pageIndex, pageSize, keywords, Session.Token);
+                    , pageIndex, pageSize, Uri.EscapeDataString(keywords ?? string.Empty), Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(path);
 
                 total = response.total;
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     return new List<InStorageInfo>();
                 }
@@ -362,7 +359,7 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
                 var path = string.Format("Stock/GetResDeviceStockExtendByInMaterialInfoId?inMaterialInfoId={0}&token={1}"
                     , _materialInfoId, Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(path);
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     return new List<DeviceStockExtend>();
                 }
@@ -385,7 +382,7 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
                 var path = string.Format("Stock/GetInStorageFilesByInstorageId?instorageId={0}&token={1}"
                     , instorageId, Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(path);
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     return new List<InStorageFileInfo>();
                 }
@@ -517,7 +514,7 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
             // skipped so they never raise the HL sequence.
             List<InStorageInfo> list = instorageInfos.Where(s => s.Statue > 0 && s.Type == 1 && !s.No.Contains("BD")).ToList();
             if (list.Count() > 0)
-                total = int.Parse(list.Max(s => s.No).Substring(11)) + 1;
+                total = int.Parse(list.Max(s => s.No).Substring(10)) + 1;
             // The sequence is padded to three digits: 8 becomes "008" and 45 becomes "045". From
             // 1000 up it is printed as is, so numbers get longer and string Max stops matching
             // numeric order.
@@ -549,10 +546,10 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
             List<InStorageInfo> list = instorageInfos.Where(s => s.Statue == StatueType.Save && s.Type == 1).ToList();
             if (list.Count() > 0)
             {
-                // Substring(13) drops "BDHL" plus the 8-digit date. For example, "BDHL20240305012"
+                // Substring(12) drops "BDHL" plus the 8-digit date. For example, "BDHL20240305012"
                 // gives 12, so the next number is 13. Because saved orders are counted, two clicks
                 // in a row before the first order leaves Save state still get different numbers.
-                total = int.Parse(list.Max(s => s.No).Substring(13)) + 1;
+                total = int.Parse(list.Max(s => s.No).Substring(12)) + 1;
             }
             var num = total < 10 ? string.Format("00{0}", total)
                 : total < 100 ? string.Format("0{0}", total) : total.ToString();
@@ -593,7 +590,7 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
               var path = string.Format("Stock/GetInStorageInfoByProductionId?productionId={0}&token={1}"
                   , productionId, Session.Token);
               var response = HttpClientHelper.Instance.GetHttpResponseMessage(path);
-              if (response.data == null && response.result != 1)
+              if (response.data == null || response.result != 1)
               {
                   return new List<InStorageInfo>();
               }

@@ -18,9 +18,8 @@ namespace SYLERO.CarManager.BLL.InventoryBLLS
         {
             try
             {
-                // The keyword goes into the query string as given, without encoding, so characters
-                // such as '&' or '#' change the request.
-                string url = string.Format("Stock/GetStorageOrdersByPage?pageIndex={0}&pageSize={1}&deviceTypeId={2}&keyWord={3}&token={4}", pageIndex, pageSize, deviceTypeId, keyword, Session.Token);
+                // The keyword goes into the query string URL-escaped.
+                string url = string.Format("Stock/GetStorageOrdersByPage?pageIndex={0}&pageSize={1}&deviceTypeId={2}&keyWord={3}&token={4}", pageIndex, pageSize, deviceTypeId, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
               CustomResult result= HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // The total is copied before any check, so the caller gets the server's count even
                 // when the list comes back empty.
@@ -81,7 +80,7 @@ namespace SYLERO.CarManager.BLL.InventoryBLLS
             {
                 string url = string.Format("Stock/GetAllStockHaveNums?token={0}",  Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<StockInfo>();
                 }
@@ -180,9 +179,8 @@ namespace SYLERO.CarManager.BLL.InventoryBLLS
             {
                 string url = string.Format("Stock/GetPositionOfDeviceStoreInfosByDeviceId?deviceId={0}&token={1}", deviceId, Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                // Same early-return rule as the stock list: it needs both no data and a result
-                // other than 1.
-                if (result.data == null && result.result != 1)
+                // Same early-return rule as the stock list: no data or a result other than 1.
+                if (result.data == null || result.result != 1)
                 {
                     return new List<PositionOfDeviceStoreInfo>();
                 }

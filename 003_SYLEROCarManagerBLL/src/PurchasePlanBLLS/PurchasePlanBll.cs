@@ -121,7 +121,7 @@ namespace SYLERO.CarManager.BLL.PurchasePlanBLLS
 
             try
             {
-                var url = $"PurchasePlan/GetPurchasePlanInfosByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyWorld}&loginId={(Session.LoginUser.Right == 0 ? -1 : Session.LoginUser.StaffInfo.Id) }&token={Session.Token}";
+                var url = $"PurchasePlan/GetPurchasePlanInfosByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyWorld ?? string.Empty)}&loginId={(Session.LoginUser.Right == 0 ? -1 : Session.LoginUser.StaffInfo.Id) }&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
                 if (result.data == null&&result.result!=1)
@@ -201,10 +201,10 @@ namespace SYLERO.CarManager.BLL.PurchasePlanBLLS
             try
             {
                 var url =
-                    $"PurchasePlan/GetPurchasePlanDeviceInfos?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyWorld}&loginId={(Session.LoginUser.Right == 0 ? -1 : Session.LoginUser.StaffInfo.Id) }&token={Session.Token}";
+                    $"PurchasePlan/GetPurchasePlanDeviceInfos?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyWorld ?? string.Empty)}&loginId={(Session.LoginUser.Right == 0 ? -1 : Session.LoginUser.StaffInfo.Id) }&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<PurchasePlanDeviceInfo>();
                 }
@@ -301,7 +301,7 @@ namespace SYLERO.CarManager.BLL.PurchasePlanBLLS
 
         public List<PurchasePlanDeviceStatu> QueryPurchasePlanDeviceState(string key)
         {
-            var url = $"PurchasePlan/QueryPurchasePlanDeviceStatu?key={key}&token={Session.Token}";
+            var url = $"PurchasePlan/QueryPurchasePlanDeviceStatu?key={Uri.EscapeDataString(key ?? string.Empty)}&token={Session.Token}";
             var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             if (result.result != 1)
             {
@@ -382,7 +382,7 @@ namespace SYLERO.CarManager.BLL.PurchasePlanBLLS
 
             try
             {
-                var url = $"PurchasePlan/MultiQuery?keyword={keyword}&staffId={staffId}&minDt={minDt}&maxDt={maxDt}&token={Session.Token}";
+                var url = $"PurchasePlan/MultiQuery?keyword={Uri.EscapeDataString(keyword ?? string.Empty)}&staffId={staffId}&minDt={minDt}&maxDt={maxDt}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (result.result != 1)
                 {

@@ -23,7 +23,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 // The DateTime values are formatted with the current culture when interpolated, so
                 // the server receives whatever format the client machine uses.
                 var url =
-                    $"Statistics/GetDeviceStatisticByTime?pageIndex={pageIndex}&pageSize={pageSize}&startTime={startTime}&endTime={endTime}&keyword={keyword}&token={Session.Token}";
+                    $"Statistics/GetDeviceStatisticByTime?pageIndex={pageIndex}&pageSize={pageSize}&startTime={startTime}&endTime={endTime}&keyword={Uri.EscapeDataString(keyword ?? string.Empty)}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // The empty result is returned only when the call failed and also carried no data;
                 // a failed call that still has data goes on to be parsed.
@@ -69,7 +69,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/DeviceInStorageHistory?pageIndex={pageIndex}&pageSize={pageSize}&startTime={startTime}&endTime={endTime}&deviceId={deviceId}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<DeviceHistory>();
@@ -103,7 +103,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/DeviceOutStorageHistory?pageIndex={pageIndex}&pageSize={pageSize}&startTime={startTime}&endTime={endTime}&deviceId={deviceId}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<DeviceHistory>();
@@ -136,7 +136,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetAllOrders?type={type}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<ContractInfo>();
                 }
@@ -166,7 +166,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetOrderAndProjectOfDeviceStatistic?pageIndex={pageIndex}&pageSize={pageSize}&deviceId={deviceId}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<OutDeviceStatistic>();
@@ -198,9 +198,9 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
             try
             {
                 var url =
-                    $"Statistics/GetOutDeviceStatisticByProject?pageIndex={pageIndex}&pageSize={pageSize}&keyword={keyword}&token={Session.Token}";
+                    $"Statistics/GetOutDeviceStatisticByProject?pageIndex={pageIndex}&pageSize={pageSize}&keyword={Uri.EscapeDataString(keyword ?? string.Empty)}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<OutDeviceStatistic>();
@@ -234,7 +234,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetOutDeviceStatisticByOrderNo?pageIndex={pageIndex}&pageSize={pageSize}&contractNo={contractNo}&customerId={customerId}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<OutDeviceStatistic>();
@@ -269,7 +269,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetOutDebicesStatisticByProductionNo?pageIndex={pageIndex}&pageSize={pageSize}&productionNo={productionNo}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     total = 0;
                     return new List<OutDeviceStatistic>();
@@ -302,7 +302,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetOutDeviceStatisticsGoupByType?deviceId={deviceId}&projectNo={projectNo}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<DeviceHistory>();
                 }
@@ -331,7 +331,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetHistoryOutDeviceStatisticsGoupByType?deviceId={deviceId}&contractNo={contractNo}&customerId={customerId}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<DeviceHistory>();
                 }
@@ -360,7 +360,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetDeliverManagerInfosByDeviceAndContract?deviceId={deviceId}&contractId={contractId}&delivermanagerId={delivermanagerId}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<DeliverManagerInfo>();
                 }
@@ -389,7 +389,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Stock/GetProjectTaskNos?token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<string>();
                 }
@@ -418,7 +418,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetOutDeviceStatisticsGoupByProductionNo?deviceId={deviceId}&productionNo={productionNo}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<DeviceHistory>();
                 }
@@ -447,7 +447,7 @@ namespace SYLERO.CarManager.BLL.StatisticsBLLS
                 var url =
                     $"Statistics/GetoutDeviceStarageByContract?contractNo={contractNo}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != 1 && result.data == null)
+                if (result.result != 1 || result.data == null)
                 {
                     return new List<OutStorageInfo>();
                 }

@@ -14,7 +14,7 @@ namespace SYLERO.CarManager.BLL.UnqualifiedInfoBLLs
             try
             {
                 string url = string.Format("UnqualifiedInfo/GetUnqualifiedInfoByPages?pageIndex={0}&pageSize={1}&key={2}&token={3}",
-                    pageIndex, pageSize, keyWord, Session.Token);
+                    pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), Session.Token);
                 var httpResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (httpResult.result!=1 && httpResult.data==null)
                 {
@@ -51,7 +51,7 @@ namespace SYLERO.CarManager.BLL.UnqualifiedInfoBLLs
                 };
                 var httpResult = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("UnqualifiedInfo/GetUnqualifiedInfoByPages",
                     queryParam);
-                if (httpResult.result != 1 && httpResult.data == null)
+                if (httpResult.result != 1 || httpResult.data == null)
                 {
                     total = 0;
                     return null;
@@ -75,7 +75,7 @@ namespace SYLERO.CarManager.BLL.UnqualifiedInfoBLLs
                 string url = string.Format("UnqualifiedInfo/GetUnqualifiedInfoById?id={0}&token={1}", id,
                     Session.Token);;
                 var httpResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (httpResult.result != 1 && httpResult.data == null)
+                if (httpResult.result != 1 || httpResult.data == null)
                 {
                     return new UnqualifiedInfo();
                 }
@@ -104,7 +104,7 @@ namespace SYLERO.CarManager.BLL.UnqualifiedInfoBLLs
                 };
                 var httpResult = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("UnqualifiedInfo/ChangUnqualifiedInfoStatus",
                     queryParam);
-                if (httpResult.result != 1 && httpResult.data == null)
+                if (httpResult.result != 1 || httpResult.data == null)
                 {
                     return false;
                 }

@@ -19,12 +19,12 @@ namespace SYLERO.CarManager.BLL.UserBLLS
             try
             {
                 var url =
-                    $"Staff/GetStaffsByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyWorld}&token={Session.Token}";
+                    $"Staff/GetStaffsByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyWorld ?? string.Empty)}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Total is taken from the response before the data is checked, so a failed call
                 // that has no data still passes back whatever total the server sent.
                 total = result.total;
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return new List<StaffInfo>();
                 }
@@ -91,7 +91,7 @@ namespace SYLERO.CarManager.BLL.UserBLLS
             {
                 var param=new QueryParam(){PageIndex = pageIndex,PageSize = pageSize,Data =staff,Token=Session.Token};
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Staff/QueryStaffsByPage", param);
-                if ( result.data == null && result.result != 1)
+                if ( result.data == null || result.result != 1)
                 {
                     total = 0;
                     return new List<StaffInfo>();
@@ -151,7 +151,7 @@ namespace SYLERO.CarManager.BLL.UserBLLS
                 // Deserialization runs before the null check below, so null data throws here and
                 // the catch returns null, not an empty list.
                 var staff = JsonConvert.DeserializeObject<List<StaffInfo>>(result.data.ToString());
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     // A message box is shown from the business layer, so this method must be
                     // called on the UI thread.
@@ -181,7 +181,7 @@ namespace SYLERO.CarManager.BLL.UserBLLS
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // Null data throws in ToString before the check runs, and the catch returns null.
                 var staff = JsonConvert.DeserializeObject<StaffInfo>(result.data.ToString());
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return null;
                 }
@@ -205,7 +205,7 @@ namespace SYLERO.CarManager.BLL.UserBLLS
                 var url = $"Staff/GetStaffInfoById?&id={id}&token={Session.Token}";
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 var staff = JsonConvert.DeserializeObject<StaffInfo>(result.data.ToString());
-                if (result.data == null && result.result != 1)
+                if (result.data == null || result.result != 1)
                 {
                     return null;
                 }

@@ -12,7 +12,7 @@ namespace SYLERO.CarManager.BLL.UserBLLS
         public List<UserInfo> QueryByKeyWord(int pageIndex, int pageSize, string keyWorld, out int total)
         {
             
-            string url = $"User/GetUsersByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={keyWorld}&token={Session.Token}";
+            string url = $"User/GetUsersByPage?pageIndex={pageIndex}&pageSize={pageSize}&keyWord={Uri.EscapeDataString(keyWorld ?? string.Empty)}&token={Session.Token}";
             var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
             if (result.data == null) return new List<UserInfo>();

@@ -112,15 +112,13 @@ namespace SYLERO.CarProductAndRepair.BLL.DocmentBlls
             {
                 // keyWord is formatted into the query string as it stands, so characters such as &
                 // or = in it change the query sent.
-                var param = String.Format("Docment/GetDocmentInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWord, SYLERO.CarManager.Common.Session.Token);
+                var param = String.Format("Docment/GetDocmentInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), SYLERO.CarManager.Common.Session.Token);
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(param);
                 // total is read before the result check, so on a failed call it holds whatever the
                 // service put there rather than a fixed value.
                 total = customResult.total;
-                // Both conditions must hold to return early, so a null data with result 1 falls
-                // through and the ToString call below throws, landing in the catch where total
-                // becomes -1.
-                if (customResult.data == null && customResult.result != 1)
+                // Null data or a result other than 1 returns early.
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<DocumentInfo>();
                 }
@@ -186,9 +184,8 @@ namespace SYLERO.CarProductAndRepair.BLL.DocmentBlls
             {
                 var url = String.Format("Docment/GetAllDocmentInfos?token={0}", SYLERO.CarManager.Common.Session.Token);
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                // Early return needs both null data and a non-1 result; other combinations reach
-                // the deserialize step.
-                if (customResult.data == null && customResult.result != 1)
+                // Early return on null data or a non-1 result.
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<DocumentInfo>();
                 }
@@ -293,7 +290,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DocmentBlls
             {
                 var url = String.Format("Docment/GetAllDocmentTypes?token={0}", SYLERO.CarManager.Common.Session.Token);
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<DeviceType>();
                 }
@@ -325,7 +322,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DocmentBlls
                 // Same rules as the keyword query: total is copied before checking, and becomes -1
                 // only when an exception is caught.
                 total = customResult.total;
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<DocumentInfo>();
                 }

@@ -15,7 +15,7 @@ namespace SYLERO.CarProductAndRepair.BLL.FactoryBlls
             try
             {
                 var commandstr = string.Format("Factory/GetFactorysByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}",
-                       pageIndex, pageSize, keyWorld, Session.Token);
+                       pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
                 CustomResult results = HttpClientHelper.Instance.GetHttpResponseMessage(commandstr);
                 total = results.total; 
                 if (results.data == null && results.result != (int)ResultCodes.Success)

@@ -22,9 +22,8 @@ namespace SYLERO.CarProductAndRepair.BLL.PlatformBlls
         {
             try
             {
-                // The keyword goes into the query string as it is, without URL encoding. A keyword
-                // containing '&' or '=' would split into extra parameters.
-                string url = String.Format("Platform/GetPlatformsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&token={4}", pageIndex, pageSize, keyword, typeID,Session.Token);
+                // The keyword goes into the query string URL-escaped.
+                string url = String.Format("Platform/GetPlatformsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), typeID,Session.Token);
                 var data = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 // total is -1 on a non-success result, a null list or an exception, so callers can
                 // tell a failure from a true zero count.
@@ -60,10 +59,8 @@ namespace SYLERO.CarProductAndRepair.BLL.PlatformBlls
             {
                 QueryParam queryParam = new QueryParam() { PageIndex = pageIndex, PageSize = pageSize, Data = data ,Token=Session.Token};
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Platform/GetPlatformsByPage", queryParam);
-                // The early return needs both a null data and a non-success result. If only one
-                // holds, execution goes on, and a null data then throws at ToString and ends in
-                // the catch with total -1.
-                if (result.data == null && result.result != 1)
+                // The early return takes a null data or a non-success result.
+                if (result.data == null || result.result != 1)
                 {
                     total = -1;
                     return new List<PlatformCarInfo>();
@@ -211,9 +208,9 @@ namespace SYLERO.CarProductAndRepair.BLL.PlatformBlls
             {
                 // Same unpaged request as GetAllFactoryInfo, filtered by factoryName through the
                 // service's keyword search. The name is not URL encoded.
-                string url = String.Format("Factory/GetFactorysByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", 1, int.MaxValue, factoryName,Session.Token);
+                string url = String.Format("Factory/GetFactorysByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", 1, int.MaxValue, Uri.EscapeDataString(factoryName ?? string.Empty),Session.Token);
                 var data = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (data.data == null && data.result != 1)
+                if (data.data == null || data.result != 1)
                 {
                     return new List<FactoryInfo>();
                 }

@@ -29,7 +29,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
                 // be logged in before any method in this class is called.
                 string url = String.Format("Project/GetProjectsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", 1, int.MaxValue, string.Empty, Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (response.result != 1 && response.data == null)
+                if (response.result != 1 || response.data == null)
                 {
                     return new List<ProjectManagementInfo>();
                 }
@@ -107,9 +107,8 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
         {
             try
             {
-                // The keyword is inserted into the query string without URL encoding, so
-                // characters such as '&' or '#' in it change the request that is sent.
-                string url = String.Format("Production/GetProductionsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, staffId, Session.Token);
+                // The keyword is inserted into the query string URL-escaped.
+                string url = String.Format("Production/GetProductionsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), staffId, Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {
@@ -152,7 +151,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
             {
                 // The staff id comes from the logged-in user, so Session.LoginUser and its
                 // StaffInfo must be set, or the exception handler returns -1 and an empty list.
-                string url = String.Format("Production/GetProductionsOfManagerByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, Session.LoginUser.StaffInfo.Id, Session.Token);
+                string url = String.Format("Production/GetProductionsOfManagerByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.LoginUser.StaffInfo.Id, Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {
@@ -457,7 +456,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
                 // page and token, instead of building a query string.
                 QueryParam param = new QueryParam() { PageIndex = pageIndex, PageSize = pageSize, Data = data, Token = Session.Token };
                 var response = HttpClientHelper.Instance.PostHttpResponseMessage("Production/QueryProductionsByPage", param);
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     total = -1;
                     return new List<ProductionInfo>();
@@ -517,7 +516,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
                 // endpoint.
                 QueryParam param = new QueryParam { PageIndex = pageIndex, PageSize = pageSize, Data = data, Token = Session.Token };
                 var response = HttpClientHelper.Instance.PostHttpResponseMessage("Production/QueryHistoryProductionsByPage", param);
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     total = -1;
                     return new List<ProductionInfo>();
@@ -555,7 +554,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
                 // the body.
                 QueryParam param = new QueryParam { PageIndex = pageIndex, PageSize = pageSize, Data = data, Token = Session.Token };
                 var response = HttpClientHelper.Instance.PostHttpResponseMessage("Production/QueryProductionsOfManagerByPage", param);
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     total = -1;
                     return new List<ProductionInfo>();
@@ -802,8 +801,8 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
             total = 0;
             try
             {
-                // The keyword is appended to the query string without encoding.
-                string url = String.Format("Production/GetproductionsByManager?pageIndex={0}&pageSize={1}&staffId={2}&keyWord={3}&token={4}", pageIndex, pageSize, staffId, keyWord, Session.Token);
+                // The keyword is appended to the query string URL-escaped.
+                string url = String.Format("Production/GetproductionsByManager?pageIndex={0}&pageSize={1}&staffId={2}&keyWord={3}&token={4}", pageIndex, pageSize, staffId, Uri.EscapeDataString(keyWord ?? string.Empty), Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {
@@ -832,7 +831,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
             total = 0;
             try
             {
-                string url = String.Format("Production/GetproductionsOfApproved?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWord, Session.Token);
+                string url = String.Format("Production/GetproductionsOfApproved?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {
@@ -865,7 +864,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
             try
             {
                 // The staff id comes from the logged-in user's StaffInfo.
-                string url = String.Format("Production/GetProductionsOfAgreedAndSelfsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, keyword, Session.LoginUser.StaffInfo.Id, Session.Token);
+                string url = String.Format("Production/GetProductionsOfAgreedAndSelfsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.LoginUser.StaffInfo.Id, Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {
@@ -905,7 +904,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
                 // productions.
                 QueryParam param = new QueryParam { PageIndex = pageIndex, PageSize = pageSize, Data = data, Token = Session.Token };
                 var response = HttpClientHelper.Instance.PostHttpResponseMessage("/Production/QueryProductionsOfAgreedAndSelfsByPage", param);
-                if (response.data == null && response.result != 1)
+                if (response.data == null || response.result != 1)
                 {
                     total = -1;
                     return new List<ProductionInfo>();
@@ -941,8 +940,8 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
             try
             {
                 // Returns ProductionBuffer rows rather than ProductionInfo. The staff id comes
-                // from the session user, and the keyword is sent unencoded.
-                string url = String.Format("Production/GetProductionSystemsByCharger?pageIndex={0}&pageSize={1}&staffId={2}&keyword={3}&token={4}", pageIndex, pageSize, Session.LoginUser.StaffInfo.Id, keyword, Session.Token);
+                // from the session user, and the keyword is sent escaped.
+                string url = String.Format("Production/GetProductionSystemsByCharger?pageIndex={0}&pageSize={1}&staffId={2}&keyword={3}&token={4}", pageIndex, pageSize, Session.LoginUser.StaffInfo.Id, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {
@@ -979,7 +978,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductBlls
             {
                 // Paged overload of GetProductionDevicesOfProductor. It uses the same endpoint as
                 // the unpaged overload, adding the page, size and keyword.
-                string url = String.Format("Production/GetProductionDevicesOfProductor?pageIndex={0}&pageSize={1}&staffId={2}&keyword={3}&token={4}", pageIndex, pageSize, Session.LoginUser.StaffInfo.Id, keyword, Session.Token);
+                string url = String.Format("Production/GetProductionDevicesOfProductor?pageIndex={0}&pageSize={1}&staffId={2}&keyword={3}&token={4}", pageIndex, pageSize, Session.LoginUser.StaffInfo.Id, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 var response = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (response.result != 1)
                 {

@@ -131,7 +131,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductTicketBlls
                 }
                 // keyWord is inserted without URL encoding, so characters such as '&' or '#' would
                 // split or cut the query string.
-                string url = string.Format("ProductTicket/GetProductTicketInfoBypage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&statue={4}&CompletionStatuss={5}&token={6}", pageIndex, pageSize, keyWord, staffId, status, CompletionStatusstr, Session.Token);
+                string url = string.Format("ProductTicket/GetProductTicketInfoBypage?pageIndex={0}&pageSize={1}&keyWord={2}&staffId={3}&statue={4}&CompletionStatuss={5}&token={6}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), staffId, status, CompletionStatusstr, Session.Token);
 
                 CustomResult httpResponse = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (httpResponse.result != 1)
@@ -166,9 +166,8 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductTicketBlls
                     Token = Session.Token
                 };
                 CustomResult httpResponse = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("ProductTicket/GetProductTicketInfoBypage", queryParam);
-                // Bails out only when both data is missing and result is not 1; any other missing
-                // data reaches ToString below, throws, and ends in the catch with total -1.
-                if (httpResponse.data == null && httpResponse.result != 1)
+                // Bails out when data is missing or result is not 1.
+                if (httpResponse.data == null || httpResponse.result != 1)
                 {
                     total = -1;
                     return new List<ProductTicketInfo>();

@@ -55,7 +55,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductionBlls
             {
                  // Page 1 with int.MaxValue as the page size asks for every match in one page, so
                  // the keyword search is not paged.
-                 string method = string.Format("Project/GetProjectsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", 1, int.MaxValue, project,Session.Token);
+                 string method = string.Format("Project/GetProjectsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", 1, int.MaxValue, Uri.EscapeDataString(project ?? string.Empty),Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(method);
                 if (result.result!=1)
                 {
@@ -89,7 +89,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductionBlls
         {
             try
             {
-                string method = string.Format("Production/GetProductionsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&&token={3}", pageIndex, pageSize, keyword, Session.Token);
+                string method = string.Format("Production/GetProductionsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(method);
                 if (!(result.result == 1))
                 {
@@ -177,7 +177,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductionBlls
         {
             try
             {
-                string method = string.Format("ProjectTeam/GetProjectTeamInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyword,Session.Token);
+                string method = string.Format("ProjectTeam/GetProjectTeamInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty),Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(method);
                 if (!(result.result == 1))
                 {
@@ -600,7 +600,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProductionBlls
             try
             {
                 string url = string.Format("Production/SimpleQueryRecode?pageIdx={0}&pageSz={1}&keyword={2}&status={3}&showHide={4}&token={5}",
-                    pageIdx,pageSz,keyword,status,showHide,Session.Token);
+                    pageIdx,pageSz,Uri.EscapeDataString(keyword ?? string.Empty),status,showHide,Session.Token);
                 CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 total = result.total;
                 if (!(result.result == 1))

@@ -212,7 +212,7 @@ namespace SYLERO.CarProductAndRepair.BLL.ProducttionTaskBlls
             try
             {
                 string url = string.Format("/Manufacture/GetProductionTasksByCharger?pageIndex={0}&pageSize={1}&staffId={2}&systemId={3}&status={4}&keyword={5}&token={6}",
-                    pageIndex, pageSize, staffID, SystemID, status, keyword, Session.Token);
+                    pageIndex, pageSize, staffID, SystemID, status, Uri.EscapeDataString(keyword ?? string.Empty), Session.Token);
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (customResult.result != 1)
                 {

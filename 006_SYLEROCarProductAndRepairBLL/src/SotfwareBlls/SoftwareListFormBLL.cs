@@ -30,7 +30,7 @@ namespace SYLERO.CarProductAndRepair.BLL.SotfwareBlls
             {
                 // A typeId goes into the query string next to the keyword, so the type filter and
                 // keyword search are combined on the server.
-                string url = string.Format("SoftWare/GetSoftWaresByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&token={4}", pageIndex, pageSize, keyword, tpyeID, Session.Token);
+                string url = string.Format("SoftWare/GetSoftWaresByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), tpyeID, Session.Token);
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
                 if (customResult.result != 1)
                 {

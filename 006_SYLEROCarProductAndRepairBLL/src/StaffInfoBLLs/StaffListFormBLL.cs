@@ -29,13 +29,13 @@ namespace SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs
             {
                 // The keyword is inserted into the query string as given. The server applies the
                 // paging, so pageIndex and pageSize pass through unchanged.
-                string url = string.Format("Staff/GetStaffsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, keyWorld, Session.Token);
+                string url = string.Format("Staff/GetStaffsByPage?pageIndex={0}&pageSize={1}&keyWord={2}&token={3}", pageIndex, pageSize, Uri.EscapeDataString(keyWorld ?? string.Empty), Session.Token);
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 // Total is taken from the response before the data check, so it is set even when
                 // the list that comes back is empty.
                 total = customResult.total;
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<StaffInfo>();
                 }
@@ -127,7 +127,7 @@ namespace SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs
                     Token = Session.Token
                 };
                 CustomResult customResult = HttpClientHelper.Instance.PostHttpResponseMessage<QueryParam>("Staff/QueryStaffsByPage", param);
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     total = 0;
                     return new List<StaffInfo>();
@@ -191,7 +191,7 @@ namespace SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 List<StaffInfo> staffInfo = JsonConvert.DeserializeObject<List<StaffInfo>>(customResult.data.ToString());
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return new List<StaffInfo>();
                 }
@@ -219,7 +219,7 @@ namespace SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 StaffInfo staffInfo = JsonConvert.DeserializeObject<StaffInfo>(customResult.data.ToString());
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return null;
                 }
@@ -245,7 +245,7 @@ namespace SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs
                 CustomResult customResult = HttpClientHelper.Instance.GetHttpResponseMessage(url);
 
                 // The response is checked here, before anything is deserialized.
-                if (customResult.data == null && customResult.result != 1)
+                if (customResult.data == null || customResult.result != 1)
                 {
                     return null;
                 }

@@ -24,7 +24,7 @@ namespace SYLERO.CarProductAndRepair.BLL.SystemBlls
         /// <returns>集合</returns>
         public List<SystemInfo> GetSystemInfosByPage(int pageIndex, int pageSize, string keyWord, int typeId, int staffId, out int totle)
         {
-            string url = string.Format("System/GetSystemInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&staffId={4}&token={5}", pageIndex, pageSize, keyWord, typeId, staffId, Session.Token);
+            string url = string.Format("System/GetSystemInfosByPage?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&staffId={4}&token={5}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), typeId, staffId, Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             totle = result.total;
             if (result.data == null) return new List<SystemInfo>();
@@ -44,7 +44,7 @@ namespace SYLERO.CarProductAndRepair.BLL.SystemBlls
         /// <returns>集合</returns>
         public List<SystemInfo> GetSystemInfosByPageOfManager(int pageIndex, int pageSize, string keyWord, int typeId,int staffId, out int totle)
         {
-            string url = string.Format("System/GetSystemInfosByPageOfManager?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&staffId={4}&token={5}", pageIndex, pageSize, keyWord, typeId,staffId, Session.Token);
+            string url = string.Format("System/GetSystemInfosByPageOfManager?pageIndex={0}&pageSize={1}&keyWord={2}&typeId={3}&staffId={4}&token={5}", pageIndex, pageSize, Uri.EscapeDataString(keyWord ?? string.Empty), typeId,staffId, Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             totle = result.total;
             if (result.data == null) return new List<SystemInfo>();
@@ -213,7 +213,7 @@ namespace SYLERO.CarProductAndRepair.BLL.SystemBlls
         /// <returns>集合</returns>
         public List<SystemInfo> GetHistorySystemInfosBySystemId(int pageIndex, int pageSize, string keyword, int systemId, out int total)
         {
-            string url = string.Format("System/GetHistorySystemInfosBySystemId?pageIndex={0}&pageSize={1}&key={2}&systemId={3}&token={4}", pageIndex, pageSize, keyword, systemId, Session.Token);
+            string url = string.Format("System/GetHistorySystemInfosBySystemId?pageIndex={0}&pageSize={1}&key={2}&systemId={3}&token={4}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), systemId, Session.Token);
             CustomResult result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
             total = result.total;
             if (result.data == null) return new List<SystemInfo>();
