@@ -35,7 +35,8 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             // Returns null when Excel cannot be created or any step throws.
             int colCount = 0;
             //创建Excel对象
-            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            try { xlApp = new Microsoft.Office.Interop.Excel.Application(); } catch (Exception) { }
             if (xlApp == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -31,7 +31,8 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
             // 5 hold the header, row 6 stays empty, row 7 holds the column titles and materials
             // start at row 8.
             int columnCount = 0;
-            Excel.Application excel = new Excel.Application();//创建Excel对象  
+            Excel.Application excel = null;
+            try { excel = new Excel.Application(); } catch (System.Runtime.InteropServices.COMException) { }//创建Excel对象  
             if (excel == null)
             {
                 XtraMessageBox.Show("无法创建Excel对象,可能您的计算机未安装Excel!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -26,7 +26,8 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
         private Microsoft.Office.Interop.Excel.Application GetBoorwExportExcel()
         {
             int Colnum = 0;
-            Microsoft.Office.Interop.Excel.Application myxls = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application myxls = null;
+            try { myxls = new Microsoft.Office.Interop.Excel.Application(); } catch (System.Runtime.InteropServices.COMException) { }
             // When no instance is obtained, the user is warned and the method returns null.
             if (myxls == null) //无法创建Excel对象可能您的电脑没有安装Excel
             {

@@ -39,7 +39,8 @@ namespace SYLERO.CarRepair.Client.RepairService.MyMission
 
         private void toolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            try { xlApp = new Microsoft.Office.Interop.Excel.Application(); } catch (Exception) { }
             if (xlApp == null)
             {
                 XtraMessageBox.Show("无法创建Excel对象,您的计算机未安装Excel!");
