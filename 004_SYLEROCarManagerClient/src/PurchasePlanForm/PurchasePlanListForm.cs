@@ -204,6 +204,7 @@ namespace SYLERO.CarManager.Client.PurchasePlanForm
                 return;
             }
             e.Value = e.Value.ToString();
+            e.Handled = true;
         }
         /// <summary>
         /// Writes the new status to the device on the focused row of the device grid as soon as a
