@@ -89,14 +89,13 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
                         foreach (PdfPageBase page in doc1.Pages)
                         {
                             // Each converted page is drawn onto a new 1800 x 1000 page with
-                            // 50-point margins. The result goes into doc, but only doc1 is saved
-                            // below.
+                            // 50-point margins. The result goes into doc, which is saved below.
                             PdfPageBase newPage = doc.Pages.Add(new System.Drawing.SizeF(1800, 1000), new PdfMargins(50, 50));
                             page.CreateTemplate().Draw(newPage, new PointF(0, 0));
                         }
 
                         //保存文档      
-                        doc1.SaveToFile(_fileName);
+                        doc.SaveToFile(_fileName);
                         doc1.Close();
                     }
 
