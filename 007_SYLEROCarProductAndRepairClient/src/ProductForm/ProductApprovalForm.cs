@@ -283,7 +283,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             if (gridView.RowCount == 0)
             {
                 Font font = new System.Drawing.Font("微软雅黑", 10, System.Drawing.FontStyle.Bold);
-                Rectangle rect = new Rectangle(e.Bounds.Top - 20, e.Bounds.Left + 25, e.Bounds.Right - 5, e.Bounds.Height);
+                Rectangle rect = new Rectangle(e.Bounds.Left + 25, e.Bounds.Top + 20, e.Bounds.Width - 5, e.Bounds.Height);
                 e.Graphics.DrawString("没有查询到数据！", font, Brushes.Black, rect);
             }
         }

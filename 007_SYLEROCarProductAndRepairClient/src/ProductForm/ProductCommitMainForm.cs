@@ -444,7 +444,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductForm
             if (this.gridView.RowCount == 0)
             {
                 Font f = new Font("微软雅黑", 10, FontStyle.Bold);
-                Rectangle rect = new Rectangle(e.Bounds.Top - 20, e.Bounds.Left + 25, e.Bounds.Right - 5, e.Bounds.Height);
+                Rectangle rect = new Rectangle(e.Bounds.Left + 25, e.Bounds.Top + 20, e.Bounds.Width - 5, e.Bounds.Height);
                 e.Graphics.DrawString("没有查询到数据！", f, Brushes.Black, rect);
 
             }
