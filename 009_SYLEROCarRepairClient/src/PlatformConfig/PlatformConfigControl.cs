@@ -30,7 +30,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         /// <summary>
         /// 选择的GroupBox
         /// </summary>
-        private GroupBox SelectedGroupBox = null;
+        private GroupControl SelectedGroupBox = null;
 
         /// <summary>
         /// 安装计划信息
@@ -82,7 +82,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 if (IsReadOnly) return;
                 GridControl gridControl = sender as GridControl;
                 if (gridControl == null) return;
-                GroupBox groupBox = gridControl.Parent as GroupBox;
+                GroupControl groupBox = gridControl.Parent as GroupControl;
                 if (groupBox == null) return;
                 SetSelectedBorder(groupBox);
 
@@ -104,7 +104,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             {
                 foreach (Object item in this.panel_Group.Controls)
                 {
-                    GroupBox groupBox = item as GroupBox;
+                    GroupControl groupBox = item as GroupControl;
                     if (groupBox == null)
                     {
                         continue;
@@ -122,7 +122,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         /// 设置选中分组框的边框
         /// </summary>
         /// <param name="group"></param>
-        private void SetSelectedBorder(GroupBox group)
+        private void SetSelectedBorder(GroupControl group)
         {
             // Each group panel's border and every caption are reset first, so that only one group
             // appears selected.
@@ -136,7 +136,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 panel.BorderStyle = BorderStyle.None;
                 foreach (Object groupItem in panel.Controls)
                 {
-                    GroupBox groupBox = groupItem as GroupBox;
+                    GroupControl groupBox = groupItem as GroupControl;
                     if (groupBox == null)
                     {
                         continue;
@@ -788,7 +788,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         {
             try
             {
-                var group = sender as GroupBox;
+                var group = sender as GroupControl;
                 if (group == null)
                     return;
                 SetSelectedBorder(group);
@@ -1350,7 +1350,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 // foreach throws. The match is again by caption.
                 foreach (Panel item in this.panel_Group.Controls)
                 {
-                    foreach (GroupBox item1 in item.Controls)
+                    foreach (GroupControl item1 in item.Controls)
                     {
                         if (item1.Text == SelectedGroupBox.Text)
                         {
@@ -1390,7 +1390,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 item.BorderStyle = BorderStyle.None;
                 foreach (Object groupItem in item.Controls)
                 {
-                    GroupBox groupBox = groupItem as GroupBox;
+                    GroupControl groupBox = groupItem as GroupControl;
                     if (groupBox == null)
                     {
                         continue;
@@ -1401,9 +1401,9 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             Panel panel = sender as Panel;
             // The first child of a group panel is expected to be its GroupBox. Only then is the
             // box marked as selected.
-            if (panel.Controls[0] is GroupBox)
+            if (panel.Controls[0] is GroupControl)
             {
-                GroupBox groupBox = panel.Controls[0] as GroupBox;
+                GroupControl groupBox = panel.Controls[0] as GroupControl;
                 SetSelectedBorder(groupBox);
             }
             panel.BorderStyle = BorderStyle.FixedSingle;
@@ -1632,9 +1632,9 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 panel = csch.CreateSystemInfoPanel(platSystem, out height, isReadOnly, historyInfo, type, false);
                 foreach (var item in panel.Controls)
                 {
-                    if (!(item is GroupBox))
+                    if (!(item is GroupControl))
                         continue;
-                    GroupBox gBox = item as GroupBox;
+                    GroupControl gBox = item as GroupControl;
                     gBox.MouseClick += new MouseEventHandler(this.GroupBox_MouseClick);
                     foreach (var item1 in gBox.Controls)
                     {
@@ -1706,7 +1706,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
         {
             var gridControl = sender as GridControl;
             if (gridControl == null) return;
-            var groupBox = gridControl.Parent as GroupBox;
+            var groupBox = gridControl.Parent as GroupControl;
             if (groupBox == null) return;
             // Clicking a system grid selects its enclosing group, the same as clicking the box.
             GroupBox_MouseClick(groupBox, null);
@@ -1714,7 +1714,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
 
         private void GroupBox_MouseClick(object sender, MouseEventArgs e)
         {
-            GroupBox groupBox = sender as GroupBox;
+            GroupControl groupBox = sender as GroupControl;
             if (groupBox == null)
                 return;
             //清除其他控件的选中状态
@@ -1722,7 +1722,7 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
             if (panel == null) return;
             foreach (Object item in panel.Controls)
             {
-                GroupBox item1 = item as GroupBox;
+                GroupControl item1 = item as GroupControl;
                 if (item1 == null)
                     continue;
                 item1.ForeColor = Color.Black;
@@ -1756,9 +1756,9 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                 Panel panel = csch.CreateSystemInfoPanel(platSystem, out height, isReadOnly);
                 foreach (var item in panel.Controls)
                 {
-                    if (!(item is GroupBox))
+                    if (!(item is GroupControl))
                         continue;
-                    GroupBox gBox = item as GroupBox;
+                    GroupControl gBox = item as GroupControl;
                     gBox.MouseClick += new MouseEventHandler(this.GroupBox_MouseClick);
                     foreach (var item1 in gBox.Controls)
                     {
@@ -2101,9 +2101,9 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                         }
 
                     }
-                    if (item1 is DateTimePicker)
+                    if (item1 is DateEdit)
                     {
-                        DateTimePicker time = item1 as DateTimePicker;
+                        DateEdit time = item1 as DateEdit;
                         if (time == null)
                         {
                             continue;
@@ -2112,10 +2112,10 @@ namespace SYLERO.CarRepair.Client.PlatformConfig
                         {
 
                             case "textBox_DateOfProduction":
-                                this._installPlanInfo.DateOfProduction = time.Value;
+                                this._installPlanInfo.DateOfProduction = time.DateTime;
                                 break;
                             case "textBox_LastYearlyInspectionDate":
-                                this._installPlanInfo.LastYearlyInspectionDate = time.Value;
+                                this._installPlanInfo.LastYearlyInspectionDate = time.DateTime;
                                 break;
                             default:
                                 break;
