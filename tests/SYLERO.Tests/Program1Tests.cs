@@ -349,6 +349,16 @@ namespace SYLERO.Tests
             Assert.Equal(4, line.Num);
             Assert.Equal(45.2m, line.TaxAmount);
             Assert.Equal(unknown, Client.StorageListForm.InStorage.ImportInStorage.NotInSystems.Single().DeviceNo);
+
+            // A sheet with only the code and quantity columns is imported too.
+            book = new XSSFWorkbook();
+            var bare = book.CreateSheet("Sheet1");
+            bare.CreateRow(0).CreateCell(0).SetCellValue("物料编码");
+            bare.GetRow(0).CreateCell(1).SetCellValue("实际收货数量");
+            bare.CreateRow(1).CreateCell(0).SetCellValue(device.No);
+            bare.GetRow(1).CreateCell(1).SetCellValue("2");
+            using (var f = File.Create(path)) book.Write(f);
+            Assert.Equal(2, Dialogs.Close(() => Client.StorageListForm.InStorage.ImportInStorage.ReadExcelOfMaterials(path)).Single().Num);
         }
 
         [Fact]
@@ -359,7 +369,11 @@ namespace SYLERO.Tests
             OutStorageInfo order = OutStore(device, 2, 0, Unique("T"));
             Assert.StartsWith("CK", order.No);
             order.Statue = StatueType.Commit;
+            // The day's hundredth number is followed by the 101st.
+            string day = "CK" + DateTime.Now.ToString("yyyyMMdd");
+            order.No = day + "100";
             Assert.True(new OutStorageBLL().Submit(new List<OutStorageInfo> { order }));
+            Assert.Equal(day + "101", OutStorageBLL.CreateOutnStoragNo());
             Assert.Equal(StatueType.Submit, new OutStorageBLL().GetOutStorageInfoById(order.Id).Statue);
 
             // 审核出库 lists submitted orders; its pass makes them 已通过出库.
@@ -444,6 +458,26 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void CountSheetComparisonKeepsItsSearchWhenThePageTurns()
+        {
+            // 30 of the 60 differing rows match the search: page 2 holds its last 5; page 0 typed in the box is page 1.
+            var rows = Enumerable.Range(0, 60).Select(i => new StockInfoEx { DeviceCode = (i % 2 == 0 ? "A" : "B") + i, DeviceName = "", ModelName = "" }).ToList();
+            using (var form = new Client.InventoryQueryListForm.CompareStoresForm { AllErrorStockes = rows })
+            {
+                form.Show();
+                Named<TextEdit>(form, "textEdit_Search").Text = "A";
+                Click(form, "simpleButton_Query");
+                var pages = Named<Client.PublicCtl.PageCtrl>(form, "pageCtrl1");
+                Named<Control>(pages, "text_PageIndex").Text = "2";
+                var shown = ((IEnumerable<StockInfoEx>)Named<DevExpress.XtraGrid.GridControl>(form, "gridControl_Stores").DataSource).ToList();
+                Assert.Equal(5, shown.Count);
+                Assert.All(shown, s => Assert.StartsWith("A", s.DeviceCode));
+                Named<Control>(pages, "text_PageIndex").Text = "0";
+                Assert.Equal(1, pages.PageIndex);
+            }
+        }
+
+        [Fact]
         public void BorrowAndReturnWithNotifyDays()
         {
             var outBll = new OutStorageBLL();
@@ -455,6 +489,11 @@ namespace SYLERO.Tests
             OutStorageInfo plain = OutStore(device, 1, 0, Unique("T"));
             OutStorageInfo borrow = OutStore(device, 1, 1, Unique("T"));
             Assert.StartsWith("JL", borrow.No);
+            // A passed borrow is overdue after its return date, not seven days after its approval.
+            var slip = new OutStorageInfo { Type = 1, Statue = StatueType.已通过出库, ApprovalDate = DateTime.Today.AddDays(-10), RebackDate = DateTime.Today };
+            Assert.NotEqual("已逾期", slip.StrState);
+            slip.RebackDate = DateTime.Today.AddDays(-1);
+            Assert.Equal("已逾期", slip.StrState);
             int total;
             List<OutStorageInfo> borrows = new BorrowBll().GetAllBorrowOrderInfos(1, 100, "", out total);
             Assert.Contains(borrows, o => o.Id == borrow.Id);
@@ -676,6 +715,11 @@ namespace SYLERO.Tests
                 Named<TextEdit>(form, "textEdit_keyword").Text = device.No;
                 Click(form, "simpleButton_Query");
                 var point = Named<ChartControl>(form, "chartControl_RK").Series.Single().Points.Single();
+                Assert.Equal(6.0, typeof(SeriesPoint).GetProperty("Value", Hidden).GetValue(point));
+                // From a day after today's date last year: the yearly trend has this year's point too.
+                Named<DateEdit>(form, "dateEdit_Start").DateTime = DateTime.Today.AddYears(-1).AddDays(1);
+                Click(form, "simpleButton_Query");
+                point = Named<ChartControl>(form, "chartControl_RK").Series.Single().Points.Last();
                 Assert.Equal(6.0, typeof(SeriesPoint).GetProperty("Value", Hidden).GetValue(point));
             }
         }

@@ -16,6 +16,7 @@ using SYLERO.CarProductAndRepair.BLL.DeliveBlls;
 using SYLERO.CarProductAndRepair.BLL.DocmentBlls;
 using SYLERO.CarProductAndRepair.BLL.PlatformBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductBlls;
+using SYLERO.CarProductAndRepair.BLL.ProductionKnotBlls;
 using SYLERO.CarProductAndRepair.BLL.ProductTicketBlls;
 using SYLERO.CarProductAndRepair.BLL.SoftwareBlls;
 using SYLERO.CarProductAndRepair.BLL.SotfwareBlls;
@@ -150,19 +151,31 @@ namespace SYLERO.Tests
         [Fact]
         public void GanttOfAnApprovedProductionShowsTheApprovalBar()
         {
-            ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo
+            Func<ProductionInfo, IEnumerable<string>> bars = production =>
+            {
+                using (var form = new ProductionProjectMainForm())
+                {
+                    // as a click on the production's row does
+                    typeof(ProductionProjectMainForm).GetField("_selectedProduction", Hidden).SetValue(form, production);
+                    typeof(ProductionProjectMainForm).GetMethod("InitGantChart", Hidden).Invoke(form, new object[] { production });
+                    object project = typeof(ProductionProjectMainForm).GetField("_mProject", Hidden).GetValue(form);
+                    var tasks = (IEnumerable)project.GetType().GetProperty("Tasks", Hidden).GetValue(project);
+                    return tasks.Cast<GanttChart.Task>().Select(t => t.Name).ToList();
+                }
+            };
+            ProductionInfo approved = ProductBLL.AddProducInfomation(new ProductionInfo
             {
                 Name = Unique("甘特"), Status = ProjectStatusEnum.正常, ApplicatDate = DateTime.Today.AddDays(-3), ApprovalDate = DateTime.Today
             });
-            using (var form = new ProductionProjectMainForm())
+            Assert.Equal(new[] { approved.Name + "计划", "项目任务审批" }, bars(approved));
+
+            // A closing request of a project with no in-storage order still gets its closing-approval bar.
+            ProductionInfo closing = ProductBLL.AddProducInfomation(new ProductionInfo
             {
-                // as a click on the production's row does
-                typeof(ProductionProjectMainForm).GetField("_selectedProduction", Hidden).SetValue(form, production);
-                typeof(ProductionProjectMainForm).GetMethod("InitGantChart", Hidden).Invoke(form, new object[] { production });
-                object project = typeof(ProductionProjectMainForm).GetField("_mProject", Hidden).GetValue(form);
-                var tasks = (IEnumerable)project.GetType().GetProperty("Tasks", Hidden).GetValue(project);
-                Assert.Equal(new[] { production.Name + "计划", "项目任务审批" }, tasks.Cast<GanttChart.Task>().Select(t => t.Name));
-            }
+                Name = Unique("结题"), Status = ProjectStatusEnum.被打回, ApplicatDate = DateTime.Today.AddDays(-3), ApprovalDate = DateTime.Today.AddDays(-2), AllSureTime = DateTime.Today.AddDays(-1)
+            });
+            Assert.True(new ProductionKnotBLL().AplicationKnotProduction(new ProductionKnotInfo { ProductionId = closing.Id, CreatDate = DateTime.Today, ApprovedDate = DateTime.Today }));
+            Assert.Contains("结题审批", bars(closing));
         }
 
         [Fact]

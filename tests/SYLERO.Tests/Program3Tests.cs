@@ -221,6 +221,13 @@ namespace SYLERO.Tests
             Assert.True(plansBll.Add(new PlanTeamInfo { PlanId = plan.Id, Name = plan.Name,
                 ProjectMenbers = new List<ProjectMenber> { new ProjectMenber { StaffId = me.Id, StaffName = me.Name, IsCharger = true } } }));
             PlanTaskInfo task = plan.PlanGroupInfos[0].PlanTaskInfos[0];
+            // A worker's save puts the plan in progress.
+            using (var form = new TaskTypeMainForm(plan, task, false))
+            {
+                form.Show();
+                Click(form, "button_save");
+            }
+            Assert.Equal(PlanStatus.InProgress, planBll.GetPlanInfoById(plan.Id).Status);
             using (var form = new TaskTypeMainForm(plan, task, true))
             {
                 form.Show();
@@ -316,6 +323,38 @@ namespace SYLERO.Tests
             int device = task.OutStorageInfos.Single().OutMaterials.Single().DeviceId;
             Assert.Empty(inventory.GetPositionOfDeviceStoreInfosByDeviceId(device));
             Assert.Equal(-1, inventory.SearchStorageMargin(device));
+        }
+
+        [Fact]
+        public void RepairOrderDeletedFromThePlanListIsTheSelectedOne_NotTheFocusedOne()
+        {
+            string name = Unique("返修");
+            int kept = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "甲", Status = RepairStatus.已提交 });
+            int deleted = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "乙", Status = RepairStatus.已提交 });
+            Session.IsLocale = true;
+            try
+            {
+                using (var plans = new ServicePlanListForm())
+                {
+                    plans.Show();
+                    ((Control)Field(plans, "keyword_textBox")).Text = name;
+                    Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
+                    var rows = (GridView)Field(plans, "gridView_repair");
+                    int focus = Enumerable.Range(0, 2).Single(i => ((RepairOrderInfo)rows.GetRow(i)).Id == kept);
+                    // The focus stays on one row while the other alone is selected, as after a ctrl-click.
+                    rows.FocusedRowHandle = focus;
+                    rows.ClearSelection();
+                    rows.SelectRow(1 - focus);
+                    Assert.Equal(new[] { 1 - focus }, rows.GetSelectedRows());
+                    Dialogs.Close(() => Call(plans, "del_simpleButton_Click", null, EventArgs.Empty));
+                }
+            }
+            finally
+            {
+                Session.IsLocale = false;
+            }
+            Assert.NotNull(ReportRepairBLLS.Instance.QueryById(kept));
+            Assert.Null(ReportRepairBLLS.Instance.QueryById(deleted));
         }
 
         [Fact]
