@@ -279,14 +279,4 @@ namespace SYLERO.CarManager.Common.Helpers
         Success = 1
     }
 
-    /// <summary>
-    /// 服务返回结果代码（CustomResult.result）
-    /// </summary>
-    public enum CheckStudentEnum : int
-    {
-        /// <summary>
-        /// 成功
-        /// </summary>
-        Success = 1
-    }
 }

@@ -23,7 +23,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
         {
             QueryParam param = new QueryParam() { Data =addObj,Token=Session.Token};
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Check/AddCheckInfo", param);
-            if (result.result !=(int)CheckStudentEnum.Success)
+            if (result.result !=(int)ResultCodes.Success)
             {
                 return -1;
             }
@@ -43,7 +43,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
                 // AddDeviceAndDeliverInfo.
                 QueryParam param = new QueryParam() { Data = records,PageIndex=checkId, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Check/AddRecordAndCheckInfo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -63,7 +63,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
         {
             QueryParam param = new QueryParam() { Data = addObj, Token = Session.Token };
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Check/ModifyCheckInfo", param);
-            if (result.result !=(int)CheckStudentEnum.Success)
+            if (result.result !=(int)ResultCodes.Success)
             {
                 return false;
             }
@@ -80,7 +80,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
             // result code.
             QueryParam param = new QueryParam() { Data = addObj, Token = Session.Token };
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Check/DeleteCheckInfo", param);
-            if (result.result != (int)CheckStudentEnum.Success)
+            if (result.result != (int)ResultCodes.Success)
                 return false;
             return true;
         }
@@ -97,7 +97,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
             {
                 string url = string.Format("Check/GetCheckInfosByPage?pageIndex={0}&pageSize={1}&systemId={2}&token={3}", pageIndex, pageSize, systemId, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<CheckInfo>();
                 }
@@ -124,7 +124,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
             // The id itself is posted as Data, not a wrapping object.
             QueryParam param = new QueryParam() { Data = productionSystemId, Token = Session.Token };
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Check/SureChecked", param);
-            if (result.result != (int)CheckStudentEnum.Success)
+            if (result.result != (int)ResultCodes.Success)
             {
                 return false;
             }
@@ -141,7 +141,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
             // "null" payload, and throws for malformed JSON.
             string url = string.Format("Check/QueryById?Id={0}&token={1}", ID, Session.Token);
             var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-            if (result.result != (int)CheckStudentEnum.Success)
+            if (result.result != (int)ResultCodes.Success)
                 return null;
             else
                 return JsonConvert.DeserializeObject<CheckInfo>(result.data.ToString());
@@ -157,7 +157,7 @@ namespace SYLERO.CarProductAndRepair.BLL.CheckBlls
             {
                 string url = string.Format("Check/GetResCheckInfos?reordId={0}&token={1}",reordId,Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<CheckInfo>();
                 }

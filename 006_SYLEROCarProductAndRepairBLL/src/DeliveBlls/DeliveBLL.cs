@@ -24,7 +24,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
         {
             QueryParam param = new QueryParam() { Data =addObj,Token=Session.Token};
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/AddDeliverInfo", param);
-            if (result.result !=(int)CheckStudentEnum.Success)
+            if (result.result !=(int)ResultCodes.Success)
             {
                 return -1;
             }
@@ -46,7 +46,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 // side must read PageIndex as the delivery id for this endpoint.
                 QueryParam param = new QueryParam() { Data = records,PageIndex=deliverId, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/AddDeviceAndDeliverInfo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -71,7 +71,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             // reach the caller.
             QueryParam param = new QueryParam() { Data = Obj,Token=Session.Token };
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/ModifyDeliverInfo", param);
-            if (result.result != (int)CheckStudentEnum.Success)
+            if (result.result != (int)ResultCodes.Success)
             {
                 return false;
             }
@@ -88,7 +88,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             // object is passed.
             QueryParam param = new QueryParam() { Data = obj,Token=Session.Token };
             var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/DeleteDeliverInfos", param);
-            if (result.result != (int)CheckStudentEnum.Success)
+            if (result.result != (int)ResultCodes.Success)
             {
                 return false;
             }
@@ -109,7 +109,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 // ids must not contain characters that break a query string.
                 string url = string.Format("Deliver/GetDeliverInfosByPage?pageIndex={0}&pageSize={1}&systemId={2}&token={3}",pageIndex,pageSize,systemId,Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<DeliverInfo>();
                 }
@@ -142,7 +142,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 // The query key is spelled "reordId" and must match what the service expects.
                 string url = string.Format("Deliver/GetResDeliverInfos?reordId={0}&token={1}",reordId,Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<DeliverInfo>();
                 }
@@ -172,7 +172,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 QueryParam param = new QueryParam() { Data = model, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/AddDeliverManagerInfo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return -1;
                 }
@@ -198,7 +198,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 QueryParam param = new QueryParam() { Data = model, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/ModifyDeliverManagerInfo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -223,7 +223,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 QueryParam param = new QueryParam() { Data = model, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/ChangeContractNo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -249,7 +249,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 // delete is possible, and one bool covers all of it.
                 QueryParam param = new QueryParam() { Data = models, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/DeleteDeliverManagerInfo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -272,7 +272,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 QueryParam param = new QueryParam() { Data = model, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/ChangeStatueDeliverManagerInfo", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -295,7 +295,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 QueryParam param = new QueryParam() { Data = model, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/ProgressStatue", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -336,7 +336,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                     pageIndex, pageSize, Session.LoginUser.StaffId, Uri.EscapeDataString(keyword ?? string.Empty), start, end, Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<DeliverManagerInfo>();
                 }
@@ -369,7 +369,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 // Paging and the current staff id travel in QueryParam fields rather than the URL.
                 QueryParam param = new QueryParam() { Data = model, PageIndex = pageIndex, PageSize = pageSize, UserId = Session.LoginUser.StaffId, Token = Session.Token };
                 var result = HttpClientHelper.Instance.PostHttpResponseMessage("Deliver/GetDeliverManagerInfosByPage", param);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<DeliverManagerInfo>();
                 }
@@ -395,7 +395,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
             {
                 string url = string.Format("Deliver/GetDeliverManagerInfoById?id={0}&token={1}", id, Session.Token);
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return null;
                 }
@@ -435,7 +435,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 string url = string.Format("Deliver/GetDeliverStaticInfos?pageIndex={0}&pageSize={1}&keyword={2}&start={3}&end={4}&token={5}", pageIndex, pageSize, Uri.EscapeDataString(keyword ?? string.Empty), start, end, Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return new List<DeliverStaticInfo>();
                 }
@@ -469,7 +469,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 string url = string.Format("Deliver/ApplicantionToVoid?id={0}&VoidReason={1}&token={2}", id, Uri.EscapeDataString(VoidReason ?? string.Empty), Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -500,7 +500,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 string url = string.Format("Deliver/AddDeliverManagerRepairInfo?deliverManagerId={0}&recordId={1}&repairId={2}&token={3}", deliverManagerId, recordId, repairId, Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
@@ -534,7 +534,7 @@ namespace SYLERO.CarProductAndRepair.BLL.DeliveBlls
                 string url = string.Format("Deliver/ApproveTovoid?id={0}&status={1}&VoidReback={2}&token={3}",id,(int)status,Uri.EscapeDataString(VoidReback ?? string.Empty), Session.Token);
 
                 var result = HttpClientHelper.Instance.GetHttpResponseMessage(url);
-                if (result.result != (int)CheckStudentEnum.Success)
+                if (result.result != (int)ResultCodes.Success)
                 {
                     return false;
                 }
