@@ -36,7 +36,7 @@ using DeliverStatus = SYLERO.CarProductAndRepair.Model.Enum.DeliverStatus;
 namespace SYLERO.Tests
 {
     /// <summary>
-    /// Program 1 (equipment stock): one short test a job of PLAN.md, through the program's own
+    /// Program 1 (equipment stock): one short test a job, through the program's own
     /// classes (its business classes and screens) against the server stand-in.
     /// </summary>
     [Collection("Server")]
