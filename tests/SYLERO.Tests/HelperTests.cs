@@ -13,7 +13,7 @@ using Xunit;
 namespace SYLERO.Tests
 {
     /// <summary>
-    /// Rules held by 001's own helpers.
+    /// Rules held by SYLERO.CarManager.Common's own helpers.
     /// </summary>
     public class HelperTests
     {

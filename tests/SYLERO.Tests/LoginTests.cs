@@ -10,7 +10,7 @@ using static SYLERO.Tests.Screens;
 namespace SYLERO.Tests
 {
     /// <summary>
-    /// Logging in through 003's UserLoginBLL, and the server's generic rules that every list rests on.
+    /// Logging in through SYLERO.CarManager.BLL's UserLoginBLL, and the server's generic rules that every list rests on.
     /// </summary>
     [Collection("Server")]
     public class LoginTests
