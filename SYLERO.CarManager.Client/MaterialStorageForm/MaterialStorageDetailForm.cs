@@ -94,7 +94,7 @@ namespace SYLERO.CarManager.Client.MaterialStorageForm
 
             // The confirm button appears only for a normal entry not yet confirmed, for users
             // whose Right is 1 or less and whose Position is not 6.
-            if (!StrorageInfo.IsInput && Session.LoginUser.Right <= 1 && Session.LoginUser.StaffInfo.Position != 6 && StrorageInfo.Type == StoregeType.正常入库)
+            if (!StrorageInfo.IsInput && Session.LoginUser.Right <= CommonConstant.USER_RIGHT_ADMIN && Session.LoginUser.StaffInfo.Position != 6 && StrorageInfo.Type == StoregeType.正常入库)
                 simpleButton2.Visible = true;
             inStorageDetailControl.EnableAddRowsAndDelRows(false);
             inStorageDetailControl.ColumnEditinvalid(false);

@@ -578,7 +578,7 @@ namespace SYLERO.CarProductAndRepair.Client.ProductionProjectForm
             else
                 toolStripMenuItem_history.Enabled = true;
             // Force close is offered for Right 0 and 1 only.
-            if (Session.LoginUser.Right <= 1)
+            if (Session.LoginUser.Right <= CommonConstant.USER_RIGHT_ADMIN)
             {
                 forced_toolStripMenuItem.Visible = true;
             }

@@ -901,7 +901,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             // visible for the wrong user.
             ToolStripMenuItem_Chage.Visible = false;
             //仅管理员才有
-            if (CarManager.Common.Session.LoginUser.Right <= 1)
+            if (CarManager.Common.Session.LoginUser.Right <= CarManager.Common.CommonConstant.USER_RIGHT_ADMIN)
             {
                 // Right values of 1 or lower count as admin here.
                 ToolStripMenuItem_Chage.Visible = true;

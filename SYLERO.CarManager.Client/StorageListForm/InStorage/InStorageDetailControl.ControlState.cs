@@ -27,7 +27,7 @@ namespace SYLERO.CarManager.Client.StorageListForm.InStorage
             // Price, amount and tax amount become editable in three cases: right 2 with position 1
             // at OrderChecked, any user before the request is created, or right 0 at OrderChecked.
             // In every other case all three are locked together.
-            if (Session.LoginUser.Right == 2 && Session.LoginUser.StaffInfo?.Position == 1 && status == StatueType.OrderChecked)
+            if (Session.LoginUser.Right == CommonConstant.USER_RIGHT_MIDDLE && Session.LoginUser.StaffInfo?.Position == 1 && status == StatueType.OrderChecked)
                 gridColumn_Price.OptionsColumn.AllowEdit = gridColumn_Amount.OptionsColumn.AllowEdit =
                     gridColumn_TaxAmount.OptionsColumn.AllowEdit = true;
             //总经理更改金额
