@@ -455,11 +455,6 @@ namespace SYLERO.Tests
                 Assert.Equal(6, row.ExcelNum);
                 Assert.Equal(7, row.Num);
             }
-        }
-
-        [Fact]
-        public void CountSheetComparisonKeepsItsSearchWhenThePageTurns()
-        {
             // 30 of the 60 differing rows match the search: page 2 holds its last 5; page 0 typed in the box is page 1.
             var rows = Enumerable.Range(0, 60).Select(i => new StockInfoEx { DeviceCode = (i % 2 == 0 ? "A" : "B") + i, DeviceName = "", ModelName = "" }).ToList();
             using (var form = new Client.InventoryQueryListForm.CompareStoresForm { AllErrorStockes = rows })

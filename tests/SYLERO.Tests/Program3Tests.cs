@@ -110,8 +110,11 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void StartReadsTheLocalDeploymentSetting_WithItOnThePlanListShowsOnlyItsRepairOrderTab()
+        public void StartReadsTheLocalDeploymentSetting_WithItOnThePlanListShowsOnlyItsRepairOrderTab_WhereDeleteRemovesTheSelectedOrder()
         {
+            string name = Unique("返修");
+            int kept = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "甲", Status = RepairStatus.已提交 });
+            int deleted = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "乙", Status = RepairStatus.已提交 });
             try
             {
                 // Program 3 starts through program 2's start, reading the setting (on in the tests' App.config); its login is closed.
@@ -124,12 +127,24 @@ namespace SYLERO.Tests
                     var repairOrders = (TabPage)Field(plans, "tabNavigationPage3");
                     Assert.Equal(new[] { repairOrders }, ((TabControl)Field(plans, "tabPane1")).TabPages.Cast<TabPage>());
                     Assert.True(repairOrders.Visible);
+                    ((Control)Field(plans, "keyword_textBox")).Text = name;
+                    Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
+                    var rows = (GridView)Field(plans, "gridView_repair");
+                    int focus = Enumerable.Range(0, 2).Single(i => ((RepairOrderInfo)rows.GetRow(i)).Id == kept);
+                    // The focus stays on one row while the other alone is selected, as after a ctrl-click.
+                    rows.FocusedRowHandle = focus;
+                    rows.ClearSelection();
+                    rows.SelectRow(1 - focus);
+                    Assert.Equal(new[] { 1 - focus }, rows.GetSelectedRows());
+                    Dialogs.Close(() => Call(plans, "del_simpleButton_Click", null, EventArgs.Empty));
                 }
             }
             finally
             {
                 Session.IsLocale = false;
             }
+            Assert.NotNull(ReportRepairBLLS.Instance.QueryById(kept));
+            Assert.Null(ReportRepairBLLS.Instance.QueryById(deleted));
         }
 
         [Fact]
@@ -323,38 +338,6 @@ namespace SYLERO.Tests
             int device = task.OutStorageInfos.Single().OutMaterials.Single().DeviceId;
             Assert.Empty(inventory.GetPositionOfDeviceStoreInfosByDeviceId(device));
             Assert.Equal(-1, inventory.SearchStorageMargin(device));
-        }
-
-        [Fact]
-        public void RepairOrderDeletedFromThePlanListIsTheSelectedOne_NotTheFocusedOne()
-        {
-            string name = Unique("返修");
-            int kept = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "甲", Status = RepairStatus.已提交 });
-            int deleted = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "乙", Status = RepairStatus.已提交 });
-            Session.IsLocale = true;
-            try
-            {
-                using (var plans = new ServicePlanListForm())
-                {
-                    plans.Show();
-                    ((Control)Field(plans, "keyword_textBox")).Text = name;
-                    Call(plans, "query_simpleButton_Click", null, EventArgs.Empty);
-                    var rows = (GridView)Field(plans, "gridView_repair");
-                    int focus = Enumerable.Range(0, 2).Single(i => ((RepairOrderInfo)rows.GetRow(i)).Id == kept);
-                    // The focus stays on one row while the other alone is selected, as after a ctrl-click.
-                    rows.FocusedRowHandle = focus;
-                    rows.ClearSelection();
-                    rows.SelectRow(1 - focus);
-                    Assert.Equal(new[] { 1 - focus }, rows.GetSelectedRows());
-                    Dialogs.Close(() => Call(plans, "del_simpleButton_Click", null, EventArgs.Empty));
-                }
-            }
-            finally
-            {
-                Session.IsLocale = false;
-            }
-            Assert.NotNull(ReportRepairBLLS.Instance.QueryById(kept));
-            Assert.Null(ReportRepairBLLS.Instance.QueryById(deleted));
         }
 
         [Fact]
