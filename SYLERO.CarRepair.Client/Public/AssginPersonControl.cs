@@ -95,11 +95,10 @@ namespace SYLERO.CarRepair.Client.Public
             List<ProjectMenber> selectedRows = rowHandles.Select(h => gridView_right.GetRow(h) as ProjectMenber).ToList();
             foreach (ProjectMenber selected in selectedRows)
             {
-                ProjectMenber staff = selected;
                 // This resolves the selected row to the instance with the same StaffId in the team
                 // list. Removal then acts on the backing list even when the grid shows a filtered
                 // copy.
-                staff = staff == null ? null : _teamMenbers.FirstOrDefault(t => t.StaffId == selected.StaffId);
+                ProjectMenber staff = selected == null ? null : _teamMenbers.FirstOrDefault(t => t.StaffId == selected.StaffId);
                 if (staff == null)
                 {
                     continue;
