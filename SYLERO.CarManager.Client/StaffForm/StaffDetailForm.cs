@@ -130,6 +130,8 @@ namespace SYLERO.CarManager.Client.StaffForm
         /// </summary>
         private void StaffDetailForm_Load(object sender, EventArgs e)
         {
+            // The list reuses this form, so each opening starts uncancelled.
+            IsCancel = false;
             simpleButton_Cancel.Focus();
             phoneFormat_CellPhone.Watermark = "[必填项]";
             // In add mode, every field starts empty and editable, and the file picker is shown.
@@ -522,9 +524,8 @@ namespace SYLERO.CarManager.Client.StaffForm
                 e.Cancel = true;
                 return;
             }
-            // IsCancel becomes true on every confirmed close, including after a successful save.
-            // Callers cannot use it to tell a save from a cancel.
-            IsCancel = true;
+            // A confirmed close keeps IsCancel as the cancel button left it, so a close after a
+            // successful save is not reported as a cancel.
             e.Cancel = false;
         }
     }

@@ -156,7 +156,7 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void StaffIsAddedFoundChangedAndDeleted()
+        public void StaffIsAddedFoundChangedAndDeleted_OneAddedFromTheListShowsThereAtOnce()
         {
             var bll = new StaffListFormBLL();
             string name = Unique("员工");
@@ -168,6 +168,26 @@ namespace SYLERO.Tests
             Assert.Equal(6, bll.GetStaffInfoById(added.Id).Position);
             Assert.Equal(1, bll.DeleteStaffInfo(new List<StaffInfo> { added }).result);
             Assert.Empty(bll.QueryByKeyWord(1, 25, name, out total));
+
+            // The list reuses its detail form: a cancelled add comes first, then a saved one.
+            string typed = Unique("员工");
+            using (var list = new Client.StaffForm.StaffListForm())
+            {
+                list.Show();
+                Dialogs.Answer<Client.StaffForm.StaffDetailForm>(() => Named<Button>(list, "simpleButton_AddNew").PerformClick(),
+                    detail => Named<Button>(detail, "simpleButton_Cancel").PerformClick());
+                Dialogs.Answer<Client.StaffForm.StaffDetailForm>(() => Named<Button>(list, "simpleButton_AddNew").PerformClick(), detail =>
+                {
+                    Named<TextEdit>(detail, "textEdit_No").Text = Unique("S");
+                    Named<TextEdit>(detail, "textEdit_Name").Text = typed;
+                    Named<Control>(detail, "phoneFormat_CellPhone").Text = "13800000000";
+                    Named<ComboBox>(detail, "comboBoxEdit_Department").Text = "生产中心";
+                    Named<ComboBox>(detail, "comboBoxEdit_Position").SelectedIndex = 1;
+                    Named<Button>(detail, "simpleButton_Save").PerformClick();
+                });
+                Assert.Single(bll.QueryByKeyWord(1, 25, typed, out total));
+                Assert.Contains((IEnumerable<StaffInfo>)Named<DevExpress.XtraGrid.GridControl>(list, "gridControl_StaffManager").DataSource, s => s.Name == typed);
+            }
         }
 
         [Fact]
