@@ -181,10 +181,10 @@ namespace SYLERO.CarManager.Client.StorageListForm.OutStorage
                 allCusTomerInfos.Add(supplier);
                 this.repositoryItemComboBox1.AutoComplete = false;
                 repositoryItemComboBox1.Items.Add(supplier);
-                repositoryItemComboBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RepositoryItemComboBox1_KeyUp);
-                repositoryItemComboBox1.SelectedIndexChanged += new EventHandler(ComboBoxEdit_SelectedIndexChanged);
-                repositoryItemComboBox1.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(repositoryItemComboBox1_ParseEditValue);
             }
+            repositoryItemComboBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RepositoryItemComboBox1_KeyUp);
+            repositoryItemComboBox1.SelectedIndexChanged += new EventHandler(ComboBoxEdit_SelectedIndexChanged);
+            repositoryItemComboBox1.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(repositoryItemComboBox1_ParseEditValue);
             dateEdit_ApplicatDate.Text = DateTime.Now.ToShortDateString();
         }
 
