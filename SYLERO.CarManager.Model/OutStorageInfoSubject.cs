@@ -8,6 +8,6 @@ namespace SYLERO.CarManager.Model
         /// <summary>
         /// 出库记录ID
         /// </summary>
-        private OutStorageInfo OutStorageInfo { get; set; }
+        public OutStorageInfo OutStorageInfo { get; set; }
     }
 }
