@@ -107,9 +107,14 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                 return;
             }
 
-            if (_isKehuSure&&comboBox_type.SelectedIndex<0)
+            if (!_isKehuSure&&comboBox_type.SelectedIndex<0)
             {
                 XtraMessageBox.Show("请选择验收类型!", "提示", MessageBoxButtons.OK);
+                return;
+            }
+            if (comboBox_chager.SelectedIndex < 0)
+            {
+                XtraMessageBox.Show("请选择验收负责人!", "提示", MessageBoxButtons.OK);
                 return;
             }
             labelControl_tip.Visible = true;
@@ -212,8 +217,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
             {
                 case BtnFunctionType.add:
                     {
-                        // For a new record no charger is preselected, and the save step does
-                        // nothing until one is picked.
+                        // For a new record no charger is preselected, and confirm asks for one.
                         this.comboBox_chager.SelectedIndex = -1;  
                         break;
                     }
@@ -333,8 +337,7 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                     }
                     else
                     {
-                        // The upload has already finished when no charger is picked, yet nothing
-                        // is saved and no message is shown. The form also stays open.
+                        // Confirm asks for a charger before the upload starts.
                         if (comboBox_chager.SelectedIndex == -1)
                             return;
                         bool result = true;
@@ -357,8 +360,9 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                         CkInfo.ChargerName = comboBox_chager.Text.Trim();
                         // The return value of AddCheckInfo is treated as the new record id. It is
                         // later passed to AddRecordAndCheckInfo to link the production line
-                        // records, and a value of 0 or less counts as failure.
-                        int insert = _checkBll.AddCheckInfo(CkInfo);
+                        // records, and a value of 0 or less counts as failure. In edit mode the
+                        // record is modified and keeps its id.
+                        int insert = UIFunction == BtnFunctionType.edit ? (_checkBll.ModifyCheckInfo(CkInfo) ? CkInfo.Id : -1) : _checkBll.AddCheckInfo(CkInfo);
                         if (insert <= 0) result = false;
 
                         foreach (ProductionSystemRecode productionSystemRecode in ProductionSystemRecodes)

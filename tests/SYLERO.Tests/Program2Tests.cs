@@ -254,6 +254,13 @@ namespace SYLERO.Tests
                 list.Items[0].Selected = true;
                 Dialogs.Close(() => Call(form, "ToolStripMenuItem_remove_Click", null, EventArgs.Empty));
                 Assert.Equal(new[] { "验收单.txt" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                // Confirm asks for the acceptance type, then for the charger, before any upload starts.
+                var progress = (Control)Field(form, "progressBar1");
+                Click(form, "button_sure");
+                Assert.False(progress.Visible);
+                ((ComboBox)Field(form, "comboBox_type")).SelectedIndex = 0;
+                Click(form, "button_sure");
+                Assert.False(progress.Visible);
                 var chargers = (ComboBox)Field(form, "comboBox_chager");
                 chargers.SelectedItem = chargers.Items.Cast<StaffInfo>().Single(s => s.Name == charger);
                 Dialogs.Close(() =>
@@ -264,6 +271,7 @@ namespace SYLERO.Tests
                     return 0;
                 });
                 Assert.Equal("验收单.txt", form.CkInfo.CheckFileInfos.Single().Name);
+                Assert.Equal(1, form.CkInfo.CheckType);
             }
 
             ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo { Name = Unique("入库") });
