@@ -32,6 +32,8 @@ namespace SYLERO.CarRepair.Client.Public {
       }
       if (this.m_planTaskInfo != null) {
         m_singleFile = true;
+        // Upload(string) stores a task's single file under its plan name and task id.
+        this.m_customName = m_planTaskInfo.PlanName + "/" + m_planTaskInfo.Id;
       }
       else {
         m_singleFile = false;
