@@ -344,7 +344,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
         //取消退出
         private void ButtonEdit_close_Click(object sender, EventArgs e)
         {
-            // Close raises FormClosing, and the answer given there sets the final value of
+            // Close raises FormClosing; answering No there keeps the form open and clears
             // m_cancel.
             m_cancel = true;
             Close();
@@ -354,8 +354,8 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
         private void TaskTypeMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Every Close call in this form passes through this prompt, including the ones after a
-            // successful save. Answering No keeps the dialog open with m_cancel false; Yes leaves
-            // it true.
+            // successful save. Answering No keeps the dialog open with m_cancel false; Yes keeps
+            // the value that the save or the close button set.
             if (XtraMessageBox.Show("确认退出吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                 DialogResult.No)
             {
@@ -364,7 +364,6 @@ namespace SYLERO.CarRepair.Client.RepairService.Task
             }
             else
             {
-                m_cancel = true;
                 e.Cancel = false;
             }
         }
