@@ -183,6 +183,32 @@ namespace SYLERO.Tests
             Assert.Equal(config.CarNo, order.CarNo);
             Assert.Equal(customer, order.CustomerName);
 
+            // In the list, 通过 and the menu's edit do nothing on an empty result; the details shown again
+            // after the chart are those of the order clicked meanwhile.
+            Assert.True(ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { Name = name + "乙", SubmitStaffId = order.SubmitStaffId, Status = RepairStatus.Submit }) > 0);
+            using (var list = new RepairListForm())
+            {
+                list.Show();
+                Named<TextBox>(list, "textBox_L").Text = Unique("无");
+                Call(list, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                Call(list, "ButtonEdit_pass_Click", null, EventArgs.Empty);
+                Call(list, "ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Named<TextBox>(list, "textBox_L").Text = name;
+                Call(list, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                var view = (GridView)Field(list, "gridView_L");
+                var click = new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0);
+                view.FocusedRowHandle = 0;
+                Call(list, "gridView_L_RowClick", null, click);
+                Click(list, "button_Switch");
+                Click(list, "button_Switch");
+                view.FocusedRowHandle = 1;
+                Call(list, "gridView_L_RowClick", null, click);
+                Click(list, "button_Switch");
+                var shown = Within((Control)Field(list, "xtraScrollableControl1")).Select(c => c.Text).ToList();
+                Assert.Contains(((RepairOrderInfo)view.GetRow(1)).Name, shown);
+                Assert.DoesNotContain(((RepairOrderInfo)view.GetRow(0)).Name, shown);
+            }
+
             // 派工 names the handler; 提交处理 keeps him and the assignment, and stores 处理信息 and 处理结果.
             string handler = Unique("维修员");
             Assert.Equal(1, new SYLERO.CarManager.BLL.UserBLLS.StaffListFormBLL().AddStaffInfo(new StaffInfo { No = Unique("S"), Name = handler }).result);
@@ -249,6 +275,7 @@ namespace SYLERO.Tests
                 Assert.Equal("分配", Named<Button>(form, "button_submit").Text);
                 Click(form, "button_submit");
                 Assert.True(form.IsDisposed);
+                Assert.False(form.FormCancel);
             }
             Assert.Equal(ProductStatusEnum.Senter, plansBll.QueryPlanTaskById(task.Id).Status);
 

@@ -220,7 +220,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
                 else
                     button_delete.Enabled = true;
                 // While the chart is showing, the detail panel is not rebuilt. The switch button
-                // builds it later only if the panel is empty.
+                // builds it for the selected order when the details are shown again.
                 if (!chart1.Visible)
                 ShowInstallPlanDetail(m_repairOrder);
                 ProgressStatus(m_repairOrder);
@@ -315,7 +315,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         {
             splashScreenManager.ShowWaitForm();
             m_repairOrder = gridView_L.GetRow(gridView_L.FocusedRowHandle) as RepairOrderInfo;
-            m_repairOrder = ReportRepairBLLS.Instance.QueryById(m_repairOrder.Id);
+            m_repairOrder = m_repairOrder == null ? null : ReportRepairBLLS.Instance.QueryById(m_repairOrder.Id);
             if (m_repairOrder == null)
             {
                 splashScreenManager.CloseWaitForm();
@@ -437,7 +437,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             {
                 button_Switch.Text = "进度图表";
                 tableLayoutPanel2.Visible = true;
-                if (xtraScrollableControl1.Controls.Count <= 0)
+                if (m_repairOrder != null)
                     ShowInstallPlanDetail(m_repairOrder);
 
                 chart1.Visible = false;
@@ -896,7 +896,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         private void ButtonEdit_pass_Click(object sender, EventArgs e)
         {
             m_repairOrder = gridView_L.GetRow(gridView_L.FocusedRowHandle) as RepairOrderInfo;
-            m_repairOrder = ReportRepairBLLS.Instance.QueryById(m_repairOrder.Id);
+            m_repairOrder = m_repairOrder == null ? null : ReportRepairBLLS.Instance.QueryById(m_repairOrder.Id);
             if (m_repairOrder == null) return;
             PlanChangedForm form = new PlanChangedForm(m_repairOrder);
             form.ShowDialog();
@@ -1038,7 +1038,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             if (XtraMessageBox.Show("确认撤回该维修单吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
             m_repairOrder = gridView_L.GetRow(gridView_L.FocusedRowHandle) as RepairOrderInfo;
-            m_repairOrder = ReportRepairBLLS.Instance.QueryById(m_repairOrder.Id);
+            m_repairOrder = m_repairOrder == null ? null : ReportRepairBLLS.Instance.QueryById(m_repairOrder.Id);
             if (m_repairOrder == null)
                 return;
             // The urgent recall takes an assigned order back to awaiting assignment.
