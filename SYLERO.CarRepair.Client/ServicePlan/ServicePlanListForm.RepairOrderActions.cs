@@ -176,10 +176,10 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             if (status_comboBoxEdit.SelectedIndex < 0)
                 return;
             SplashScreenManager.ShowDefaultWaitForm("正在执行", "执行中请稍后....");
-            // A new status filter always restarts at page 1 and clears the keyword box. The
-            // selected status code is passed as the first Query argument.
+            // A new status filter always restarts at page 1 and clears the keyword. The selected
+            // status code becomes the status filter.
             page3Index = 1;
-            keyword_textBox.Text = string.Empty;
+            keyword_textBox.Text = keyword = string.Empty;
             string s = string.Empty;
             // Combo index 0 and anything unlisted map to an empty code, which stands for no status
             // filter. Indexes 3 and 4 pass the raw codes 9 and 10.
@@ -204,7 +204,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                     s = "";
                     break;
             }
-            gridControl1.DataSource = Query(s, status, pay);
+            status = s == string.Empty ? RepairStatus.None : (RepairStatus)int.Parse(s);
+            gridControl1.DataSource = Query(keyword, status, pay);
             gridView_repair.FocusedRowHandle = _rowFocus;
             ColumnView grid_view = (ColumnView)gridControl1.FocusedView;
             grid_view.MoveBy(0);

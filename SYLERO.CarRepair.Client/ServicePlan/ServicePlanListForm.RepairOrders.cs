@@ -346,10 +346,10 @@ namespace SYLERO.CarRepair.Client.ServicePlan
         {
             SplashScreenManager.ShowDefaultWaitForm("正在执行", "执行中请稍后....");
 
-            // A new search always starts from page 1. Clearing the combo box does not change the
-            // status field passed in.
+            // A new search always starts from page 1, with the status combo and filter cleared.
             page3Index = 1;
             status_comboBoxEdit.SelectedIndex = -1;
+            status = RepairStatus.None;
             
             keyword = keyword_textBox.Text.Trim();
 

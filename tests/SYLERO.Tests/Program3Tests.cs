@@ -115,6 +115,8 @@ namespace SYLERO.Tests
             string name = Unique("返修");
             int kept = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "甲", Status = RepairStatus.已提交 });
             int deleted = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "乙", Status = RepairStatus.已提交 });
+            int repairing = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + "丙", Status = RepairStatus.Repair });
+            ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = Unique("FX"), Name = name + (int)RepairStatus.Repair, Status = RepairStatus.已提交 });
             try
             {
                 // Program 3 starts through program 2's start, reading the setting (on in the tests' App.config); its login is closed.
@@ -137,6 +139,11 @@ namespace SYLERO.Tests
                     rows.SelectRow(1 - focus);
                     Assert.Equal(new[] { 1 - focus }, rows.GetSelectedRows());
                     Dialogs.Close(() => Call(plans, "del_simpleButton_Click", null, EventArgs.Empty));
+                    // 返修中 lists the orders under repair, not those whose text holds its code.
+                    ((ComboBox)Field(plans, "status_comboBoxEdit")).SelectedIndex = 2;
+                    var listed = (List<RepairOrderInfo>)((DevExpress.XtraGrid.GridControl)Field(plans, "gridControl1")).DataSource;
+                    Assert.Contains(listed, o => o.Id == repairing);
+                    Assert.All(listed, o => Assert.Equal(RepairStatus.Repair, o.Status));
                 }
             }
             finally
