@@ -353,9 +353,8 @@ namespace SYLERO.CarRepair.Client.problem
             if (XtraMessageBox.Show("是否进行【完成处理】操作?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
-            // The method text is written into Difficult, which is the field shown as the problem
-            // description.
-            m_selected_problem.Difficult = richTextBox_method.Text;
+            // The method text is the solver's opinion; the problem description stays as submitted.
+            m_selected_problem.SolveOpinion = richTextBox_method.Text;
             m_selected_problem.SolveDate = DateTime.Now;
             m_selected_problem.SolverId = Session.LoginUser.StaffInfo.Id;
             m_selected_problem.SolvingName = Session.LoginUser.StaffInfo.Name;

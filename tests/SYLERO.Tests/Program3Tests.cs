@@ -624,11 +624,11 @@ namespace SYLERO.Tests
         }
 
         [Fact]
-        public void ProblemWaitingForConfirmationHasItsOwnRowColour()
+        public void ProblemWaitingForConfirmationHasItsOwnRowColour_FinishingItKeepsItsDescriptionAndStoresTheSolution()
         {
             var problems = new ProblemBLLS();
             string title = Unique("问题");
-            var problem = new DispatchInfo { Title = title, Type = DispatchType.Problem };
+            var problem = new DispatchInfo { Title = title, Type = DispatchType.Problem, Difficult = "柜门无法关闭" };
             problem.Id = problems.AddProblem(problem);
             problem.RepairProblemStatus = RepairProblemStatus.Dealed;
             Assert.True(problems.ChangeStatus(problem));
@@ -639,7 +639,13 @@ namespace SYLERO.Tests
                 var style = new RowCellStyleEventArgs(0, null, new AppearanceObject());
                 Call(list, "gridView_RowCellStyle", null, style);
                 Assert.Equal(System.Drawing.Color.FromArgb(128, 227, 232), style.Appearance.BackColor);
+                ((RichTextBox)Field(list, "richTextBox_method")).Text = "更换门锁";
+                Dialogs.Close(() => Call(list, "ButtonEdit_Dealed_Click", null, EventArgs.Empty));
             }
+            int total;
+            DispatchInfo finished = problems.GetProblem(1, int.MaxValue, title, out total).Single();
+            Assert.Equal(new object[] { RepairProblemStatus.Finish, "柜门无法关闭", "更换门锁" },
+                new object[] { finished.RepairProblemStatus, finished.Difficult, finished.SolveOpinion });
         }
 
         [Fact]
