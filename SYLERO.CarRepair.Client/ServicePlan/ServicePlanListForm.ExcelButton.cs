@@ -189,8 +189,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             }
             catch (Exception ex)
             {
-                // Failures are only logged, so the user sees no message when an export fails.
                 LogHelper.WriteLog(LogLevelEnum.Fatal, ex.Message);
+                XtraMessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             finally
             {
