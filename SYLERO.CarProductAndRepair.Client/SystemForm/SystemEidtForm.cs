@@ -327,11 +327,9 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
                 {
                     SplashScreenManager.ShowDefaultWaitForm("正在加载，请稍后...", null);
                     result = _systemBll.AddSystemInfo(model);
-                    // Assumes the add call returned the new record's id in data. The id is read
-                    // before the result code is checked, so a null or non-numeric data throws
-                    // here. The exception is logged by the catch below and the wait form is left
-                    // open.
-                    model.Id = int.Parse(result.data.ToString());
+                    // The add call returns the new record's id in data when it succeeds; a failure
+                    // is reported below.
+                    if (result.result == 1) model.Id = int.Parse(result.data.ToString());
                     SplashScreenManager.CloseDefaultWaitForm();
                 }
                 else
