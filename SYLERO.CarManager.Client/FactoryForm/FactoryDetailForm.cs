@@ -41,6 +41,8 @@ namespace SYLERO.CarManager.Client.FactoryForm {
         /// editors keep their designer state.
         /// </summary>
         private void FactoryDetailForm_Load(object sender, EventArgs e) {
+            // The list reuses this form, so each opening starts uncancelled.
+            this.IsCancel = false;
             this.textEdit_FactoryNo.Focus();
             //　设置焦点为取消按钮
             this.simpleButton_Cancel.Focus();

@@ -191,6 +191,26 @@ namespace SYLERO.Tests
         }
 
         [Fact]
+        public void FactoryAddedFromTheListAfterACancelledAddShowsThereAtOnce()
+        {
+            string typed = Unique("厂商");
+            using (var list = new Client.FactoryForm.FactoryListForm())
+            {
+                list.Show();
+                Dialogs.Answer<Client.FactoryForm.FactoryDetailForm>(() => Named<Button>(list, "simpleButton_AddFactory").PerformClick(),
+                    detail => Named<Button>(detail, "simpleButton_Cancel").PerformClick());
+                Dialogs.Answer<Client.FactoryForm.FactoryDetailForm>(() => Named<Button>(list, "simpleButton_AddFactory").PerformClick(), detail =>
+                {
+                    Named<TextEdit>(detail, "textEdit_FactoryNo").Text = Unique("F");
+                    Named<TextEdit>(detail, "textEdit_FactoryName").Text = typed;
+                    Named<ComboBox>(detail, "comboBoxEdit_FactoryType").SelectedIndex = 0;
+                    Named<Button>(detail, "simpleButton_Save").PerformClick();
+                });
+                Assert.Contains((IEnumerable<FactoryInfo>)Named<DevExpress.XtraGrid.GridControl>(list, "gridControl_Factory").DataSource, f => f.FactoryName == typed);
+            }
+        }
+
+        [Fact]
         public void StaffDetailShowsEveryFieldOfTheStaffMemberChosen()
         {
             var bll = new StaffListFormBLL();
