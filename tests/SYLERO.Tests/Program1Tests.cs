@@ -120,6 +120,20 @@ namespace SYLERO.Tests
             Assert.True(new ApproveBLL().ChangeOutStorageStaue(new List<OutStorageInfo> { order }));
         }
 
+        /// <summary>
+        /// The list's add button opens its reused detail form twice: first cancelled, then filled by
+        /// <paramref name="fill"/> and saved.
+        /// </summary>
+        private static void AddedAfterACancelledAdd<T>(Form list, string addButton, Action<T> fill) where T : Form
+        {
+            Dialogs.Answer<T>(() => Named<Button>(list, addButton).PerformClick(), detail => Named<Button>(detail, "simpleButton_Cancel").PerformClick());
+            Dialogs.Answer<T>(() => Named<Button>(list, addButton).PerformClick(), detail =>
+            {
+                fill(detail);
+                Named<Button>(detail, "simpleButton_Save").PerformClick();
+            });
+        }
+
         [Fact]
         public void LogInRemembersTheUser()
         {
@@ -174,16 +188,13 @@ namespace SYLERO.Tests
             using (var list = new Client.StaffForm.StaffListForm())
             {
                 list.Show();
-                Dialogs.Answer<Client.StaffForm.StaffDetailForm>(() => Named<Button>(list, "simpleButton_AddNew").PerformClick(),
-                    detail => Named<Button>(detail, "simpleButton_Cancel").PerformClick());
-                Dialogs.Answer<Client.StaffForm.StaffDetailForm>(() => Named<Button>(list, "simpleButton_AddNew").PerformClick(), detail =>
+                AddedAfterACancelledAdd<Client.StaffForm.StaffDetailForm>(list, "simpleButton_AddNew", detail =>
                 {
                     Named<TextEdit>(detail, "textEdit_No").Text = Unique("S");
                     Named<TextEdit>(detail, "textEdit_Name").Text = typed;
                     Named<Control>(detail, "phoneFormat_CellPhone").Text = "13800000000";
                     Named<ComboBox>(detail, "comboBoxEdit_Department").Text = "生产中心";
                     Named<ComboBox>(detail, "comboBoxEdit_Position").SelectedIndex = 1;
-                    Named<Button>(detail, "simpleButton_Save").PerformClick();
                 });
                 Assert.Single(bll.QueryByKeyWord(1, 25, typed, out total));
                 Assert.Contains((IEnumerable<StaffInfo>)Named<DevExpress.XtraGrid.GridControl>(list, "gridControl_StaffManager").DataSource, s => s.Name == typed);
@@ -197,14 +208,11 @@ namespace SYLERO.Tests
             using (var list = new Client.FactoryForm.FactoryListForm())
             {
                 list.Show();
-                Dialogs.Answer<Client.FactoryForm.FactoryDetailForm>(() => Named<Button>(list, "simpleButton_AddFactory").PerformClick(),
-                    detail => Named<Button>(detail, "simpleButton_Cancel").PerformClick());
-                Dialogs.Answer<Client.FactoryForm.FactoryDetailForm>(() => Named<Button>(list, "simpleButton_AddFactory").PerformClick(), detail =>
+                AddedAfterACancelledAdd<Client.FactoryForm.FactoryDetailForm>(list, "simpleButton_AddFactory", detail =>
                 {
                     Named<TextEdit>(detail, "textEdit_FactoryNo").Text = Unique("F");
                     Named<TextEdit>(detail, "textEdit_FactoryName").Text = typed;
                     Named<ComboBox>(detail, "comboBoxEdit_FactoryType").SelectedIndex = 0;
-                    Named<Button>(detail, "simpleButton_Save").PerformClick();
                 });
                 Assert.Contains((IEnumerable<FactoryInfo>)Named<DevExpress.XtraGrid.GridControl>(list, "gridControl_Factory").DataSource, f => f.FactoryName == typed);
             }
