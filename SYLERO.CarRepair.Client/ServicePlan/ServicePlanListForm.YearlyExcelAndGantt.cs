@@ -315,8 +315,8 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             }
             Int32 totalTask;
             // Fetches the plan's tasks that the assignment, execution and closing stages take their
-            // dates from. The Count checks stop Min and Max from running on an empty list, which would
-            // throw.
+            // dates from. The Count checks stop Min and Max from running on an empty list, which
+            // would throw.
             var tasks = _plansBLLS.Query(1, Int32.MaxValue, model.Id, 0, out totalTask);
 
             if ((int)model.Status > 6 && tasks.Count > 0)
