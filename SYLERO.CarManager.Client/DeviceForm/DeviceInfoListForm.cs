@@ -334,6 +334,8 @@ namespace SYLERO.CarManager.Client.DeviceForm
 
             int totalItem;
             _pageIndex = 1;
+            // Every type is listed, so a row opened from here keeps its own type, as after 显示全部.
+            _currentType = new DeviceType();
             int typeId = 0;
             List<DeviceInfo> deviceInfos = _deviceTypBll.QueryByKeyWord(_pageIndex, _pageSize, "", typeId, out totalItem);
             deviceInfos.ForEach(d => d.TypeName = deviceTyps.Find(t => t.Id == d.TypeId) == null ? "" : deviceTyps.Find(t => t.Id == d.TypeId).TypeName);

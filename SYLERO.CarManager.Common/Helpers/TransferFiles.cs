@@ -68,7 +68,7 @@ namespace SYLERO.CarManager.Common.Helpers
             }
             catch
             {
-                return 3;//错误代码
+                return -1;//错误代码
             }
         }
 

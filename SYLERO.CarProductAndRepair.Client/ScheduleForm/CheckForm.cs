@@ -292,7 +292,8 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
             procee = 0; Successfully = 0;
             downLoadNum = files.Count;
             // The upload runs off the UI thread so the progress bar can repaint. The method
-            // returns at once, so the caller's Result = true is set before the upload finishes.
+            // returns at once, so the caller's Result = true is set before the upload finishes. A
+            // failure in the task, such as an unreachable server, is shown to the user.
             Task.Factory.StartNew(() =>
             {
                 foreach (FileInfo item in files)
@@ -381,7 +382,8 @@ namespace SYLERO.CarProductAndRepair.Client.ScheduleForm
                         Close();
                     }
                 })); 
-            });
+            }).ContinueWith(task => BeginInvoke(new Action(() => XtraMessageBox.Show(task.Exception.GetBaseException().Message, "异常",
+                MessageBoxButtons.OK, MessageBoxIcon.Exclamation))), TaskContinuationOptions.OnlyOnFaulted);
         }
         #endregion
 

@@ -193,14 +193,20 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
         /// </summary>
         private void SystemEidtForm_Load(object sender, EventArgs e)
         {
-            // All three trees and the editor are loaded behind a single wait form. An exception
-            // here leaves the wait form open.
+            // All three trees and the editor are loaded behind a single wait form, which closes
+            // even when a load throws.
             SplashScreenManager.ShowDefaultWaitForm("正在加载，请稍后...", null);
-            RefreshTree();
-            RefreshSoftWareTree();
-            RefreshDocmentTree();
-            systemInerTypeControl1.Init();
-            SplashScreenManager.CloseDefaultWaitForm();
+            try
+            {
+                RefreshTree();
+                RefreshSoftWareTree();
+                RefreshDocmentTree();
+                systemInerTypeControl1.Init();
+            }
+            finally
+            {
+                SplashScreenManager.CloseDefaultWaitForm();
+            }
         }
 
         /// <summary>
@@ -231,8 +237,6 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
                 CustomResult result;
                 if (syinfo.Id == 0)
                 {
-                    // If the BLL call throws, CloseDefaultWaitForm is skipped and the wait form
-                    // stays open. The exception is only logged.
                     SplashScreenManager.ShowDefaultWaitForm("正在加载，请稍后...", null);
                     result = _systemBll.AddSystemInfo(syinfo);
                     if (result.result == 1) syinfo.Id = int.Parse(result.data.ToString());
@@ -255,8 +259,10 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             }
             catch (Exception ex)
             {
-                // Errors are only written to the log. The user gets no message.
+                // A failed call, such as an unreachable server, closes the wait form and is shown.
+                SplashScreenManager.CloseDefaultWaitForm();
                 LogHelper.WriteLog(LogLevelEnum.Error, ex.Message, ex, null);
+                XtraMessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -356,7 +362,9 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             }
             catch (Exception ex)
             {
+                SplashScreenManager.CloseDefaultWaitForm();
                 LogHelper.WriteLog(LogLevelEnum.Error, ex.Message, ex, null);
+                XtraMessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -393,6 +401,7 @@ namespace SYLERO.CarProductAndRepair.Client.SystemForm
             catch (Exception ex)
             {
                 LogHelper.WriteLog(LogLevelEnum.Error, ex.Message, ex, null);
+                XtraMessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

@@ -576,12 +576,10 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                 DateTime dt = DateTime.Today;
                 string maxNo = "FX" + dt.ToString("yyyy") + dt.ToString("MM") + dt.ToString("dd");
 
-                // The suffix is the total count from the query with status 新建 and staff id 0, not
-                // the largest existing number. For example, a total of 7 on 2024-03-05 gives
-                // "FX20240305007". Two orders created before either is saved get the same number.
-                // This call also overwrites page3Total, which the pager uses.
-                List<RepairOrderInfo> sps = ReportRepairBLLS.Instance.Query(string.Empty, RepairStatus.新建, -1, page3Index, page3Size, 0, out page3Total);
-                maxNo += page3Total.ToString("D3");
+                // The suffix is one above the largest order id, so a deleted order's number is not
+                // given again. For example, a largest id of 6 on 2024-03-05 gives "FX20240305007".
+                // Two orders created before either is saved get the same number.
+                maxNo += (ReportRepairBLLS.Instance.OrderMaxId() + 1).ToString("D3");
 
                 return maxNo;
             }

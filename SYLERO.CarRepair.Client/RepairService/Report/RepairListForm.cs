@@ -108,10 +108,13 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         {
             gridControl_L.ContextMenuStrip = contextMenuStrip_L;
             // The customer list is re-read on every activation. It fills m_pagetotalL as a side
-            // effect, so Query must run afterwards to put back the repair-order page total.
-            comboBox_customer.DataSource = new CustomerFormBLL().QueryByKeyWord(1, int.MaxValue, string.Empty, out m_pagetotalL);
+            // effect, so Query must run afterwards to put back the repair-order page total. The
+            // chosen customer stays chosen when it is still in the list.
+            CustomerInfo chosen = comboBox_customer.SelectedItem as CustomerInfo;
+            List<CustomerInfo> customers = new CustomerFormBLL().QueryByKeyWord(1, int.MaxValue, string.Empty, out m_pagetotalL);
+            comboBox_customer.DataSource = customers;
             comboBox_customer.DisplayMember = "Name";
-            comboBox_customer.SelectedIndex = -1;
+            comboBox_customer.SelectedIndex = chosen == null ? -1 : customers.FindIndex(c => c.ID == chosen.ID);
             // Gutter width grows with the largest row number this page can show, with a floor of
             // 35 px. Page 1 of 25 rows gives "25", which is 2 digits × 14 = 28, so the width is
             // 35. Page 40 gives "1000", so the width is 4 × 14 = 56.
@@ -371,10 +374,12 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             }
             else
             {
+                // Of several rows only the saved (Add) orders are deleted, as for a single row.
                 repairOrderInfos.Clear();
                 foreach (int i in rowhandles)
                 {
-                    repairOrderInfos.Add(gridView_L.GetRow(i) as RepairOrderInfo);
+                    if ((gridView_L.GetRow(i) as RepairOrderInfo).Status == RepairStatus.Add)
+                        repairOrderInfos.Add(gridView_L.GetRow(i) as RepairOrderInfo);
                 }
             }
 
@@ -685,6 +690,9 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
 
         private void ShowInstallPlanDetail(RepairOrderInfo repairOrderInfo)
         {
+            // The panels of the order shown before are disposed, which also takes them out.
+            foreach (Control shown in xtraScrollableControl1.Controls.Cast<Control>().ToList())
+                shown.Dispose();
             xtraScrollableControl1.Controls.Clear();
             List<Control> contrlos = new List<Control>();
 
@@ -915,6 +923,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             {
                 ToolStripMenuItem_delete.Visible = false;
                 toolStripMenuItem_reback.Visible = false;
+                ToolStripMenuItem_rewrite.Visible = false;
                 return;
             }
             if (repairOrderInfo.Status == RepairStatus.Add)
@@ -968,8 +977,8 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         }
 
         /// <summary>
-        /// Builds a new request number from the current local date and the count of all orders. It
-        /// fetches every order in one page to get that count.
+        /// Builds a new request number from the current local date and the largest order id, so a
+        /// deleted order's number is not given again.
         /// </summary>
         private string CreateNo()
         {
@@ -982,15 +991,16 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
                 RepairOrderInfo condition = new RepairOrderInfo() { LoginStaffId = -1, Status = RepairStatus.None };
                 //总数查询
                 List<RepairOrderInfo> instanceInfos = ReportRepairBLLS.Instance.Query(condition, 1, int.MaxValue, out totalCount);
+                totalCount = ReportRepairBLLS.Instance.OrderMaxId();
                 string month = DateTime.Now.Month < 10 ? string.Format("0{0}", DateTime.Now.Month) : DateTime.Now.Month.ToString();
                 string day = DateTime.Now.Day < 10 ? string.Format("0{0}", DateTime.Now.Day) : DateTime.Now.Day.ToString();
                 totalCount++;
-                // The sequence is the total order count plus one, zero-padded to at least three
+                // The sequence is the largest order id plus one, zero-padded to at least three
                 // digits: 7→"008", 41→"042". From 1000 it gets as many digits as needed.
                 string totalCount2 = totalCount < 10 ? string.Format("00{0}", totalCount) : totalCount < 100 ? string.Format("0{0}", totalCount) : totalCount.ToString();
 
                 // The number is "WX", then the four-digit year, the two-digit month, the two-digit
-                // day, then the padded sequence. The sequence is based on the count of all orders,
+                // day, then the padded sequence. The sequence is based on the ids of all orders,
                 // so it does not restart each day.
                 return string.Format("WX{0}{1}{2}{3}", DateTime.Now.Year, month, day, totalCount2);
             }
