@@ -303,9 +303,9 @@ namespace SYLERO.CarManager.Client.DeviceForm
             {
                 DeviceInfo deviceInfo = gridView1.GetRow(gridView1.FocusedRowHandle) as DeviceInfo;
                 // The full record is reloaded by Id so the editor does not work on the grid's
-                // copy.
+                // copy. It keeps its own type, also where the grid lists every type.
                 deviceInfo = _deviceTypBll.GetDeviceInfoById(deviceInfo.Id);
-                DeviceDetailForm detailForm = new DeviceDetailForm(_currentType.Id, deviceInfo);
+                DeviceDetailForm detailForm = new DeviceDetailForm(deviceInfo.TypeId, deviceInfo);
                 detailForm.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
                 detailForm.ShowDialog();
                 if (detailForm.SelecedDevice != null)
@@ -334,8 +334,6 @@ namespace SYLERO.CarManager.Client.DeviceForm
 
             int totalItem;
             _pageIndex = 1;
-            // Every type is listed, so a row opened from here keeps its own type, as after 显示全部.
-            _currentType = new DeviceType();
             int typeId = 0;
             List<DeviceInfo> deviceInfos = _deviceTypBll.QueryByKeyWord(_pageIndex, _pageSize, "", typeId, out totalItem);
             deviceInfos.ForEach(d => d.TypeName = deviceTyps.Find(t => t.Id == d.TypeId) == null ? "" : deviceTyps.Find(t => t.Id == d.TypeId).TypeName);

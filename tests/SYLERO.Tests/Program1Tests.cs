@@ -274,6 +274,27 @@ namespace SYLERO.Tests
             Assert.Equal("R-2", bll.GetDeviceInfoByNo(device.No).Model);
             Assert.Equal(1, bll.DeleteDeviceInfo(new List<DeviceInfo> { device }).result);
             Assert.Empty(bll.QueryByKeyWord(1, 25, device.No, 0, out total));
+
+            // With a type chosen, 刷新 lists every type: a device opened there (by 采购, position 5) and saved keeps its own type.
+            NewDevice();
+            int chosen = NewDevice().TypeId;
+            int ownPosition = Session.LoginUser.StaffInfo.Position;
+            Session.LoginUser.StaffInfo.Position = 5;
+            using (var list = new Client.DeviceForm.DeviceInfoListForm())
+            {
+                list.Show();
+                Call(list, "DeviceInfoListForm_Activated", null, EventArgs.Empty);
+                var tree = (DevExpress.XtraTreeList.TreeList)Field(list, "treeList1");
+                tree.SetFocusedNode(tree.FindNodeByID(((List<SYLERO.CarManager.Model.TreeNode>)Field(list, "_nodes")).FindIndex(n => ((DeviceType)n.DataContent).Id == chosen)));
+                Call(list, "ToolStripMenuItem_Refresh_Click", null, EventArgs.Empty);
+                var rows = (GridView)Field(list, "gridView1");
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(i => ((DeviceInfo)rows.GetRow(i)).TypeId != chosen);
+                DeviceInfo opened = (DeviceInfo)rows.GetRow(rows.FocusedRowHandle);
+                Dialogs.Answer<Client.DeviceForm.DeviceDetailForm>(() => Call(list, "gridControl_Device_MouseDoubleClick", null, null),
+                    detail => Named<Button>(detail, "simpleButton_sure").PerformClick());
+                Assert.Equal(opened.TypeId, bll.GetDeviceInfoById(opened.Id).TypeId);
+            }
+            Session.LoginUser.StaffInfo.Position = ownPosition;
         }
 
         [Fact]
@@ -365,6 +386,10 @@ namespace SYLERO.Tests
             InStorageInfo second = InStore(device, 1);
             Assert.Equal(1, new InStorageBLL().DeleteInStorage(new List<InStorageInfo> { order }).result);
             Assert.NotEqual(second.No, InStore(device, 1).No);
+
+            // An order saved with the date it was made on keeps that date.
+            var dated = new InStorageInfo { InPersonName = "张三", CreatDate = DateTime.Today.AddDays(-3), Materials = { Line(device, 1) } };
+            Assert.Equal(dated.CreatDate, Data<InStorageInfo>(new InStorageBLL().SaveInStorage(dated)).CreatDate);
         }
 
         [Fact]

@@ -46,6 +46,21 @@ namespace SYLERO.Tests
             this.fixture = fixture;
         }
 
+        /// <summary>Runs the call with the application server out of reach.</summary>
+        private static void Unreachable(Action call)
+        {
+            string address = Session.ServiceInfo.ServiceAddress;
+            Session.ServiceInfo.ServiceAddress = string.Format("http://127.0.0.1:{0}/", ServerFixture.FreePort());
+            try
+            {
+                call();
+            }
+            finally
+            {
+                Session.ServiceInfo.ServiceAddress = address;
+            }
+        }
+
         [Fact]
         public void LoginWindowLogsInAndRemembersThePassword_WrongPasswordStaysOnTheWindow()
         {
@@ -93,6 +108,18 @@ namespace SYLERO.Tests
 
             int total;
             Assert.NotEmpty(bll.GetHistorySystemInfosBySystemId(1, 10, "", system.Id, out total));
+
+            // With the server out of reach, the editor's save shows the failure and closes its wait form.
+            using (var edit = new SystemEidtForm(new DeviceType { Id = typeId, TypeName = "类型" }))
+            {
+                edit.SetSystemInfo(system);
+                edit.Show();
+                Click(edit, "button_Save");
+                var captions = new List<string>();
+                Unreachable(() => Dialogs.Close(() => { Named<Button>(edit, "button_Save").PerformClick(); return 0; }, captions));
+                Assert.Contains("异常", captions);
+                Assert.Empty(Application.OpenForms.OfType<DevExpress.XtraWaitForm.WaitForm>());
+            }
         }
 
         [Fact]
@@ -272,6 +299,25 @@ namespace SYLERO.Tests
                 });
                 Assert.Equal("验收单.txt", form.CkInfo.CheckFileInfos.Single().Name);
                 Assert.Equal(1, form.CkInfo.CheckType);
+            }
+            // With the server out of reach, the failed save after the upload is shown.
+            using (var form = new SYLERO.CarProductAndRepair.Client.ScheduleForm.CheckForm(new ProductionSystemInfo { Id = recordId }) { UIFunction = SYLERO.CarManager.Model.Enums.BtnFunctionType.add })
+            {
+                form.Show();
+                typeof(FileDialog).GetField("fileNames", Hidden).SetValue(Field(form, "openFileDialog"), new[] { kept });
+                Call(form, "SaveSelectedFileInfo");
+                ((ComboBox)Field(form, "comboBox_type")).SelectedIndex = 0;
+                var chargers = (ComboBox)Field(form, "comboBox_chager");
+                chargers.SelectedItem = chargers.Items.Cast<StaffInfo>().Single(s => s.Name == charger);
+                var captions = new List<string>();
+                Unreachable(() => Dialogs.Close(() =>
+                {
+                    Named<Button>(form, "button_sure").PerformClick();
+                    for (DateTime until = DateTime.Now.AddSeconds(10); captions.Count == 0 && DateTime.Now < until;)
+                        Application.DoEvents();
+                    return 0;
+                }, captions));
+                Assert.Equal(new[] { "异常" }, captions);
             }
 
             ProductionInfo production = ProductBLL.AddProducInfomation(new ProductionInfo { Name = Unique("入库") });

@@ -73,6 +73,18 @@ namespace SYLERO.Tests
         }
 
         /// <summary>
+        /// A new order's number (of the screen's CreateNo) is none that a stored order holds, also after the order
+        /// numbered before that one is deleted.
+        /// </summary>
+        private static void NewNumberAfterADelete(Func<string> createNo)
+        {
+            var numbered = new[] { 0, 1 }.Select(i => ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { No = createNo(), Name = Unique("编号"), Status = RepairStatus.新建 })).ToList();
+            string last = ReportRepairBLLS.Instance.QueryById(numbered[1]).No;
+            Assert.True(ReportRepairBLLS.Instance.Delete(new List<RepairOrderInfo> { ReportRepairBLLS.Instance.QueryById(numbered[0]) }));
+            Assert.NotEqual(last, createNo());
+        }
+
+        /// <summary>
         /// A plan of the type with one group holding one task.
         /// </summary>
         private PlanInfo Plan(PlanType type, PlanStatus status = PlanStatus.Add)
@@ -144,6 +156,7 @@ namespace SYLERO.Tests
                     var listed = (List<RepairOrderInfo>)((DevExpress.XtraGrid.GridControl)Field(plans, "gridControl1")).DataSource;
                     Assert.Contains(listed, o => o.Id == repairing);
                     Assert.All(listed, o => Assert.Equal(RepairStatus.Repair, o.Status));
+                    NewNumberAfterADelete(() => (string)Call(plans, "CreateNo"));
                 }
             }
             finally
@@ -196,6 +209,13 @@ namespace SYLERO.Tests
             using (var list = new RepairListForm())
             {
                 list.Show();
+                NewNumberAfterADelete(() => (string)Call(list, "CreateNo"));
+                // The customer chosen stays chosen when the window is activated again.
+                var customerBox = Named<ComboBox>(list, "comboBox_customer");
+                Call(list, "ReportListMainForm_Activated", null, EventArgs.Empty);
+                customerBox.SelectedItem = customerBox.Items.Cast<CustomerInfo>().Single(c => c.Name == customer);
+                Call(list, "ReportListMainForm_Activated", null, EventArgs.Empty);
+                Assert.Equal(customer, ((CustomerInfo)customerBox.SelectedItem).Name);
                 Named<TextBox>(list, "textBox_L").Text = Unique("无");
                 Call(list, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
                 Call(list, "ButtonEdit_pass_Click", null, EventArgs.Empty);
@@ -208,12 +228,25 @@ namespace SYLERO.Tests
                 Call(list, "gridView_L_RowClick", null, click);
                 Click(list, "button_Switch");
                 Click(list, "button_Switch");
+                var panels = ((Control)Field(list, "xtraScrollableControl1")).Controls.Cast<Control>().ToList();
                 view.FocusedRowHandle = 1;
                 Call(list, "gridView_L_RowClick", null, click);
                 Click(list, "button_Switch");
                 var shown = Within((Control)Field(list, "xtraScrollableControl1")).Select(c => c.Text).ToList();
                 Assert.Contains(((RepairOrderInfo)view.GetRow(1)).Name, shown);
                 Assert.DoesNotContain(((RepairOrderInfo)view.GetRow(0)).Name, shown);
+                Assert.All(panels, p => Assert.True(p.IsDisposed));
+
+                // Of several rows selected, 删除 takes the saved order only.
+                int saved = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { Name = name + "丁", SubmitStaffId = order.SubmitStaffId, Status = RepairStatus.Add });
+                Call(list, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((RepairOrderInfo)view.GetRow(i)).Id == saved);
+                Call(list, "gridView_L_RowClick", null, click);
+                foreach (int i in Enumerable.Range(0, view.RowCount))
+                    view.SelectRow(i);
+                Click(list, "button_delete");
+                Assert.Null(ReportRepairBLLS.Instance.QueryById(saved));
+                Assert.NotNull(ReportRepairBLLS.Instance.QueryById(order.Id));
             }
 
             // 派工 names the handler; 提交处理 keeps him and the assignment, and stores 处理信息 and 处理结果.
@@ -228,6 +261,21 @@ namespace SYLERO.Tests
             }
             RepairOrderInfo assigned = ReportRepairBLLS.Instance.QueryById(order.Id);
             Assert.Equal(new object[] { RepairStatus.Assgined, handler }, new object[] { assigned.Status, assigned.DealStaffName });
+            // The admin's 紧急撤回, offered on the assigned order, is gone from the menu of an empty list.
+            using (var list = new RepairListForm())
+            {
+                list.Show();
+                var urgentRecall = (ToolStripItem)Field(list, "ToolStripMenuItem_rewrite");
+                var rows = (GridView)Field(list, "gridView_L");
+                foreach (string keyword in new[] { name, Unique("无") })
+                {
+                    Named<TextBox>(list, "textBox_L").Text = keyword;
+                    Call(list, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                    rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).FirstOrDefault(i => ((RepairOrderInfo)rows.GetRow(i)).Id == order.Id);
+                    Call(list, "contextMenuStrip_L_Opening", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.Equal(keyword == name, urgentRecall.Available);
+                }
+            }
             // The handler's list holds the orders given to him.
             Assert.Equal(order.Id, ReportRepairBLLS.Instance.Query(name, RepairStatus.None, -1, 1, int.MaxValue, assigned.DealStaffId, out total).Single().Id);
             using (var form = new RepairListDetailForm(assigned, ViewMode.Add))
