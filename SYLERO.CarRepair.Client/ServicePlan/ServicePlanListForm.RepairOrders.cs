@@ -576,9 +576,9 @@ namespace SYLERO.CarRepair.Client.ServicePlan
                 DateTime dt = DateTime.Today;
                 string maxNo = "FX" + dt.ToString("yyyy") + dt.ToString("MM") + dt.ToString("dd");
 
-                // The suffix is one above the largest order id, so a deleted order's number is not
-                // given again. For example, a largest id of 6 on 2024-03-05 gives "FX20240305007".
-                // Two orders created before either is saved get the same number.
+                // The suffix is one above the largest order id, so it is none that a stored order
+                // holds, also after a delete. For example, a largest id of 6 on 2024-03-05 gives
+                // "FX20240305007". Two orders created before either is saved get the same number.
                 maxNo += (ReportRepairBLLS.Instance.OrderMaxId() + 1).ToString("D3");
 
                 return maxNo;

@@ -977,8 +977,8 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         }
 
         /// <summary>
-        /// Builds a new request number from the current local date and the largest order id, so a
-        /// deleted order's number is not given again.
+        /// Builds a new request number from the current local date and the largest order id, so the
+        /// number is none that a stored order holds, also after a delete.
         /// </summary>
         private string CreateNo()
         {
