@@ -109,11 +109,11 @@ namespace SYLERO.Tests
             int total;
             Assert.NotEmpty(bll.GetHistorySystemInfosBySystemId(1, 10, "", system.Id, out total));
 
-            // With the server out of reach, the editor's save shows the failure and closes its wait form.
+            // With the server out of reach, the editor's save of a new product shows the failure and closes its wait form.
             using (var edit = new SystemEidtForm(new DeviceType { Id = typeId, TypeName = "类型" }))
             {
-                edit.SetSystemInfo(system);
                 edit.Show();
+                ((Control)Field(Field(edit, "systemInerTypeControl1"), "textEdit_Name")).Text = Unique("产品");
                 Click(edit, "button_Save");
                 var captions = new List<string>();
                 Unreachable(() => Dialogs.Close(() => { Named<Button>(edit, "button_Save").PerformClick(); return 0; }, captions));
