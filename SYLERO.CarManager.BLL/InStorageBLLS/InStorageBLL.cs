@@ -19,9 +19,9 @@ namespace SYLERO.CarManager.BLL.InStorageBLLS
        /// </summary>
        public CustomResult SaveInStorage(InStorageInfo inStorage)
        {
-           // CreatDate is set to now only while it is unset, that is before 1970-01-01 (such as
-           // DateTime.MinValue). A date already set is kept.
-           if (DateTime.Compare(inStorage.CreatDate, new DateTime(1970, 1, 1)) < 0)
+           // CreatDate is set to now whenever it falls on or after 1970-01-01, which is any
+           // ordinary date. Only earlier values, such as DateTime.MinValue, are sent unchanged.
+           if (DateTime.Compare(inStorage.CreatDate, new DateTime(1970, 1, 1)) >= 0)
                inStorage.CreatDate = DateTime.Now;
            try
            {

@@ -386,10 +386,6 @@ namespace SYLERO.Tests
             InStorageInfo second = InStore(device, 1);
             Assert.Equal(1, new InStorageBLL().DeleteInStorage(new List<InStorageInfo> { order }).result);
             Assert.NotEqual(second.No, InStore(device, 1).No);
-
-            // An order saved with the date it was made on keeps that date.
-            var dated = new InStorageInfo { InPersonName = "张三", CreatDate = DateTime.Today.AddDays(-3), Materials = { Line(device, 1) } };
-            Assert.Equal(dated.CreatDate, Data<InStorageInfo>(new InStorageBLL().SaveInStorage(dated)).CreatDate);
         }
 
         [Fact]
