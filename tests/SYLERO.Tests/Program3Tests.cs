@@ -236,6 +236,13 @@ namespace SYLERO.Tests
                 Assert.Contains(((RepairOrderInfo)view.GetRow(1)).Name, shown);
                 Assert.DoesNotContain(((RepairOrderInfo)view.GetRow(0)).Name, shown);
                 Assert.All(panels, p => Assert.True(p.IsDisposed));
+                using (var twin = new ReportListUserControl())
+                {
+                    Call(twin, "ShowInstallPlanDetail", order);
+                    panels = ((Control)Field(twin, "xtraScrollableControl1")).Controls.Cast<Control>().ToList();
+                    Call(twin, "ShowInstallPlanDetail", order);
+                    Assert.All(panels, p => Assert.True(p.IsDisposed));
+                }
 
                 // Of several rows selected, 删除 takes the saved order only.
                 int saved = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { Name = name + "丁", SubmitStaffId = order.SubmitStaffId, Status = RepairStatus.Add });
@@ -593,6 +600,10 @@ namespace SYLERO.Tests
                 Call(list, "ShowInstallPlanDetail", plan);
                 var detail = (Control)Field(list, "xtraScrollableControl_planDetail");
                 Assert.Contains(detail.Controls.Find("textBox_No", true), box => box.Text == plan.No);
+                // Shown again, the plan's detail takes the place of the panels before, which are disposed.
+                var panels = detail.Controls.Cast<Control>().ToList();
+                Call(list, "ShowInstallPlanDetail", plan);
+                Assert.All(panels, p => Assert.True(p.IsDisposed));
             }
         }
 

@@ -618,6 +618,9 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
 
         private void ShowInstallPlanDetail(RepairOrderInfo repairOrderInfo)
         {
+            // The panels of the order shown before are disposed, which also takes them out.
+            foreach (Control shown in this.xtraScrollableControl1.Controls.Cast<Control>().ToList())
+                shown.Dispose();
             this.xtraScrollableControl1.Controls.Clear();
             List<Control> autoControlList = new List<Control>();
 
