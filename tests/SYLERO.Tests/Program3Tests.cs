@@ -236,13 +236,6 @@ namespace SYLERO.Tests
                 Assert.Contains(((RepairOrderInfo)view.GetRow(1)).Name, shown);
                 Assert.DoesNotContain(((RepairOrderInfo)view.GetRow(0)).Name, shown);
                 Assert.All(panels, p => Assert.True(p.IsDisposed));
-                using (var twin = new ReportListUserControl())
-                {
-                    Call(twin, "ShowInstallPlanDetail", order);
-                    panels = ((Control)Field(twin, "xtraScrollableControl1")).Controls.Cast<Control>().ToList();
-                    Call(twin, "ShowInstallPlanDetail", order);
-                    Assert.All(panels, p => Assert.True(p.IsDisposed));
-                }
 
                 // Of several rows selected, 删除 takes the saved order only.
                 int saved = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { Name = name + "丁", SubmitStaffId = order.SubmitStaffId, Status = RepairStatus.Add });
@@ -252,6 +245,41 @@ namespace SYLERO.Tests
                 foreach (int i in Enumerable.Range(0, view.RowCount))
                     view.SelectRow(i);
                 Click(list, "button_delete");
+                Assert.Null(ReportRepairBLLS.Instance.QueryById(saved));
+                Assert.NotNull(ReportRepairBLLS.Instance.QueryById(order.Id));
+            }
+            // The plan list's 维修报告 tab holds the same list, where the same holds.
+            using (var host = new Form())
+            {
+                var twin = new ReportListUserControl();
+                host.Controls.Add(twin);
+                host.Show();
+                NewNumberAfterADelete(() => (string)Call(twin, "CreateNo"));
+                var customerBox = Named<ComboBox>(twin, "comboBox_customer");
+                twin.ReportListUserControl_Activated();
+                customerBox.SelectedItem = customerBox.Items.Cast<CustomerInfo>().Single(c => c.Name == customer);
+                twin.ReportListUserControl_Activated();
+                Assert.Equal(customer, ((CustomerInfo)customerBox.SelectedItem).Name);
+                int saved = ReportRepairBLLS.Instance.Addnew(new RepairOrderInfo { Name = name + "戊", SubmitStaffId = order.SubmitStaffId, Status = RepairStatus.Add });
+                Named<TextBox>(twin, "textBox_L").Text = name;
+                Call(twin, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                var rows = (GridView)Field(twin, "gridView_L");
+                var click = new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0);
+                Func<int, int> rowOf = id => Enumerable.Range(0, rows.RowCount).Single(i => ((RepairOrderInfo)rows.GetRow(i)).Id == id);
+                rows.FocusedRowHandle = rowOf(order.Id);
+                Call(twin, "gridView_L_RowClick", null, click);
+                // The list starts on the chart: the switch shows the order's details, and again the chart, while which another
+                // row is clicked.
+                Call(twin, "ButtonEdit_Switch_Click", null, EventArgs.Empty);
+                var panels = ((Control)Field(twin, "xtraScrollableControl1")).Controls.Cast<Control>().ToList();
+                Call(twin, "ButtonEdit_Switch_Click", null, EventArgs.Empty);
+                rows.FocusedRowHandle = rowOf(saved);
+                Call(twin, "gridView_L_RowClick", null, click);
+                Assert.NotEmpty(panels);
+                Assert.All(panels, p => Assert.True(p.IsDisposed));
+                foreach (int i in Enumerable.Range(0, rows.RowCount))
+                    rows.SelectRow(i);
+                Click(twin, "button_delete");
                 Assert.Null(ReportRepairBLLS.Instance.QueryById(saved));
                 Assert.NotNull(ReportRepairBLLS.Instance.QueryById(order.Id));
             }
@@ -270,17 +298,22 @@ namespace SYLERO.Tests
             Assert.Equal(new object[] { RepairStatus.Assgined, handler }, new object[] { assigned.Status, assigned.DealStaffName });
             // The admin's 紧急撤回, offered on the assigned order, is gone from the menu of an empty list.
             using (var list = new RepairListForm())
+            using (var host = new Form { Controls = { new ReportListUserControl() } })
             {
                 list.Show();
-                var urgentRecall = (ToolStripItem)Field(list, "ToolStripMenuItem_rewrite");
-                var rows = (GridView)Field(list, "gridView_L");
-                foreach (string keyword in new[] { name, Unique("无") })
+                host.Show();
+                foreach (Control screen in new[] { list, host.Controls[0] })
                 {
-                    Named<TextBox>(list, "textBox_L").Text = keyword;
-                    Call(list, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
-                    rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).FirstOrDefault(i => ((RepairOrderInfo)rows.GetRow(i)).Id == order.Id);
-                    Call(list, "contextMenuStrip_L_Opening", null, new System.ComponentModel.CancelEventArgs());
-                    Assert.Equal(keyword == name, urgentRecall.Available);
+                    var urgentRecall = (ToolStripItem)Field(screen, "ToolStripMenuItem_rewrite");
+                    var rows = (GridView)Field(screen, "gridView_L");
+                    foreach (string keyword in new[] { name, Unique("无") })
+                    {
+                        Named<TextBox>(screen, "textBox_L").Text = keyword;
+                        Call(screen, "ButtonEdit_LQuery_Click", null, EventArgs.Empty);
+                        rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).FirstOrDefault(i => ((RepairOrderInfo)rows.GetRow(i)).Id == order.Id);
+                        Call(screen, "contextMenuStrip_L_Opening", null, new System.ComponentModel.CancelEventArgs());
+                        Assert.Equal(keyword == name, urgentRecall.Available);
+                    }
                 }
             }
             // The handler's list holds the orders given to him.

@@ -85,11 +85,13 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
 
             // All customers are loaded in one page of Int32.MaxValue. m_pagetotalL is only reused
             // as a throwaway out value here; the Query below sets it again.
-            this.comboBox_customer.DataSource = (new CustomerFormBLL()).QueryByKeyWord(1, Int32.MaxValue, string.Empty, out m_pagetotalL);
+            CustomerInfo chosen = this.comboBox_customer.SelectedItem as CustomerInfo;
+            List<CustomerInfo> customers = (new CustomerFormBLL()).QueryByKeyWord(1, Int32.MaxValue, string.Empty, out m_pagetotalL);
+            this.comboBox_customer.DataSource = customers;
             this.comboBox_customer.DisplayMember = "Name";
             // Starting with no selection means a precise search does not filter by customer until
-            // the user picks one.
-            comboBox_customer.SelectedIndex = -1;
+            // the user picks one; a customer already chosen stays chosen when it is still listed.
+            comboBox_customer.SelectedIndex = chosen == null ? -1 : customers.FindIndex(c => c.ID == chosen.ID);
 
             // The indicator column is 14 pixels per digit of the highest row number on the page,
             // and at least 35 pixels. Page 4 at size 25 gives "100", so the width is 42.
@@ -242,7 +244,11 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
                 if (!chart1.Visible)
                     ShowInstallPlanDetail(m_repairOrder);
                 else
+                {
+                    foreach (Control shown in this.xtraScrollableControl1.Controls.Cast<Control>().ToList())
+                        shown.Dispose();
                     this.xtraScrollableControl1.Controls.Clear();
+                }
                 ProgressStatus(m_repairOrder);
                 DetailInfosDisplay(m_repairOrder);
                 InitGantChart(m_repairOrder);
@@ -366,11 +372,12 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             }
             else
             {
-                //将勾选了的报修单添加到列表
+                //将勾选了的报修单添加到列表；as for a single row, only unsubmitted drafts are deleted
                 deleteList.Clear();
                 foreach (int i in selectItems)
                 {
-                    deleteList.Add(this.gridView_L.GetRow(i) as RepairOrderInfo);
+                    if ((this.gridView_L.GetRow(i) as RepairOrderInfo).Status == RepairStatus.SaveBeforeSubmit)
+                        deleteList.Add(this.gridView_L.GetRow(i) as RepairOrderInfo);
                 }
             }
             //delete
@@ -903,7 +910,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             {
                 this.ToolStripMenuItem_delete.Enabled = false;
                 this.toolStripMenuItem_reback.Enabled = false;
-
+                this.ToolStripMenuItem_rewrite.Visible = false;
             }
             else
             {
@@ -971,16 +978,19 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
         private string CreateNo()
         {
             // The order number is "WX", then the year, the two-digit month, the two-digit day, and
-            // a three-digit sequence. For example, 41 existing orders give the suffix "042". Once
-            // the count passes 999, the suffix simply grows longer. If anything throws, an empty
+            // a three-digit sequence. For example, a largest order id of 41 gives the suffix "042".
+            // Once it passes 999, the suffix simply grows longer. If anything throws, an empty
             // string is returned.
             try
             {
                 int sum = 0;
                 RepairOrderInfo model = new RepairOrderInfo() { LoginStaffId = -1, Status = RepairStatus.None };
-                // The page size is Int32.MaxValue so the query returns every order. Only the total
-                // count in sum is used; the list itself is not.
+                // The page size is Int32.MaxValue so the query returns every order. Neither the list
+                // nor its count is used for the number.
                 List<RepairOrderInfo> _data = ReportRepairBLLS.Instance.Query(model, 1, Int32.MaxValue, out sum);
+                // The sequence is the largest order id plus one, so it is none that a stored order
+                // holds, also after a delete.
+                sum = ReportRepairBLLS.Instance.OrderMaxId();
                 var month = DateTime.Now.Month;
                 var strmonth = month < 10 ? string.Format("0{0}", month) : month.ToString();
                 var day = DateTime.Now.Day;
