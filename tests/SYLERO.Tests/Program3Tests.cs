@@ -249,10 +249,9 @@ namespace SYLERO.Tests
                 Assert.NotNull(ReportRepairBLLS.Instance.QueryById(order.Id));
             }
             // The plan list's 维修报告 tab holds the same list, where the same holds.
-            using (var host = new Form())
+            using (var host = new Form { Controls = { new ReportListUserControl() } })
             {
-                var twin = new ReportListUserControl();
-                host.Controls.Add(twin);
+                var twin = (ReportListUserControl)host.Controls[0];
                 host.Show();
                 NewNumberAfterADelete(() => (string)Call(twin, "CreateNo"));
                 var customerBox = Named<ComboBox>(twin, "comboBox_customer");
@@ -268,8 +267,8 @@ namespace SYLERO.Tests
                 Func<int, int> rowOf = id => Enumerable.Range(0, rows.RowCount).Single(i => ((RepairOrderInfo)rows.GetRow(i)).Id == id);
                 rows.FocusedRowHandle = rowOf(order.Id);
                 Call(twin, "gridView_L_RowClick", null, click);
-                // The list starts on the chart: the switch shows the order's details, and again the chart, while which another
-                // row is clicked.
+                // The list starts on the chart: the switch shows the order's details, then the chart again, and another row is
+                // clicked while the chart shows.
                 Call(twin, "ButtonEdit_Switch_Click", null, EventArgs.Empty);
                 var panels = ((Control)Field(twin, "xtraScrollableControl1")).Controls.Cast<Control>().ToList();
                 Call(twin, "ButtonEdit_Switch_Click", null, EventArgs.Empty);
