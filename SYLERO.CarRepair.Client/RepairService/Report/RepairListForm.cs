@@ -986,11 +986,6 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
 
             try
             {
-                totalCount = 0;
-                //组单
-                RepairOrderInfo condition = new RepairOrderInfo() { LoginStaffId = -1, Status = RepairStatus.None };
-                //总数查询
-                List<RepairOrderInfo> instanceInfos = ReportRepairBLLS.Instance.Query(condition, 1, int.MaxValue, out totalCount);
                 totalCount = ReportRepairBLLS.Instance.OrderMaxId();
                 string month = DateTime.Now.Month < 10 ? string.Format("0{0}", DateTime.Now.Month) : DateTime.Now.Month.ToString();
                 string day = DateTime.Now.Day < 10 ? string.Format("0{0}", DateTime.Now.Day) : DateTime.Now.Day.ToString();

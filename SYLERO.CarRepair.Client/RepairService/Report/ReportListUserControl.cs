@@ -983,14 +983,9 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
             // string is returned.
             try
             {
-                int sum = 0;
-                RepairOrderInfo model = new RepairOrderInfo() { LoginStaffId = -1, Status = RepairStatus.None };
-                // The page size is Int32.MaxValue so the query returns every order. Neither the list
-                // nor its count is used for the number.
-                List<RepairOrderInfo> _data = ReportRepairBLLS.Instance.Query(model, 1, Int32.MaxValue, out sum);
                 // The sequence is the largest order id plus one, so it is none that a stored order
                 // holds, also after a delete.
-                sum = ReportRepairBLLS.Instance.OrderMaxId();
+                int sum = ReportRepairBLLS.Instance.OrderMaxId();
                 var month = DateTime.Now.Month;
                 var strmonth = month < 10 ? string.Format("0{0}", month) : month.ToString();
                 var day = DateTime.Now.Day;
