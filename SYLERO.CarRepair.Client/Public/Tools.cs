@@ -1,6 +1,7 @@
 using DevExpress.XtraGrid.Views.Grid;
 using SYLERO.CarManager.Common;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SYLERO.CarRepair.Client.Public
@@ -19,6 +20,16 @@ namespace SYLERO.CarRepair.Client.Public
         {
             // Width of the row header in pixels, 35 by default.
             gv.IndicatorWidth = width;
+        }
+
+        /// <summary>
+        /// Disposes the controls a panel holds, which also takes them out, so a detail view built
+        /// anew frees the window handles of the one before.
+        /// </summary>
+        public void DisposeChildren(Control parent)
+        {
+            foreach (Control child in parent.Controls.Cast<Control>().ToList())
+                child.Dispose();
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.Controls;
 using SYLERO.CarProductAndRepair.BLL.StaffInfoBLLs;
 using SYLERO.CarRepair.BLL.AssginPerson;
 using SYLERO.CarRepair.BLL.ServicePlan;
+using SYLERO.CarRepair.Client.Public;
 using SYLERO.CarManager.Model;
 
 namespace SYLERO.CarRepair.Client.ServicePlan
@@ -311,9 +312,7 @@ namespace SYLERO.CarRepair.Client.ServicePlan
             // panel untouched.
             if (planInfo == null) return;
             SplashScreenManager.ShowDefaultWaitForm("正在初始化", "初始化中请稍后....");
-            // The panels of the plan shown before are disposed, which also takes them out.
-            foreach (Control shown in this.xtraScrollableControl_planDetail.Controls.Cast<Control>().ToList())
-                shown.Dispose();
+            Tools.Instance.DisposeChildren(this.xtraScrollableControl_planDetail);
             this.xtraScrollableControl_planDetail.Controls.Clear();
             // The grid row is replaced by a fresh load by id, so the detail view shows the stored
             // groups and systems rather than the row from the list.

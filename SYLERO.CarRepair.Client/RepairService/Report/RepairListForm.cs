@@ -690,9 +690,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
 
         private void ShowInstallPlanDetail(RepairOrderInfo repairOrderInfo)
         {
-            // The panels of the order shown before are disposed, which also takes them out.
-            foreach (Control shown in xtraScrollableControl1.Controls.Cast<Control>().ToList())
-                shown.Dispose();
+            Tools.Instance.DisposeChildren(xtraScrollableControl1);
             xtraScrollableControl1.Controls.Clear();
             List<Control> contrlos = new List<Control>();
 

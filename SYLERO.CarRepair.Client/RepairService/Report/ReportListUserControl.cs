@@ -245,8 +245,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
                     ShowInstallPlanDetail(m_repairOrder);
                 else
                 {
-                    foreach (Control shown in this.xtraScrollableControl1.Controls.Cast<Control>().ToList())
-                        shown.Dispose();
+                    Tools.Instance.DisposeChildren(this.xtraScrollableControl1);
                     this.xtraScrollableControl1.Controls.Clear();
                 }
                 ProgressStatus(m_repairOrder);
@@ -625,9 +624,7 @@ namespace SYLERO.CarRepair.Client.RepairService.Report
 
         private void ShowInstallPlanDetail(RepairOrderInfo repairOrderInfo)
         {
-            // The panels of the order shown before are disposed, which also takes them out.
-            foreach (Control shown in this.xtraScrollableControl1.Controls.Cast<Control>().ToList())
-                shown.Dispose();
+            Tools.Instance.DisposeChildren(this.xtraScrollableControl1);
             this.xtraScrollableControl1.Controls.Clear();
             List<Control> autoControlList = new List<Control>();
 
